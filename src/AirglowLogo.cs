@@ -1,0 +1,35 @@
+using UnityEngine;
+/// <summary>
+/// Splash screen that scrolls the starfield and moves to the front page after 2 seconds.
+/// </summary>
+public class AirglowLogo : MonoBehaviour
+{
+	
+	private float displayDuration = 2f;
+	private float timePassed;
+	private UITexture starfield;
+	private float u ;
+	private float v ;
+	private float a ;
+
+	public virtual void  Start (){
+		starfield = (UITexture) GameObject.Find("Airglow Logo BG").GetComponent (typeof(UITexture));		//Find the Logo
+		// a starts at the display time and falls by one per second, so the scroll slows to a stop
+		// near the scene change.
+		a = displayDuration;
+	}
+	
+	// Update is called once per frame
+	public virtual void  Update (){
+		timePassed += Time.deltaTime;
+		if (timePassed > displayDuration) {
+			Application.LoadLevel("SN_FrontPage");
+		}
+		
+		u += 0.009f * Time.deltaTime * a;
+		v += 0.03f * Time.deltaTime * a;
+		// A 10 by 5 UV rect tiles the texture; it needs repeat wrap mode.
+		starfield.uvRect = new Rect (u, v, 10, 5);
+		a -= Time.deltaTime;
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class testButton : MonoBehaviour
+{
+	/// <summary>
+	/// Logs a fixed message, meant as a button callback.
+	/// </summary>
+	public virtual void sayStuffs()
+	{
+		print("said stuffs");
+	}
+	
+	public virtual void Main()
+	{
+	}
+}
