@@ -18,5 +18,7 @@ public class InitialChapterPos : MonoBehaviour
 	
 	public virtual void Update()
 	{
+		// The panel hands its x to ChapterStopAt as it moves, so a swipe swaps the chapter spheres.
+		((ChapterStopAt)GetComponent(typeof(ChapterStopAt))).SwapChapterSphere(transform.localPosition.x);
 	}
 }

@@ -1,0 +1,113 @@
+// The start: plays Unity's part. Builds the first scene, then reads commands from standard input,
+// one a line, until end of input, and prints what the game logs, each scene load and quit.
+using System;
+using System.Globalization;
+using UnityEngine;
+
+static class Program
+{
+    static int Main(string[] args)
+    {
+        string prefsFile = null;
+        for (int i = 0; i < args.Length - 1; i++)
+            if (args[i] == "--prefs") prefsFile = args[i + 1];
+        if (prefsFile != null) PlayerPrefs.LoadFrom(prefsFile);
+        Scenes.Register();
+        Engine.LoadScene(Scenes.First);
+        Engine.Frame();
+        string line;
+        while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
+        {
+            line = line.Trim();
+            if (line.Length == 0 || line.StartsWith("#")) continue;
+            int loads = Engine.Loads;
+            try { Execute(Words(line)); }
+            catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException)
+            {
+                Console.WriteLine("? " + line + " (" + e.Message + ")");
+            }
+            // a scene loaded by the command shows its first frame
+            if (Engine.Loads != loads && !Engine.QuitRequested) Engine.Frame();
+        }
+        if (prefsFile != null) PlayerPrefs.SaveTo(prefsFile);
+        return 0;
+    }
+
+    static float Num(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+
+    // words split at spaces; a name with spaces is written in double quotes
+    static string[] Words(string line)
+    {
+        var words = new System.Collections.Generic.List<string>();
+        for (int i = 0; i < line.Length; i++)
+        {
+            if (line[i] == ' ') continue;
+            int end = line[i] == '"' ? line.IndexOf('"', i + 1) : line.IndexOf(' ', i);
+            if (end < 0) end = line.Length;
+            words.Add(line[i] == '"' ? line.Substring(i + 1, end - i - 1) : line.Substring(i, end - i));
+            i = end;
+        }
+        return words.ToArray();
+    }
+
+    static GameObject Obj(string name)
+    {
+        GameObject go = Engine.FindAny(name);
+        if (go == null) throw new ArgumentException("no object " + name);
+        return go;
+    }
+
+    static object Arg(string s)
+    {
+        bool b; int n; float f;
+        if (bool.TryParse(s, out b)) return b;
+        if (int.TryParse(s, out n)) return n;
+        if (float.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out f)) return f;
+        return s;
+    }
+
+    static void Execute(string[] c)
+    {
+        switch (c[0])
+        {
+            case "wait": Engine.Run(Num(c[1])); break;
+            case "tap": Input.Press(Num(c[1]), Num(c[2])); Engine.Frame(); Input.Release(); Engine.Frame(); break;
+            case "down": Input.Press(Num(c[1]), Num(c[2])); Engine.Frame(); break;
+            case "move": Input.mousePosition = new Vector3(Num(c[1]), Num(c[2]), 0); Engine.Frame(); break;
+            case "up": Input.Release(); Engine.Frame(); break;
+            case "key": Input.Key((KeyCode)Enum.Parse(typeof(KeyCode), c[1])); Engine.Frame(); break;
+            case "click": Obj(c[1]).SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver); Engine.Frame(); break;
+            case "press": Obj(c[1]).SendMessage("OnPress", bool.Parse(c[2]), SendMessageOptions.DontRequireReceiver); Engine.Frame(); break;
+            case "send": Obj(c[1]).SendMessage(c[2], c.Length > 3 ? Arg(c[3]) : null); Engine.Frame(); break;
+            case "check": Obj(c[1]).GetComponent<UICheckbox>().isChecked = bool.Parse(c[2]); Engine.Frame(); break;
+            case "drag":
+                SpringPanel panel = Obj(c[1]).GetComponent<SpringPanel>();
+                panel.target = panel.target + new Vector3(Num(c[2]), 0, 0);
+                Engine.Frame();
+                break;
+            case "load": Engine.LoadScene(c[1]); break;
+            case "show": Console.WriteLine(Show(Obj(c[1]))); break;
+            case "prefs": foreach (string kv in PlayerPrefs.Dump()) Console.WriteLine(kv); break;
+            default: Console.WriteLine("? " + string.Join(" ", c)); break;
+        }
+    }
+
+    static string Show(GameObject go)
+    {
+        Transform t = go.transform;
+        string s = go.name + ": active=" + go.activeInHierarchy + " pos=" + t.localPosition + " rot=" + t.localEulerAngles + " scale=" + t.localScale;
+        UILabel label = go.GetComponent<UILabel>();
+        if (label != null) s += " text=\"" + (label.text ?? "").Replace("\n", "\\n") + "\" alpha=" + label.color.a.ToString("0.00", CultureInfo.InvariantCulture);
+        UISprite sprite = go.GetComponent<UISprite>();
+        if (sprite != null) s += " fill=" + sprite.fillAmount.ToString("0.000", CultureInfo.InvariantCulture);
+        UICheckbox box = go.GetComponent<UICheckbox>();
+        if (box != null) s += " checked=" + box.isChecked;
+        UITexture tex = go.GetComponent<UITexture>();
+        if (tex != null) s += " uv=" + tex.uvRect;
+        Renderer r = go.GetComponent<Renderer>();
+        if (r != null) s += " color=" + r.material.color + " offset=" + r.material.mainTextureOffset + " enabled=" + r.enabled;
+        AudioSource a = go.GetComponent<AudioSource>();
+        if (a != null) s += " playing=" + a.isPlaying + " mute=" + a.mute + (a.oneShots.Count > 0 ? " sounds=" + string.Join(",", a.oneShots) : "");
+        return s;
+    }
+}

@@ -1,0 +1,36 @@
+// Stand-in for the Boo runtime helpers that the scripts decompiled from UnityScript call (Boo.Lang.dll
+// is not here): truth, equality, string addition and unboxing as the scripts use them.
+using System;
+
+namespace Boo.Lang
+{
+}
+
+namespace Boo.Lang.Runtime
+{
+    public static class RuntimeServices
+    {
+        public static bool ToBool(object value)
+        {
+            if (value == null) return false;
+            if (value is bool) return (bool)value;
+            if (value is string) return ((string)value).Length > 0;
+            if (value is IConvertible) return Convert.ToDouble(value) != 0;
+            return true;
+        }
+
+        public static bool EqualityOperator(object lhs, object rhs)
+        {
+            if (lhs == null || rhs == null) return lhs == rhs;
+            if (lhs is IConvertible && rhs is IConvertible && !(lhs is string) && !(rhs is string))
+                return Convert.ToDouble(lhs) == Convert.ToDouble(rhs);
+            return lhs.Equals(rhs);
+        }
+
+        public static string op_Addition(string lhs, string rhs) { return lhs + rhs; }
+        public static string op_Addition(string lhs, object rhs) { return lhs + rhs; }
+        public static string op_Addition(object lhs, string rhs) { return lhs + rhs; }
+
+        public static int UnboxInt32(object value) { return Convert.ToInt32(value); }
+    }
+}

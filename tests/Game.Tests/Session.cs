@@ -1,0 +1,51 @@
+// Runs the host as a player would: a prefs file for the device's storage, commands on standard input.
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+sealed class Session
+{
+    public string Output;
+    public Dictionary<string, int> Prefs = new Dictionary<string, int>();
+
+    public static Session Run(string commands, string prefs = "")
+    {
+        string file = Path.GetTempFileName();
+        File.WriteAllText(file, prefs.Replace(' ', '\n'));
+        var start = new ProcessStartInfo("dotnet", "\"" + Path.Combine(System.AppContext.BaseDirectory, "Host.dll") + "\" --prefs \"" + file + "\"")
+        {
+            RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false,
+        };
+        using (Process p = Process.Start(start))
+        {
+            p.StandardInput.Write(commands.Replace("; ", "\n").Replace(";", "\n") + "\n");
+            p.StandardInput.Close();
+            var s = new Session { Output = p.StandardOutput.ReadToEnd() };
+            p.WaitForExit();
+            foreach (string line in File.ReadAllLines(file).Where(l => l.Contains('=')))
+                s.Prefs[line.Split('=')[0]] = int.Parse(line.Split('=')[1]);
+            File.Delete(file);
+            Assert.DoesNotContain("Exception", s.Output);
+            return s;
+        }
+    }
+
+    public int Pref(string key) { int v; return Prefs.TryGetValue(key, out v) ? v : 0; }
+
+    // the n-th "show" line of an object (0 = first), and one field of it
+    public string Show(string name, int n = 0)
+    {
+        return Output.Split('\n').Where(l => l.StartsWith(name + ": active=")).ElementAt(n);
+    }
+    public string Field(string name, string field, int n = 0)
+    {
+        Match m = Regex.Match(Show(name, n), " " + field + "=(\"[^\"]*\"|\\([^)]*\\)|RGBA\\([^)]*\\)|\\S+)");
+        return m.Groups[1].Value.Trim('"');
+    }
+    public string Text(string name, int n = 0) { return Field(name, "text", n); }
+    public bool Active(string name, int n = 0) { return Field(name, "active", n) == "True"; }
+    public string[] Scenes { get { return Regex.Matches(Output, @"\[scene\] (\S+)").Select(m => m.Groups[1].Value).ToArray(); } }
+}
