@@ -4,7 +4,7 @@ using System;
 using System.Globalization;
 using UnityEngine;
 
-static class Program
+public static class Program
 {
     static int Main(string[] args)
     {
@@ -12,11 +12,19 @@ static class Program
         for (int i = 0; i < args.Length - 1; i++)
             if (args[i] == "--prefs") prefsFile = args[i + 1];
         if (prefsFile != null) PlayerPrefs.LoadFrom(prefsFile);
+        Play(Console.In);
+        if (prefsFile != null) PlayerPrefs.SaveTo(prefsFile);
+        return 0;
+    }
+
+    /// <summary>Builds the first scene and carries out the commands read from input.</summary>
+    public static void Play(System.IO.TextReader input)
+    {
         Scenes.Register();
         Engine.LoadScene(Scenes.First);
         Engine.Frame();
         string line;
-        while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
+        while (!Engine.QuitRequested && (line = input.ReadLine()) != null)
         {
             line = line.Trim();
             if (line.Length == 0 || line.StartsWith("#")) continue;
@@ -24,13 +32,11 @@ static class Program
             try { Execute(Words(line)); }
             catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException)
             {
-                Console.WriteLine("? " + line + " (" + e.Message + ")");
+                Engine.Output("? " + line + " (" + e.Message + ")");
             }
             // a scene loaded by the command shows its first frame
             if (Engine.Loads != loads && !Engine.QuitRequested) Engine.Frame();
         }
-        if (prefsFile != null) PlayerPrefs.SaveTo(prefsFile);
-        return 0;
     }
 
     static float Num(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
@@ -86,9 +92,9 @@ static class Program
                 Engine.Frame();
                 break;
             case "load": Engine.LoadScene(c[1]); break;
-            case "show": Console.WriteLine(Show(Obj(c[1]))); break;
-            case "prefs": foreach (string kv in PlayerPrefs.Dump()) Console.WriteLine(kv); break;
-            default: Console.WriteLine("? " + string.Join(" ", c)); break;
+            case "show": Engine.Output(Show(Obj(c[1]))); break;
+            case "prefs": foreach (string kv in PlayerPrefs.Dump()) Engine.Output(kv); break;
+            default: Engine.Output("? " + string.Join(" ", c)); break;
         }
     }
 

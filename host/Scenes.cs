@@ -14,6 +14,7 @@ static partial class Scenes
         Engine.RegisterScene("SN_Settings", Settings);
         Engine.RegisterScene("SN_LoadChooseChapter", LoadChooseChapter);
         Engine.RegisterScene("SN_ChooseChapter", ChooseChapter);
+        Engine.RegisterScene("SN_Equip", Equip);
     }
 
     // ---- helpers ----
@@ -125,5 +126,27 @@ static partial class Scenes
         GameObject cam = Camera(10);
         cam.AddComponent<MakeWallsChooseChap>().wallPrefab = Wall();
         cam.AddComponent<MakeBGBalls>().circle = sphere.transform;
+    }
+
+    static void Equip()
+    {
+        Make("UnibillScriptHolder", typeof(UnibillScriptHolder));
+        Labels("Label (Eq coins)", "Label (Eq diamonds)");
+        Make("Popup Not Enough Coins").transform.position = new Vector3(0, -1200, 0);
+        Make("Popup Not Enough Diamonds").transform.position = new Vector3(0, -1200, 0);
+        Make("Panel (Equip)", typeof(SpringPanel), typeof(InitialEquipPos));
+        Make("Button (Back)", typeof(FrontPageButtons));
+        GameObject equip = Make("Equip", typeof(InitialsEquip), typeof(ButtonsUpgrade), typeof(ButtonsBuy));
+        InitialsEquip shop = equip.GetComponent<InitialsEquip>();
+        foreach (string power in new[] { "AddBalls", "SlowTime", "StickyTrap", "TimeBomb", "RayTurret" })
+        {
+            Labels("Label (Level " + power + ")", "Label (PowLvlBulb " + power + ")", "Label (Payable Quantity " + power + ")", "Label (Description " + power + ")");
+            Make("Button (Upgrade " + power + ")");
+            GameObject max = Make("Sprite (max " + power + ")");
+            max.SetActive(false);
+            typeof(InitialsEquip).GetField("iconCoin" + power).SetValue(shop, Make("Sprite (currency coin " + power + ")"));
+            typeof(InitialsEquip).GetField("iconDiamond" + power).SetValue(shop, Make("Sprite (currency diamond " + power + ")"));
+            typeof(InitialsEquip).GetField("maxPower" + power).SetValue(shop, max);
+        }
     }
 }

@@ -501,7 +501,7 @@ public class InitialsEquip : MonoBehaviour
 		}
 		else
 		{
-			((UILabel)GameObject.Find("Label (Description AddBalls)").GetComponent(typeof(UILabel))).text = "Max upgrade attained.\n 20 balls to add to!";
+			((UILabel)GameObject.Find("Label (Description AddBalls)").GetComponent(typeof(UILabel))).text = "Max upgrade attained.\n 25 balls to add to!";
 			// Hides the upgrade button once no further level exists. GameObject.Find only locates
 			// active objects, so this runs while the button is still shown.
 			GameObject.Find("Button (Upgrade AddBalls)").SetActive(false);
@@ -518,7 +518,7 @@ public class InitialsEquip : MonoBehaviour
 		}
 		else
 		{
-			((UILabel)GameObject.Find("Label (Description SlowTime)").GetComponent(typeof(UILabel))).text = "Max upgrade attained.\n 25 secs of slow motion!";
+			((UILabel)GameObject.Find("Label (Description SlowTime)").GetComponent(typeof(UILabel))).text = "Max upgrade attained.\n 16 secs of slow motion!";
 			GameObject.Find("Button (Upgrade SlowTime)").SetActive(false);
 		}
 	}
@@ -550,7 +550,7 @@ public class InitialsEquip : MonoBehaviour
 		}
 		else
 		{
-			((UILabel)GameObject.Find("Label (Description TimeBomb)").GetComponent(typeof(UILabel))).text = "Max upgrade attained.\n Blast radius is now 6m.";
+			((UILabel)GameObject.Find("Label (Description TimeBomb)").GetComponent(typeof(UILabel))).text = "Max upgrade attained.\n Blast radius is now 7m.";
 			GameObject.Find("Button (Upgrade TimeBomb)").SetActive(false);
 		}
 	}
@@ -567,7 +567,7 @@ public class InitialsEquip : MonoBehaviour
 		}
 		else
 		{
-			((UILabel)GameObject.Find("Label (Description RayTurret)").GetComponent(typeof(UILabel))).text = "Max upgrade attained.\n 38 secs of bug onslaught!";
+			((UILabel)GameObject.Find("Label (Description RayTurret)").GetComponent(typeof(UILabel))).text = "Max upgrade attained.\n 25 secs of bug onslaught!";
 			GameObject.Find("Button (Upgrade RayTurret)").SetActive(false);
 		}
 	}

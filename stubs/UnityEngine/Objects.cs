@@ -28,6 +28,12 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original) { return Engine.Clone(original, null, null); }
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Clone(original, position, rotation); }
+        public static Object FindObjectOfType(Type type)
+        {
+            foreach (GameObject go in Engine.objects.ToArray())
+                if (go.InScene && go.activeInHierarchy && go.GetComponent(type) != null) return go.GetComponent(type);
+            return null;
+        }
         public static void Destroy(Object obj) { Destroy(obj, 0); }
         public static void Destroy(Object obj, float t) { if (obj) Engine.ScheduleDestroy(obj, t); }
         public static void DontDestroyOnLoad(Object obj)

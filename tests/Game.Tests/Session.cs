@@ -29,6 +29,7 @@ sealed class Session
                 s.Prefs[line.Split('=')[0]] = int.Parse(line.Split('=')[1]);
             File.Delete(file);
             Assert.DoesNotContain("Exception", s.Output);
+            Assert.DoesNotContain("Error:", s.Output);
             return s;
         }
     }
