@@ -15,6 +15,7 @@ static partial class Scenes
         Engine.RegisterScene("SN_LoadChooseChapter", LoadChooseChapter);
         Engine.RegisterScene("SN_ChooseChapter", ChooseChapter);
         Engine.RegisterScene("SN_Equip", Equip);
+        RegisterChapters();
     }
 
     // ---- helpers ----

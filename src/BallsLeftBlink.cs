@@ -12,12 +12,11 @@ public class BallsLeftBlink : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The local i declared here shadows the field and is not used; the coroutine runs on the field
-	/// i.
+	/// Resets the field i that the coroutine counts with, so every call blinks 12 times.
 	/// </summary>
 	public virtual void BlinkBallsLeft() 
 	{
-		var i = 0;
+		i = 0;
 		StartCoroutine(AAA());
 	}
   	public virtual IEnumerator AAA () {

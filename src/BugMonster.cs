@@ -59,8 +59,7 @@ public class BugMonster: MonoBehaviour {
 	}
 	
 	public virtual void OnTriggerEnter (Collider other) {
-		// The tag checked here differs in case from the trap tag BugBreed checks.
-		if (other.gameObject.tag == "PowerStickyTrap"){
+		if (other.gameObject.tag == "powerStickyTrap"){
 		stickyTrapObj = other.gameObject;
 		   stuck = true;
 		}

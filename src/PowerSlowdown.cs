@@ -113,8 +113,6 @@ public class PowerSlowdown : MonoBehaviour {
 			LabelSlowTime.gameObject.SetActive(false);
 			(CheckboxSlowTime.gameObject.GetComponent(typeof(UICheckbox)) as UICheckbox).isChecked = false;
 			
-			(GameObject.Find("SoundAndVibration").GetComponent(typeof(SoundFXScript)) as SoundFXScript).NoEnoughDiamond();
-			
 		}
 		else{
 			PlayerPrefs.SetInt("diamonds", diamondTotalAmount - d_SlowTime);

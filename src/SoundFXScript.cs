@@ -113,6 +113,11 @@ public class SoundFXScript : MonoBehaviour {
         PlayOneAudio (sphereBurst, 0.85F);
     } 
     
+    public void VibrateBallBurst () 
+    {
+        Handheld.Vibrate();
+    } 
+    
     public void YellowFlash () 
     {
         // Plays the same clip twice in one frame, so the two shots overlap and sound louder than

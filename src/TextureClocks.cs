@@ -15,7 +15,7 @@ public class TextureClocks : MonoBehaviour {
 	// Use this for initialization
 	public void Start () 
     {
-        int texNum = Random.Range (1,16);
+        int texNum = Random.Range (1,17);
         
         // Only the chosen child is activated, and the others keep their scene state. Each Clock
         // name must exist as a direct child, or FindChild returns null and SetActive throws.

@@ -94,6 +94,7 @@ namespace UnityEngine
                 inFixedUpdate = true;
                 try { ForEachLive(b => b.started && b.enabled, b => Call(b, "FixedUpdate", null)); }
                 finally { inFixedUpdate = false; }
+                Physics.Fall(Time.fixedDeltaTime);
             }
             ForEachLive(b => b.started && b.enabled, b => Call(b, "Update", null));
             RunCoroutines();

@@ -1,6 +1,7 @@
 // Stand-in for Unity 4's physics and camera (the engine is not here): sphere and box colliders sized
 // by their object's scale, Raycast, OverlapSphere and once-a-frame contact messages. Rigidbody keeps
-// its values and moves nothing.
+// its values; the one motion it has is a fall under gravity that stops where the body would come to
+// touch another collider, so that solid spheres drop when the floor goes. Forces are only recorded.
 using System;
 using System.Collections.Generic;
 
@@ -190,11 +191,36 @@ namespace UnityEngine
 
         internal static void ResetContacts() { touching.Clear(); }
 
+        // an awake body that is not kinematic and uses gravity falls until it would touch something new
+        internal static void Fall(float dt)
+        {
+            List<Collider> live = Live();
+            foreach (Collider c in live)
+            {
+                Rigidbody rb = c.rigidbody;
+                if (rb == null || rb.isKinematic || !rb.useGravity || rb.IsSleeping() || c.isTrigger || c.destroyed) continue;
+                var before = new HashSet<Collider>();
+                foreach (Collider o in live) if (Solid(c, o) && c.Overlaps(o)) before.Add(o);
+                rb.velocity += gravity * dt;
+                Vector3 from = c.transform.position;
+                c.transform.position = from + rb.velocity * dt;
+                foreach (Collider o in live)
+                    if (Solid(c, o) && !before.Contains(o) && c.Overlaps(o))
+                    {
+                        c.transform.position = from;
+                        rb.velocity = Vector3.zero;
+                        break;
+                    }
+            }
+        }
+        static bool Solid(Collider c, Collider o) { return o != c && !o.isTrigger && !o.destroyed && o.Live && o.transform.root != c.transform.root; }
+
         // pairs that begin to overlap get OnTriggerEnter (one of them a trigger, a Rigidbody on either)
         // or OnCollisionEnter (a Rigidbody that is not kinematic on either)
         internal static void Contacts()
         {
-            List<Collider> live = Live();
+            // an object takes part once its scripts have started
+            List<Collider> live = Live().FindAll(c => c.gameObject.components.TrueForAll(m => !(m is MonoBehaviour) || ((MonoBehaviour)m).started || !((MonoBehaviour)m).enabled));
             var now = new HashSet<KeyValuePair<Collider, Collider>>();
             var begun = new List<KeyValuePair<Collider, Collider>>();
             for (int i = 0; i < live.Count; i++)

@@ -34,6 +34,25 @@ sealed class Session
         }
     }
 
+    // a press held at a point of the play area (world units; the screen is 1280 x 720 over 20 units of height)
+    public static string Grow(float x, float y, float seconds)
+    {
+        return string.Format(System.Globalization.CultureInfo.InvariantCulture, "down {0:0} {1:0}; wait {2}; up; ",
+            (x / (10f * 1280 / 720) + 1) / 2 * 1280, (y / 10 + 1) / 2 * 720, seconds);
+    }
+
+    // the level's grid of presses: three rows of four, then the gaps between them
+    public static readonly float[][] Grid = {
+        new[] { -11f, -6.5f }, new[] { -3f, -6.5f }, new[] { 5f, -6.5f }, new[] { 13f, -6.5f }, new[] { -11f, 0f }, new[] { -3f, 0f },
+        new[] { 5f, 0f }, new[] { 13f, 0f }, new[] { -11f, 6.5f }, new[] { -3f, 6.5f }, new[] { 5f, 6.5f }, new[] { 13f, 6.5f },
+        new[] { -7f, -3.25f }, new[] { 1f, -3.25f }, new[] { 9f, -3.25f }, new[] { -7f, 3.25f }, new[] { 1f, 3.25f }, new[] { 9f, 3.25f } };
+    public static string Fill(int presses)
+    {
+        string s = "";
+        for (int i = 0; i < presses; i++) s += Grow(Grid[i % Grid.Length][0], Grid[i % Grid.Length][1], 1.7f);
+        return s;
+    }
+
     public int Pref(string key) { int v; return Prefs.TryGetValue(key, out v) ? v : 0; }
 
     // the n-th "show" line of an object (0 = first), and one field of it
