@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -13,23 +14,53 @@ sealed class Session
 
     public static Session Run(string commands, string prefs = "")
     {
-        string file = Path.GetTempFileName();
-        File.WriteAllText(file, prefs.Replace(' ', '\n'));
-        var start = new ProcessStartInfo("dotnet", "\"" + Path.Combine(System.AppContext.BaseDirectory, "Host.dll") + "\" --prefs \"" + file + "\"")
+        Live live = new Live(prefs);
+        live.Write(commands);
+        return live.End();
+    }
+
+    // a running host that a test plays step by step
+    public sealed class Live
+    {
+        readonly Process process;
+        readonly string file = Path.GetTempFileName();
+        readonly StringBuilder output = new StringBuilder();
+
+        public Live(string prefs)
         {
-            RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false,
-        };
-        using (Process p = Process.Start(start))
+            File.WriteAllText(file, prefs.Replace(' ', '\n'));
+            var start = new ProcessStartInfo("dotnet", "\"" + Path.Combine(System.AppContext.BaseDirectory, "Host.dll") + "\" --prefs \"" + file + "\"")
+            {
+                RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false,
+            };
+            process = Process.Start(start);
+        }
+
+        public void Write(string commands) { process.StandardInput.Write(commands.Replace("; ", "\n").Replace(";", "\n") + "\n"); }
+
+        // carries out the commands and returns what they printed
+        public string Do(string commands)
         {
-            p.StandardInput.Write(commands.Replace("; ", "\n").Replace(";", "\n") + "\n");
-            p.StandardInput.Close();
-            var s = new Session { Output = p.StandardOutput.ReadToEnd() };
-            p.WaitForExit();
+            Write(commands + "; show MainCamera");
+            var printed = new StringBuilder();
+            string line;
+            while ((line = process.StandardOutput.ReadLine()) != null && !line.StartsWith("MainCamera: active="))
+                printed.AppendLine(line);
+            output.Append(printed);
+            return printed.ToString();
+        }
+
+        // tolerated: a failure the game's own code logs that a test expects
+        public Session End(string tolerated = null)
+        {
+            process.StandardInput.Close();
+            var s = new Session { Output = output + process.StandardOutput.ReadToEnd() };
+            process.WaitForExit();
             foreach (string line in File.ReadAllLines(file).Where(l => l.Contains('=')))
                 s.Prefs[line.Split('=')[0]] = int.Parse(line.Split('=')[1]);
             File.Delete(file);
-            Assert.DoesNotContain("Exception", s.Output);
-            Assert.DoesNotContain("Error:", s.Output);
+            string bad = s.Output.Split('\n').FirstOrDefault(l => (l.Contains("Exception") || l.StartsWith("Error:")) && (tolerated == null || !l.Contains(tolerated)));
+            Assert.True(bad == null, bad);
             return s;
         }
     }
