@@ -60,6 +60,7 @@ static partial class Scenes
         {
             GameObject sphere = Prefab("sphere" + i.ToString("00"), typeof(Renderer), typeof(SphereCollider), typeof(Rigidbody), typeof(AudioSource), typeof(CollisionSphereIsHere));
             sphere.tag = "Sphere";
+            Design(sphere, Designs[i - 1]);
             sphere.transform.localScale = new Vector3(0.2f, 0.2f, 0.2f);
             typeof(createcircle).GetField("sphere" + i.ToString("00")).SetValue(circles, sphere.transform);
         }

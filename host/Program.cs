@@ -102,6 +102,8 @@ public static class Program
     {
         Transform t = go.transform;
         string s = go.name + ": active=" + go.activeInHierarchy + " pos=" + t.localPosition + " rot=" + t.localEulerAngles + " scale=" + t.localScale;
+        var scripts = new System.Collections.Generic.List<string>();
+        foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour>()) scripts.Add(b.GetType().Name);
         UILabel label = go.GetComponent<UILabel>();
         if (label != null) s += " text=\"" + (label.text ?? "").Replace("\n", "\\n") + "\" alpha=" + label.color.a.ToString("0.00", CultureInfo.InvariantCulture);
         UISprite sprite = go.GetComponent<UISprite>();
@@ -114,6 +116,6 @@ public static class Program
         if (r != null) s += " color=" + r.material.color + " offset=" + r.material.mainTextureOffset + " enabled=" + r.enabled;
         AudioSource a = go.GetComponent<AudioSource>();
         if (a != null) s += " playing=" + a.isPlaying + " mute=" + a.mute + (a.oneShots.Count > 0 ? " sounds=" + string.Join(",", a.oneShots) : "");
-        return s;
+        return s + " scripts=" + string.Join(",", scripts);
     }
 }

@@ -122,6 +122,7 @@ static partial class Scenes
         foreach (string design in Designs)
         {
             GameObject d = Child(sphere, design, typeof(Renderer));
+            Design(d, design);
             d.SetActive(false);
         }
         GameObject cam = Camera(10);

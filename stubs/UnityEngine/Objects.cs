@@ -96,6 +96,10 @@ namespace UnityEngine
             return null;
         }
         public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
+        public T[] GetComponents<T>() where T : Component
+        {
+            return components.FindAll(c => !c.destroyed && c is T).ConvertAll(c => (T)c).ToArray();
+        }
 
         public Camera camera { get { return GetComponent<Camera>(); } }
         public AudioSource audio { get { return GetComponent<AudioSource>(); } }

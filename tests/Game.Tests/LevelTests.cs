@@ -79,57 +79,17 @@ public class LevelTests
 
 public class ChapterWinTests
 {
-    static readonly Regex Place = new Regex(@"^(bug\w+|Sphere\d+): active=True pos=\(([-\d.]+), ([-\d.]+), [-\d.]+\) rot=\S+ \S+ \S+ scale=\(([-\d.]+)", RegexOptions.Multiline);
-    static string Look(int sphere)
-    {
-        string s = "show Sphere" + sphere;
-        for (int i = Math.Max(0, sphere - 25); i < sphere; i++) s += "; show Sphere" + i;
-        for (int i = 0; i < 12; i++) s += "; show bugFly" + i;
-        return s;
-    }
-    // the room a sphere of radius r at (x, y) has before it meets a bug; inside another sphere there is none
-    static float Gap(string printed, float x, float y, float r)
-    {
-        float gap = 99;
-        foreach (Match m in Place.Matches(printed))
-        {
-            float d = (float)Math.Sqrt(Math.Pow(float.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture) - x, 2)
-                + Math.Pow(float.Parse(m.Groups[3].Value, CultureInfo.InvariantCulture) - y, 2));
-            if (m.Groups[1].Value.StartsWith("bug")) gap = Math.Min(gap, d - r);
-            else if (d < float.Parse(m.Groups[4].Value, CultureInfo.InvariantCulture) / 2 + 1) gap = -1;
-        }
-        return gap;
-    }
-    static readonly float[][] Spots = Enumerable.Range(0, 15 * 9).Select(i => new[] { -13f + 2 * (i % 15), -8f + 2 * (i / 15) }).ToArray();
-
-    // plays chapter 1 as a careful player: presses where the bugs are farthest and lets go before one comes near
     [Fact]
     public void ClearingTheTenthLevelWinsTheChapterAndUnlocksTheNext()
     {
         var live = new Session.Live("RunFirstTime=1 ChapterAt=1 coins=10000 diamonds=20 BackgroundMusic=1 Vibration=1");
         live.Do("load SN_CH01");
-        string printed = "";
-        int sphere = 0;
-        for (int steps = 0; steps < 600 && !printed.Contains("Chapter Beaten") && !printed.Contains("ran out"); steps++)
-        {
-            string seen = live.Do(Look(sphere));
-            float[] best = Spots.OrderByDescending(p => Gap(seen, p[0], p[1], 0)).First();
-            string grow = live.Do(Session.Grow(best[0], best[1], 0).Replace("up; ", "") + Look(sphere));
-            if (grow.Contains("Sphere" + sphere + ": active=True"))
-            {
-                sphere++;
-                for (int held = 0; held < 9 && Gap(grow.Replace("Sphere" + (sphere - 1) + ":", ""), best[0], best[1], 0.5f + 0.4f * held) > 2.5f; held++)
-                    grow = live.Do("wait 0.2; " + Look(sphere - 1));
-            }
-            printed = live.Do("up; show \"Sprite (butUsedPower1)\"; show \"Label (congrates)\"");
-            if (printed.Contains("Sprite (butUsedPower1): active=True pos=(48.0, -115.0"))
-                printed = live.Do("wait 9.2; show \"Label (congrates)\"");
-        }
+        live.PlayCarefully(printed => printed.Contains("Chapter Beaten") || printed.Contains("ran out"));
         live.Do("show \"Label (awarded)\"; show \"Label (chapterScore)\"; click \"Button (Continue)\"; show \"Button (Start CH02)\"; show \"ButtonLocked (CH02)\"");
         // the floor's dip at a level's end touches bugs near it, and a bug's trigger code reads a sphere
         // collider from whatever it touches
         Session s = live.End("(at BugsMovement.OnTriggerEnter)");
-        Assert.Equal("Chapter Beaten! Congratulation.", s.Text("Label (congrates)", s.Output.Split('\n').Count(l => l.StartsWith("Label (congrates)")) - 1));
+        Assert.Equal("Chapter Beaten! Congratulation.", s.Text("Label (congrates)", -1));
         int score = int.Parse(s.Text("Label (chapterScore)"));
         Assert.Equal(score + "\\n1", s.Text("Label (awarded)"));
         Assert.Equal(1, s.Pref("CH01_Status"));

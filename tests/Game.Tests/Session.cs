@@ -2,6 +2,8 @@
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -51,6 +53,56 @@ sealed class Session
         }
 
         // tolerated: a failure the game's own code logs that a test expects
+        static readonly Regex Place = new Regex(@"^(bug\w+|Sphere\d+): active=True pos=\(([-\d.]+), ([-\d.]+), [-\d.]+\) rot=\S+ \S+ \S+ scale=\(([-\d.]+)", RegexOptions.Multiline);
+        static readonly float[][] Spots = Enumerable.Range(0, 15 * 9).Select(i => new[] { -13f + 2 * (i % 15), -8f + 2 * (i / 15) }).ToArray();
+        int sphere;
+
+        string Look()
+        {
+            string s = "show Sphere" + sphere;
+            for (int i = Math.Max(0, sphere - 25); i < sphere; i++) s += "; show Sphere" + i;
+            foreach (string kind in new[] { "bugFly", "bugFast", "bugForceful", "bugBreeder", "bugMonster" })
+                for (int i = 0; i < 12; i++) s += "; show " + kind + i;
+            return s;
+        }
+
+        // the room a sphere of radius r at (x, y) has before it meets a bug; inside another sphere there is none
+        static float Gap(string printed, float x, float y, float r)
+        {
+            float gap = 99;
+            foreach (Match m in Place.Matches(printed))
+            {
+                float d = (float)Math.Sqrt(Math.Pow(float.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture) - x, 2)
+                    + Math.Pow(float.Parse(m.Groups[3].Value, CultureInfo.InvariantCulture) - y, 2));
+                if (m.Groups[1].Value.StartsWith("bug")) gap = Math.Min(gap, d - r);
+                else if (d < float.Parse(m.Groups[4].Value, CultureInfo.InvariantCulture) / 2 + 1) gap = -1;
+            }
+            return gap;
+        }
+
+        // plays as a careful player: presses where the bugs are farthest, lets go before one comes near,
+        // and waits out each cleared level, until done says so
+        public string PlayCarefully(Func<string, bool> done)
+        {
+            string printed = "";
+            for (int steps = 0; steps < 600 && !done(printed); steps++)
+            {
+                string seen = Do(Look());
+                float[] best = Spots.OrderByDescending(p => Gap(seen, p[0], p[1], 0)).First();
+                string grow = Do(Grow(best[0], best[1], 0).Replace("up; ", "") + Look());
+                if (grow.Contains("Sphere" + sphere + ": active=True"))
+                {
+                    string me = "Sphere" + sphere++ + ":";
+                    for (int held = 0; held < 9 && Gap(grow.Replace(me, ""), best[0], best[1], 0.5f + 0.4f * held) > 2.5f; held++)
+                        grow = Do("wait 0.2; " + Look());
+                }
+                printed = Do("up; show \"Sprite (butUsedPower1)\"; show \"Label (congrates)\"; show \"Label (LevelNumCleared)\"");
+                if (printed.Contains("Sprite (butUsedPower1): active=True pos=(48.0, -115.0"))
+                    printed += Do("wait 2.6; show \"Label (LevelNumCleared)\"; wait 6.6; show \"Label (congrates)\"; show \"Label (Chapter Level)\"");
+            }
+            return printed;
+        }
+
         public Session End(string tolerated = null)
         {
             process.StandardInput.Close();
@@ -86,10 +138,11 @@ sealed class Session
 
     public int Pref(string key) { int v; return Prefs.TryGetValue(key, out v) ? v : 0; }
 
-    // the n-th "show" line of an object (0 = first), and one field of it
+    // the n-th "show" line of an object (0 = first, -1 = last), and one field of it
     public string Show(string name, int n = 0)
     {
-        return Output.Split('\n').Where(l => l.StartsWith(name + ": active=")).ElementAt(n);
+        var lines = Output.Split('\n').Where(l => l.StartsWith(name + ": active=")).ToList();
+        return lines[n < 0 ? lines.Count + n : n];
     }
     public string Field(string name, string field, int n = 0)
     {

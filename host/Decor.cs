@@ -1,0 +1,35 @@
+// The decorative parts of the scenes: sphere designs and the scripts that only move, spin or tint.
+// Textures are blank placeholders with a size.
+using System;
+using UnityEngine;
+
+static partial class Scenes
+{
+    static Texture[] Blank(int count)
+    {
+        var textures = new Texture[count];
+        for (int i = 0; i < count; i++) textures[i] = new Texture2D(512, 256) { name = "blank" + i };
+        return textures;
+    }
+
+    // a sphere design: "S_Name" is drawn by Texture_Name, "SS_Name" by TextureName
+    internal static void Design(GameObject on, string design)
+    {
+        string script = design.StartsWith("SS_") ? "Texture" + design.Substring(3) : "Texture_" + design.Substring(2);
+        Component c = on.AddComponent(typeof(createcircle).Assembly.GetType(script));
+        var textures = c.GetType().GetField("textures");
+        if (textures != null) textures.SetValue(c, Blank(4));
+        if (design == "SS_Clocks")
+            for (int i = 1; i <= 16; i++)
+            {
+                GameObject clock = Child(on, "Clock" + i.ToString("00"), typeof(Renderer), typeof(ClockworkSmooth));
+                foreach (string arm in new[] { "armSec", "armMin", "armHr" }) Child(clock, arm);
+                clock.SetActive(false);
+            }
+        if (design == "SS_Flags")
+        {
+            on.AddComponent<FlagRotates>();
+            Child(on, "FlagReflection", typeof(Renderer), typeof(FlagReflectOrientation));
+        }
+    }
+}
