@@ -93,6 +93,7 @@ public static class Program
                 break;
             case "load": Engine.LoadScene(c[1]); break;
             case "show": Engine.Output(Show(Obj(c[1]))); break;
+            case "time": Engine.Output("time=" + Time.time.ToString("0.00", CultureInfo.InvariantCulture) + " scale=" + Time.timeScale.ToString("0.00", CultureInfo.InvariantCulture)); break;
             case "prefs": foreach (string kv in PlayerPrefs.Dump()) Engine.Output(kv); break;
             default: Engine.Output("? " + string.Join(" ", c)); break;
         }
@@ -105,7 +106,7 @@ public static class Program
         var scripts = new System.Collections.Generic.List<string>();
         foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour>()) scripts.Add(b.GetType().Name);
         UILabel label = go.GetComponent<UILabel>();
-        if (label != null) s += " text=\"" + (label.text ?? "").Replace("\n", "\\n") + "\" alpha=" + label.color.a.ToString("0.00", CultureInfo.InvariantCulture);
+        if (label != null) s += " text=\"" + (label.text ?? "").Replace("\n", "\\n") + "\" color=" + label.color;
         UISprite sprite = go.GetComponent<UISprite>();
         if (sprite != null) s += " fill=" + sprite.fillAmount.ToString("0.000", CultureInfo.InvariantCulture);
         UICheckbox box = go.GetComponent<UICheckbox>();

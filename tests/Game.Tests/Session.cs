@@ -136,6 +136,15 @@ sealed class Session
         return s;
     }
 
+    // where each shown object stands, by name: the last "show" of each in the text
+    public static Dictionary<string, float[]> Where(string printed)
+    {
+        var at = new Dictionary<string, float[]>();
+        foreach (Match m in new Regex(@"^(\S+): active=True pos=\(([-\d.]+), ([-\d.]+)", RegexOptions.Multiline).Matches(printed))
+            at[m.Groups[1].Value] = new[] { float.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture), float.Parse(m.Groups[3].Value, CultureInfo.InvariantCulture) };
+        return at;
+    }
+
     public int Pref(string key) { int v; return Prefs.TryGetValue(key, out v) ? v : 0; }
 
     // the n-th "show" line of an object (0 = first, -1 = last), and one field of it
