@@ -115,6 +115,8 @@ public static class Program
         if (tex != null) s += " uv=" + tex.uvRect;
         Renderer r = go.GetComponent<Renderer>();
         if (r != null) s += " color=" + r.material.color + " offset=" + r.material.mainTextureOffset + " enabled=" + r.enabled;
+        Rigidbody body = go.GetComponent<Rigidbody>();
+        if (body != null) s += " force=" + body.accumulatedForce;
         AudioSource a = go.GetComponent<AudioSource>();
         if (a != null) s += " playing=" + a.isPlaying + " mute=" + a.mute + (a.oneShots.Count > 0 ? " sounds=" + string.Join(",", a.oneShots) : "");
         return s + " scripts=" + string.Join(",", scripts);

@@ -42,11 +42,13 @@ public class LevelTests
     [Fact]
     public void PassingTheTargetShowsTheLevelClearedPanelThenTheNextLevel()
     {
-        Session s = Session.Run("load SN_CH01; " + Session.Fill(12) + "show \"Label (Fill Rate)\"; wait 2.6; show \"Label (LevelNumCleared)\"; "
+        Session s = Session.Run("load SN_CH01; " + Session.Fill(12) + "show \"Label (Fill Rate)\"; wait 2.6; show \"Label (LevelNumCleared)\"; show bugFly0; show \"BugBurnt(Clone)\"; "
             + "show \"Label (scoreLvl)\"; show \"Label (scoreBallBonus)\"; show \"Label (scoreChapCal)\"; wait 3; show \"Foreground (Radial360)\"; "
             + "wait 3.2; show \"Label (Chapter Level)\"; show \"Label (Balls Count)\"; show \"Label (percentPower)\"; show \"Label (percentTarget)\"; show LevelOver", Player);
         Assert.True(F(s.Text("Label (Fill Rate)")) > 55);
         Assert.Equal("Level 1 Cleared.", s.Text("Label (LevelNumCleared)"));
+        Assert.Contains("? show bugFly0", s.Output);
+        Assert.True(s.Active("BugBurnt(Clone)"));
         Assert.Equal("100", s.Text("Label (scoreLvl)"));
         int bonus = int.Parse(s.Text("Label (scoreBallBonus)"));
         Assert.Equal(2 * 18, bonus);
