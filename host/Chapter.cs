@@ -80,13 +80,14 @@ static partial class Scenes
         GameObject notEnough = At(Make("GNotEnoughDiamond", typeof(NotEnoughDiamondTimer)), 0, -1000);
         Child(notEnough, "Foreground (notEnoughDiaBar)", typeof(UISprite));
 
-        // the power checkboxes tell ChoiceofPowerTestLevel on ScriptsHolder
-        GameObject addBalls = At(Checkbox("Checkbox (AddBalls)", scripts, "OnChoiceA", false), 48, -115);
-        addBalls.AddComponent<BallsLeftBlink>();
-        GameObject slowTime = At(Checkbox("Checkbox (SlowTime)", scripts, "OnChoiceB", false), 48, -800);
+        // the power checkboxes tell ChoiceofPowerTestLevel on ScriptsHolder; add balls and slow time start
+        // last, so that no paid power is held when the level begins
         GameObject timeBomb = At(Checkbox("Checkbox (TimeBomb)", scripts, "OnChoiceC", false), 48, -800);
         GameObject stickyTrap = At(Checkbox("Checkbox (StickyTrap)", scripts, "OnChoiceD", false), 48, -800);
         GameObject turretRay = At(Checkbox("Checkbox (TurretRay)", scripts, "OnChoiceE", false), 48, -800);
+        GameObject addBalls = At(Checkbox("Checkbox (AddBalls)", scripts, "OnChoiceA", false), 48, -115);
+        addBalls.AddComponent<BallsLeftBlink>();
+        GameObject slowTime = At(Checkbox("Checkbox (SlowTime)", scripts, "OnChoiceB", false), 48, -800);
         PowerAddBalls add = Wired<PowerAddBalls>(Make("Button (ADD)", typeof(PowerAddBalls)));
         add.LabelAddBalls = add.transform; add.notEnoughDiamondDisplay = notEnough.transform;
         add.CheckboxAddBalls = addBalls.transform; add.CheckboxSlowTime = slowTime.transform; add.CheckboxStickyTrap = stickyTrap.transform;
@@ -162,6 +163,21 @@ static partial class Scenes
         ChoiceofPowerTestLevel choice = scripts.GetComponent<ChoiceofPowerTestLevel>();
         choice.daCam = cam.camera;
         PowerPrefabs(choice, burnt, explosion);
+        if (n == 1) Tutorial(cam.camera);
+    }
+
+    // chapter 1's hints: a skip prompt with a countdown bar, then a hint panel per step
+    static void Tutorial(Camera cam)
+    {
+        GameObject tutorial = Make("Tutorial");
+        AlignmentTutorial hints = tutorial.AddComponent<AlignmentTutorial>();
+        hints.daCam = cam;
+        hints.L0 = Child(tutorial, "L0");
+        At(Child(hints.L0, "skipButtonBG_yes", typeof(BoxCollider)), -2, -9, -5).transform.localScale = new Vector3(2, 1, 1);
+        At(Child(hints.L0, "skipButtonBG_no", typeof(BoxCollider)), 2, -9, -5).transform.localScale = new Vector3(2, 1, 1);
+        hints.skipTimeBar = Child(hints.L0, "SkipTimeBar").transform;
+        foreach (string panel in new[] { "L1S1", "L1S2", "L2S1", "L2S2", "L3S1", "L3S2", "L4S1", "L4S2", "L4S3" })
+            typeof(AlignmentTutorial).GetField(panel).SetValue(hints, Hidden(Child(tutorial, panel)));
     }
 }
 
