@@ -38,6 +38,7 @@ static partial class Scenes
         return bug.transform;
     }
 
+    // n = 0 builds the sandbox level: its bugs and balls come from the test settings
     static void Chapter(int n)
     {
         // sound, music and the full-screen flashes
@@ -143,27 +144,32 @@ static partial class Scenes
         monster.GetComponent<BugMonster>().infectionInsp = Prefab("Infection", typeof(Renderer), typeof(AnimateTextureInfection)).transform;
 
         // the scripts of the level, in an order in which every Start finds what it reads
-        Type data = typeof(CH01_data).Assembly.GetType("CH" + n.ToString("00") + "_data");
-        foreach (Type t in new[] { typeof(FillCalculation), data, typeof(ballLeft), typeof(CHInstantiateBugs), typeof(CHTargetsChecks), typeof(CHShowLevelOver),
-            typeof(FillSmiley), typeof(CHRandomPower), typeof(CHGameOver), typeof(ChoiceofPowerTestLevel), typeof(PowerSlowdownTimer) })
-            scripts.AddComponent(t);
+        Type[] level = n == 0
+            ? new[] { typeof(FillCalculation), typeof(InstantiateBug), typeof(ballLeft), typeof(CHTargetsChecks), typeof(CHRandomPower),
+                typeof(ChoiceofPowerTestLevel), typeof(PowerSlowdownTimer) }
+            : new[] { typeof(FillCalculation), typeof(CH01_data).Assembly.GetType("CH" + n.ToString("00") + "_data"), typeof(ballLeft),
+                typeof(CHInstantiateBugs), typeof(CHTargetsChecks), typeof(CHShowLevelOver), typeof(FillSmiley), typeof(CHRandomPower),
+                typeof(CHGameOver), typeof(ChoiceofPowerTestLevel), typeof(PowerSlowdownTimer) };
+        foreach (Type t in level) scripts.AddComponent(t);
         scripts.GetComponent<FillCalculation>().daCam = cam.camera;
-        CHInstantiateBugs bugs = scripts.GetComponent<CHInstantiateBugs>();
-        bugs.bugFlyInsp = Bug("bugFly", burnt);
-        bugs.bugFastInsp = Bug("bugFast", burnt, typeof(ForceBugFast));
-        bugs.bugForcefulInsp = Bug("bugForceful", burnt, typeof(ForceBugForceful));
-        bugs.bugBreederInsp = breeder;
-        bugs.bugMonsterInsp = monster;
-        scripts.GetComponent<CHShowLevelOver>().gLevelOver = levelOver.transform;
+        Component spawner = (Component)scripts.GetComponent<CHInstantiateBugs>() ?? scripts.GetComponent<InstantiateBug>();
+        foreach (var prefab in new[] { ("bugFlyInsp", Bug("bugFly", burnt)), ("bugFastInsp", Bug("bugFast", burnt, typeof(ForceBugFast))),
+            ("bugForcefulInsp", Bug("bugForceful", burnt, typeof(ForceBugForceful))), ("bugBreederInsp", breeder), ("bugMonsterInsp", monster) })
+            spawner.GetType().GetField(prefab.Item1).SetValue(spawner, prefab.Item2);
+        if (n > 0)
+        {
+            scripts.GetComponent<CHShowLevelOver>().gLevelOver = levelOver.transform;
+            scripts.GetComponent<CHGameOver>().gameOverNGUI = gameOver;
+            scripts.GetComponent<CHGameOver>().newHighScoreLogo = newHighScore;
+        }
         CHRandomPower roulette = scripts.GetComponent<CHRandomPower>();
         roulette.SpriteGlowRay = Make("Sprite (GlowRay)").transform;
         roulette.SpriteGlowRim = Hidden(Make("Sprite (GlowRim)")).transform;
-        scripts.GetComponent<CHGameOver>().gameOverNGUI = gameOver;
-        scripts.GetComponent<CHGameOver>().newHighScoreLogo = newHighScore;
         ChoiceofPowerTestLevel choice = scripts.GetComponent<ChoiceofPowerTestLevel>();
         choice.daCam = cam.camera;
         PowerPrefabs(choice, burnt, explosion);
         if (n == 1) Tutorial(cam.camera);
+        if (n == 0) DebugScripts(cam, circles);
     }
 
     // chapter 1's hints: a skip prompt with a countdown bar, then a hint panel per step

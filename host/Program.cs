@@ -115,6 +115,7 @@ public static class Program
         if (tex != null) s += " uv=" + tex.uvRect;
         Renderer r = go.GetComponent<Renderer>();
         if (r != null) s += " color=" + r.material.color + " offset=" + r.material.mainTextureOffset + " enabled=" + r.enabled;
+        if (go.GetComponent<FPS>() != null) s += " gui=\"" + GUI.lastLabel + "\"";
         Rigidbody body = go.GetComponent<Rigidbody>();
         if (body != null) s += " force=" + body.accumulatedForce;
         AudioSource a = go.GetComponent<AudioSource>();

@@ -16,6 +16,7 @@ static partial class Scenes
         Engine.RegisterScene("SN_ChooseChapter", ChooseChapter);
         Engine.RegisterScene("SN_Equip", Equip);
         RegisterChapters();
+        RegisterSandbox();
     }
 
     // ---- helpers ----
