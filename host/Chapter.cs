@@ -134,7 +134,7 @@ static partial class Scenes
 
         // the bugs
         Transform burnt = Prefab("BugBurnt", typeof(Renderer), typeof(BugBurnt_destroyThisTimed)).transform;
-        Transform explosion = Prefab("Explosion", typeof(SM_destroyThisTimed)).transform;
+        Transform explosion = Prefab("Explosion", typeof(SM_randomRotation), typeof(Grow), typeof(SM_destroyThisTimed)).transform;
         Transform child = Bug("bugChild", burnt);
         Transform breeder = Bug("bugBreeder", burnt, typeof(ForceBugBreeder), typeof(BugBreed));
         breeder.GetComponent<BugBreed>().bugChildInsp = child;
@@ -168,6 +168,7 @@ static partial class Scenes
         ChoiceofPowerTestLevel choice = scripts.GetComponent<ChoiceofPowerTestLevel>();
         choice.daCam = cam.camera;
         PowerPrefabs(choice, burnt, explosion);
+        if (n > 0) ChapterDecor();
         if (n == 1) Tutorial(cam.camera);
         if (n == 0) DebugScripts(cam, circles);
     }

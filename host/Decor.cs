@@ -33,3 +33,30 @@ static partial class Scenes
         }
     }
 }
+
+static partial class Scenes
+{
+    static void FrontPageDecor()
+    {
+        Make("Background", typeof(Renderer), typeof(AnimateTexture)).GetComponent<AnimateTexture>().textures = Blank(4);
+        Make("Clouds", typeof(Renderer), typeof(AnimatedCloud));
+        Make("Starburst", typeof(AnimatedStarburst));
+        Make("BG_starBurst", typeof(UISprite), typeof(BG_sinGlow));
+        Make("EarthCloud", typeof(SpinEarthCloud));
+        Make("Ring", typeof(SpinRing));
+        Make("SunGlow", typeof(SpinSunGlow));
+        GameObject ball = Prefab("Ball", typeof(Renderer), typeof(SphereMovement), typeof(RandomRotateFor3DSphere));
+        Make("Spheres", typeof(SpheresInstantiate)).GetComponent<SpheresInstantiate>().sphere = ball.transform;
+    }
+
+    static void ChapterDecor()
+    {
+        Make("Background", typeof(Renderer), typeof(BackgroundAutoSize)).renderer.material.mainTexture = Blank(1)[0];
+        Make("BackgroundFrame", typeof(Renderer), typeof(BackgroundFrameAutoSize), typeof(BackgroundFrameAlpha));
+        Make("RedBG", typeof(GUITexture), typeof(RedBG));
+        Make("YellowBG", typeof(GUITexture), typeof(YellowBG));
+        GameObject.Find("GameOverGlow").AddComponent<GameOverRayBG>();
+        GameObject.Find("SoundAndVibration").AddComponent<Vibrations>();
+        GameObject.Find("Label (Chapter Level)").AddComponent<CHDisplayChapLvl>();
+    }
+}

@@ -92,12 +92,14 @@ public static class Program
                 Engine.Frame();
                 break;
             case "load": Engine.LoadScene(c[1]); break;
-            case "show": Engine.Output(Show(Obj(c[1]))); break;
+            case "show": foreach (GameObject go in Engine.FindAll(c[1])) Engine.Output(Show(go)); Obj(c[1]); break;
             case "time": Engine.Output("time=" + Time.time.ToString("0.00", CultureInfo.InvariantCulture) + " scale=" + Time.timeScale.ToString("0.00", CultureInfo.InvariantCulture)); break;
             case "prefs": foreach (string kv in PlayerPrefs.Dump()) Engine.Output(kv); break;
             default: Engine.Output("? " + string.Join(" ", c)); break;
         }
     }
+
+    static string V2(Vector2 v) { return "(" + v.x.ToString("0.000", CultureInfo.InvariantCulture) + ", " + v.y.ToString("0.000", CultureInfo.InvariantCulture) + ")"; }
 
     static string Show(GameObject go)
     {
@@ -106,7 +108,9 @@ public static class Program
         var scripts = new System.Collections.Generic.List<string>();
         foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour>()) scripts.Add(b.GetType().Name);
         UILabel label = go.GetComponent<UILabel>();
-        if (label != null) s += " text=\"" + (label.text ?? "").Replace("\n", "\\n") + "\" color=" + label.color;
+        if (label != null) s += " text=\"" + (label.text ?? "").Replace("\n", "\\n") + "\"";
+        UIWidget widget = go.GetComponent<UIWidget>();
+        if (widget != null) s += " color=" + widget.color;
         UISprite sprite = go.GetComponent<UISprite>();
         if (sprite != null) s += " fill=" + sprite.fillAmount.ToString("0.000", CultureInfo.InvariantCulture);
         UICheckbox box = go.GetComponent<UICheckbox>();
@@ -114,8 +118,11 @@ public static class Program
         UITexture tex = go.GetComponent<UITexture>();
         if (tex != null) s += " uv=" + tex.uvRect;
         Renderer r = go.GetComponent<Renderer>();
-        if (r != null) s += " color=" + r.material.color + " offset=" + r.material.mainTextureOffset + " enabled=" + r.enabled;
+        if (r != null) s += " color=" + r.material.color + " offset=" + V2(r.material.mainTextureOffset) + " tiling=" + V2(r.material.mainTextureScale)
+            + " texture=" + (r.material.mainTexture == null ? "none" : r.material.mainTexture.name) + " enabled=" + r.enabled;
         if (go.GetComponent<FPS>() != null) s += " gui=\"" + GUI.lastLabel + "\"";
+        GUITexture gui = go.GetComponent<GUITexture>();
+        if (gui != null) s += " tint=" + gui.color;
         Rigidbody body = go.GetComponent<Rigidbody>();
         if (body != null) s += " force=" + body.accumulatedForce;
         AudioSource a = go.GetComponent<AudioSource>();

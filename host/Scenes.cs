@@ -73,6 +73,7 @@ static partial class Scenes
         Make("Buttons", typeof(FrontPageButtons), typeof(QuitGame));
         Make("Button (Chapters)", typeof(PlayButtonPressed));
         Make("Button (Quit)", typeof(AndroidQuit));
+        FrontPageDecor();
     }
 
     static void Settings()

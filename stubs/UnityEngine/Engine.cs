@@ -58,6 +58,12 @@ namespace UnityEngine
             return null;
         }
 
+        /// <summary>Every object of the running scene with this name, in the order they were made.</summary>
+        public static List<GameObject> FindAll(string name)
+        {
+            return objects.FindAll(go => go.name == name && go.InScene);
+        }
+
         /// <summary>A new object outside the scene, to be instantiated later (a prefab).</summary>
         public static GameObject Prefab(string name) { return new GameObject(name, true); }
 

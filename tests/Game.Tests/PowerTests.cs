@@ -94,7 +94,7 @@ public class PowerTests
         Assert.True(s.Active("PowerTurretRay"));
         Assert.Contains("? show bugFly0", s.Output);
         Assert.Contains("rayTurretExplode", s.Show("SoundAndVibration"));
-        Assert.EndsWith("stickyTrapDestroyed scripts=SoundFXScript", s.Show("SoundAndVibration"));
+        Assert.Matches(@"sounds=\S*stickyTrapDestroyed ", s.Show("SoundAndVibration"));
         Assert.Equal(19, s.Pref("diamonds"));
     }
 
