@@ -69,4 +69,19 @@ public class BugTests
         Assert.True(s.Active("Inf3ction"));
         Assert.Contains("monsterBite", s.Show("SoundAndVibration"));
     }
+
+    [Fact]
+    public void AMonsterTouchedByTheStickyTrapDoesNotBiteWhileTheTrapLasts()
+    {
+        var live = new Session.Live("RunFirstTime=1 diamonds=20 PowerStickyTrapLvl=9");
+        live.Do("load SN_CH10; wait 1; check \"Checkbox (StickyTrap)\" true");
+        float[] was = Session.Where(live.Do("show bugMonster0"))["bugMonster0"], now = Session.Where(live.Do("wait 0.016; show bugMonster0"))["bugMonster0"];
+        // a press on the bug itself places nothing, so the trap goes just ahead of it
+        live.Do(Session.Grow(now[0] + 6 * (now[0] - was[0]), now[1] + 6 * (now[1] - was[1]), 0).Replace("wait 0; ", "") + "wait 11; " + Session.Fill(5)
+            + string.Concat(Enumerable.Repeat("wait 1; show Inf3ction; ", 20)) + "show SoundAndVibration; show PowerStickyTrap");
+        Session s = live.End("(at BugsMovement.OnTriggerEnter)");
+        Assert.True(s.Active("PowerStickyTrap"));
+        Assert.DoesNotContain("Inf3ction: active=True", s.Output);
+        Assert.DoesNotContain("monsterBite", s.Show("SoundAndVibration"));
+    }
 }

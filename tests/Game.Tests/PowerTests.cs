@@ -41,6 +41,11 @@ public class PowerTests
         Assert.EndsWith("scale=1.00", times[2]);
         Assert.Equal(19, s.Pref("diamonds"));
         Assert.Equal("(48.0, -210.0, 0.0)", s.Field("Sprite (butUsedPower2)", "pos"));
+
+        Session poor = Session.Run("load SN_CH02; check \"Checkbox (SlowTime)\" true; click \"Button (SLOW)\"; time; show SoundAndVibration; show GNotEnoughDiamond", "RunFirstTime=1 diamonds=0");
+        Assert.EndsWith("scale=1.00", poor.Output.Split('\n').First(l => l.StartsWith("time=")));
+        Assert.Contains(" sounds=noEnoughDiamond scripts=", poor.Show("SoundAndVibration"));
+        Assert.Equal("(0.0, -165.0, 0.0)", poor.Field("GNotEnoughDiamond", "pos"));
     }
 
     [Fact]
