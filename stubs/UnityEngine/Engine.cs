@@ -230,7 +230,7 @@ namespace UnityEngine
                 if (i.target.destroyed) { invokes.Remove(i); continue; }
                 if (Time.time < i.time || !i.target.gameObject.activeInHierarchy) continue;
                 Call(i.target, i.method, null);
-                if (i.rate < 0) invokes.Remove(i); else i.time += Math.Max(i.rate, Time.deltaTime);
+                i.time += Math.Max(i.rate, Time.deltaTime);
             }
         }
 

@@ -75,7 +75,6 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        public AudioClip clip;
         public float volume = 1;
         public bool mute, isPlaying;
         public List<string> oneShots = new List<string>();

@@ -32,9 +32,8 @@ namespace UnityEngine
 
     public class Rigidbody : Component
     {
-        public Vector3 velocity, angularVelocity;
+        public Vector3 velocity;
         public bool useGravity = true, isKinematic;
-        public float mass = 1;
         bool sleeping;
         public Vector3 accumulatedForce;
         public void AddForce(Vector3 force) { accumulatedForce += force; sleeping = false; }
@@ -173,7 +172,6 @@ namespace UnityEngine
                 }
             return hitInfo.collider != null;
         }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, float.MaxValue); }
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance)
         {
             return Raycast(new Ray(origin, direction), out hitInfo, distance);
@@ -263,7 +261,6 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public float orthographicSize = 10;
-        public bool orthographic = true;
 
         public Ray ScreenPointToRay(Vector3 p)
         {

@@ -25,7 +25,7 @@ namespace UnityEngine
         public static int height = 720;
     }
 
-    public enum KeyCode { None, Escape, Space, Return }
+    public enum KeyCode { None, Escape }
 
     public static class Input
     {
@@ -55,8 +55,6 @@ namespace UnityEngine
             return key != null && ints.TryGetValue(key, out v) ? v : defaultValue;
         }
         public static void SetInt(string key, int value) { ints[key] = value; }
-        public static bool HasKey(string key) { return ints.ContainsKey(key); }
-        public static void DeleteAll() { ints.Clear(); }
 
         // the device's storage: a file of key=value lines
         public static void LoadFrom(string file)
