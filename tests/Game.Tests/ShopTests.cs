@@ -42,11 +42,10 @@ public class ShopTests
         Assert.Equal(1, more.Pref("diamonds"));
 
         Session max = Session.Run("load SN_Equip; show \"Label (Description TimeBomb)\"; show \"Sprite (max TimeBomb)\"; show \"Button (Upgrade TimeBomb)\"", "RunFirstTime=1 PowerTimeBombLvl=9");
-        Assert.Equal("Max upgrade attained.\\n Blast radius is now 7m.", s(max));
+        Assert.Equal("Max upgrade attained.\\n Blast radius is now 7m.", max.Text("Label (Description TimeBomb)"));
         Assert.True(max.Active("Sprite (max TimeBomb)"));
         Assert.False(max.Active("Button (Upgrade TimeBomb)"));
     }
-    static string s(Session x) { return x.Text("Label (Description TimeBomb)"); }
 
     [Fact]
     public void ShopOpensAtTheFirstEntryWhenNoEntryWasSaved()
