@@ -56,12 +56,14 @@ public static class Program
         return words.ToArray();
     }
 
-    static GameObject Obj(string name)
+    static System.Collections.Generic.List<GameObject> All(string name)
     {
-        GameObject go = Engine.FindAny(name);
-        if (go == null) throw new ArgumentException("no object " + name);
-        return go;
+        var all = Engine.FindAll(name);
+        if (all.Count == 0) throw new ArgumentException("no object " + name);
+        return all;
     }
+
+    static GameObject Obj(string name) { return All(name)[0]; }
 
     static object Arg(string s)
     {
@@ -92,7 +94,7 @@ public static class Program
                 Engine.Frame();
                 break;
             case "load": Engine.LoadScene(c[1]); break;
-            case "show": foreach (GameObject go in Engine.FindAll(c[1])) Engine.Output(Show(go)); Obj(c[1]); break;
+            case "show": foreach (GameObject go in All(c[1])) Engine.Output(Show(go)); break;
             case "time": Engine.Output("time=" + Time.time.ToString("0.00", CultureInfo.InvariantCulture) + " scale=" + Time.timeScale.ToString("0.00", CultureInfo.InvariantCulture)); break;
             case "prefs": foreach (string kv in PlayerPrefs.Dump()) Engine.Output(kv); break;
             default: Engine.Output("? " + string.Join(" ", c)); break;

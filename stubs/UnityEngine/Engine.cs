@@ -50,14 +50,6 @@ namespace UnityEngine
         public static void RegisterScene(string name, Action builder) { scenes[name] = builder; }
         internal static bool HasScene(string name) { return scenes.ContainsKey(name); }
 
-        /// <summary>The first object of the running scene with this name, active or not.</summary>
-        public static GameObject FindAny(string name)
-        {
-            foreach (GameObject go in objects.ToArray())
-                if (go.name == name && go.InScene) return go;
-            return null;
-        }
-
         /// <summary>Every object of the running scene with this name, in the order they were made.</summary>
         public static List<GameObject> FindAll(string name)
         {
