@@ -25,6 +25,8 @@ static partial class Scenes
         Make("Button (Test)", typeof(AA_testNGUI));
         Make("FPS", typeof(FPS), typeof(physicsSolverCount)).GetComponent<FPS>().guiStyle = new GUIStyle();
         Make("Drifter", typeof(moveSoSlowly));
-        Make("SleepyWall", typeof(BoxCollider), typeof(Rigidbody), typeof(unsleepWall)).rigidbody.isKinematic = true;
+        GameObject sleepy = Make("SleepyWall", typeof(BoxCollider), typeof(Rigidbody), typeof(unsleepWall));
+        sleepy.rigidbody.isKinematic = true;
+        sleepy.transform.position = new Vector3(-30, 0, 0); // left of the screen, outside where the bugs fly
     }
 }

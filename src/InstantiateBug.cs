@@ -61,6 +61,7 @@ public class InstantiateBug : MonoBehaviour {
 		numBugMonster = TestLevelInitials.numBugMonster;
 		
 		percentRequired = TestLevelInitials.percentRequired;
+		CHTargetsChecks.percentTarget = percentRequired;
 		
 			
 		

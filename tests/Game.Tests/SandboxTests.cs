@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using Xunit;
 
@@ -16,18 +17,27 @@ public class SandboxTests
     }
 
     [Fact]
-    public void StartButtonOpensTheSandboxWithTheChosenBugsAndBalls()
+    public void StartButtonOpensTheSandboxWithTheChosenBugsBallsAndTarget()
     {
-        Session s = Session.Run("load SN_TestSettings; send TestSettings AddBugFly; send TestSettings AddBugFly; send TestSettings AddBugFly; "
-            + "send TestSettings MinusBalls; send TestSettings MinusBalls; send TestSettings StartButton; wait 0.5; show \"Label (Balls Count)\"; "
-            + "show bugFly2; show bugFly3; show TestLevelInitials; down 640 600; wait 0.5; up; show \"Label (Balls Count)\"; show \"Label (Fill Rate)\"", "RunFirstTime=1 ChapterAt=1");
+        var live = new Session.Live("RunFirstTime=1 ChapterAt=1");
+        live.Do("load SN_TestSettings; send TestSettings AddPercentRequired; send TestSettings AddPercentRequired; send TestSettings AddBugFly; send TestSettings AddBugFly; "
+            + "send TestSettings AddBugFly; send TestSettings MinusBalls; send TestSettings MinusBalls; send TestSettings StartButton; wait 0.5; "
+            + "show \"Label (Balls Count)\"; show bugFly2; show bugFly3; show TestLevelInitials");
+        live.PlayCarefully(p => p != "");
+        live.Do("show \"Label (Balls Count)\"; show \"Label (Fill Rate)\"");
+        string end = "Sprite (butUsedPower1): active=True pos=(48.0, -115.0";
+        live.PlayCarefully(p => p.Contains(end));
+        live.Do("show \"Label (Fill Rate)\"; show Sphere1");
+        Session s = live.End("(at BugsMovement.OnTriggerEnter)");
         Assert.Equal("scene_inGameTest", s.Scenes.Last());
         Assert.Equal("98", s.Text("Label (Balls Count)", 0));
         Assert.True(s.Active("bugFly2"));
         Assert.Contains("? show bugFly3", s.Output);
         Assert.True(s.Active("TestLevelInitials"));
         Assert.Equal("97", s.Text("Label (Balls Count)", 1));
-        Assert.NotEqual("0%", s.Text("Label (Fill Rate)"));
+        Assert.InRange(float.Parse(s.Text("Label (Fill Rate)", 0).TrimEnd('%'), CultureInfo.InvariantCulture), 0.1f, 52);
+        Assert.True(s.Active("Sphere1"));
+        Assert.InRange(float.Parse(s.Text("Label (Fill Rate)", -1).TrimEnd('%'), CultureInfo.InvariantCulture), 52, 100);
     }
 
     [Fact]
