@@ -20,9 +20,7 @@ public class BallsLeftBlink : MonoBehaviour
 		StartCoroutine(AAA());
 	}
   	public virtual IEnumerator AAA () {
-  		// 12 cycles of 0.05 s yellow and 0.05 s dark grey, about 1.2 s in all; the field is reset
-  		// to 0 only at the end, and it starts at 12, so a first call before any reset blinks zero
-  		// times.
+  		// 12 cycles of 0.05 s yellow and 0.05 s dark grey, about 1.2 s in all.
   		while (i < 12 ) {
             ballCountUILabel.color = Color.yellow;
 			yield return new WaitForSeconds(0.05f);

@@ -56,12 +56,11 @@ public class UICheckbox : MonoBehaviour
 public class SpringPanel : MonoBehaviour
 {
     public Vector3 target = Vector3.zero;
-    public float strength = 10f;
 
     void Update()
     {
         Vector3 p = transform.localPosition;
-        float t = 1f - Mathf.Clamp01((float)System.Math.Exp(-strength * Time.deltaTime));
+        float t = 1f - Mathf.Clamp01((float)System.Math.Exp(-10f * Time.deltaTime));
         p = Vector3.Lerp(p, target, t);
         if (Vector3.Distance(p, target) < 0.01f) p = target;
         transform.localPosition = p;

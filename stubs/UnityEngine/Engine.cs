@@ -70,7 +70,6 @@ namespace UnityEngine
             invokes.RemoveAll(i => i.target.destroyed);
             destroys.RemoveAll(d => d.Key.destroyed);
             Physics.ResetContacts();
-            Application.loadedLevelName = name;
             Time.levelLoadTime = Time.time;
             Output("[scene] " + name);
             loading = true;
@@ -291,7 +290,7 @@ namespace UnityEngine
         {
             GameObject copy = new GameObject(source.name, false);
             copy.components.Clear();
-            copy.tag = source.tag; copy.layer = source.layer;
+            copy.tag = source.tag;
             copy.SetActiveSilently(source.activeSelf);
             map[source] = copy;
             foreach (Component c in source.components)

@@ -61,9 +61,8 @@ namespace UnityEngine
 
     public class ParticleSystem : Component
     {
-        public bool isPlaying;
-        public void Play() { isPlaying = true; }
-        public void Stop() { isPlaying = false; }
+        public void Play() { }
+        public void Stop() { }
     }
 
     public class GUITexture : Behaviour
@@ -103,7 +102,6 @@ namespace UnityEngine
 
     public static class Handheld
     {
-        public static int vibrations;
-        public static void Vibrate() { vibrations++; Engine.Output("(the device vibrated)"); }
+        public static void Vibrate() { Engine.Output("(the device vibrated)"); }
     }
 }

@@ -26,7 +26,6 @@ namespace UnityEngine
         public override int GetHashCode() { return base.GetHashCode(); }
         public override string ToString() { return name; }
 
-        public static Object Instantiate(Object original) { return Engine.Clone(original, null, null); }
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Clone(original, position, rotation); }
         public static Object FindObjectOfType(Type type)
         {
@@ -51,7 +50,6 @@ namespace UnityEngine
         internal bool isPrefab, keepOnLoad;
         bool active = true;
         public string tag = "Untagged";
-        public int layer;
 
         public GameObject(string name) : this(name, false) { }
         internal GameObject(string name, bool prefab)
@@ -145,7 +143,6 @@ namespace UnityEngine
         public Collider collider { get { return owner.collider; } }
         public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
         public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
-        public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
 
         // the engine's own components copy their whole state when a tree is instantiated
         internal virtual Component CloneFor(GameObject target)
@@ -178,16 +175,11 @@ namespace UnityEngine
             c.enabled = enabled;
             for (Type t = GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (f.IsPublic && !f.IsNotSerialized || f.IsDefined(typeof(SerializeField), false))
+                    if (f.IsPublic && !f.IsNotSerialized)
                         f.SetValue(c, f.GetValue(this));
             return c;
         }
     }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class SerializeField : Attribute { }
-
-    public enum Space { World, Self }
 
     public class Transform : Component
     {

@@ -16,8 +16,6 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Collider collider;
-        public float distance;
-        public Vector3 point;
         public Transform transform { get { return collider == null ? null : collider.transform; } }
     }
 
@@ -25,10 +23,7 @@ namespace UnityEngine
     {
         public Collider collider;
         public GameObject gameObject { get { return collider.gameObject; } }
-        public Transform transform { get { return collider.transform; } }
     }
-
-    public enum ForceMode { Force, Impulse }
 
     public class Rigidbody : Component
     {
@@ -50,7 +45,6 @@ namespace UnityEngine
     public abstract class Collider : Component
     {
         public bool enabled = true, isTrigger;
-        public Vector3 center;
         public Rigidbody attachedRigidbody
         {
             get { for (Transform t = transform; t != null; t = t.parent) if (t.rigidbody) return t.rigidbody; return null; }
@@ -65,7 +59,7 @@ namespace UnityEngine
     public class SphereCollider : Collider
     {
         public float radius = 0.5f;
-        internal Vector3 WorldCenter { get { return transform.TransformPoint(center); } }
+        internal Vector3 WorldCenter { get { return transform.position; } }
         internal float WorldRadius
         {
             get { Vector3 s = transform.lossyScale; return radius * Math.Max(Math.Abs(s.x), Math.Max(Math.Abs(s.y), Math.Abs(s.z))); }
@@ -100,18 +94,18 @@ namespace UnityEngine
 
     public class BoxCollider : Collider
     {
-        public Vector3 size = Vector3.one;
-        Vector3 Local(Vector3 p) { return transform.InverseTransformPoint(p) - center; }
+        const float half = 0.5f; // a unit box, scaled by its object
+        Vector3 Local(Vector3 p) { return transform.InverseTransformPoint(p); }
         internal override bool Contains(Vector3 p)
         {
             Vector3 l = Local(p);
-            return Math.Abs(l.x) < size.x / 2 && Math.Abs(l.y) < size.y / 2 && Math.Abs(l.z) < size.z / 2;
+            return Math.Abs(l.x) < half && Math.Abs(l.y) < half && Math.Abs(l.z) < half;
         }
         internal override Vector3 ClosestPoint(Vector3 p)
         {
             Vector3 l = Local(p);
-            l = new Vector3(Mathf.Clamp(l.x, -size.x / 2, size.x / 2), Mathf.Clamp(l.y, -size.y / 2, size.y / 2), Mathf.Clamp(l.z, -size.z / 2, size.z / 2));
-            return transform.TransformPoint(l + center);
+            l = new Vector3(Mathf.Clamp(l.x, -half, half), Mathf.Clamp(l.y, -half, half), Mathf.Clamp(l.z, -half, half));
+            return transform.TransformPoint(l);
         }
         internal override bool RayHit(Ray ray, float max, out float distance)
         {
@@ -122,13 +116,12 @@ namespace UnityEngine
             float tmin = 0, tmax = float.MaxValue;
             for (int i = 0; i < 3; i++)
             {
-                float half = size[i] / 2;
                 if (Math.Abs(d[i]) < 1e-9f) { if (Math.Abs(o[i]) > half) return false; continue; }
                 float t1 = (-half - o[i]) / d[i], t2 = (half - o[i]) / d[i];
                 tmin = Math.Max(tmin, Math.Min(t1, t2)); tmax = Math.Min(tmax, Math.Max(t1, t2));
                 if (tmin > tmax) return false;
             }
-            distance = Vector3.Distance(ray.origin, transform.TransformPoint(o + d * tmin + center));
+            distance = Vector3.Distance(ray.origin, transform.TransformPoint(o + d * tmin));
             return distance <= max;
         }
         internal override bool Overlaps(Collider other)
@@ -142,7 +135,7 @@ namespace UnityEngine
         IEnumerable<Vector3> Corners()
         {
             for (int i = 0; i < 8; i++)
-                yield return transform.TransformPoint(center + Vector3.Scale(size / 2, new Vector3((i & 1) == 0 ? -1 : 1, (i & 2) == 0 ? -1 : 1, (i & 4) == 0 ? -1 : 1)));
+                yield return transform.TransformPoint(new Vector3((i & 1) == 0 ? -half : half, (i & 2) == 0 ? -half : half, (i & 4) == 0 ? -half : half));
         }
     }
 
@@ -168,7 +161,7 @@ namespace UnityEngine
                 if (c.RayHit(ray, distance, out d) && d < best)
                 {
                     best = d;
-                    hitInfo = new RaycastHit { collider = c, distance = d, point = ray.origin + ray.direction * d };
+                    hitInfo = new RaycastHit { collider = c };
                 }
             return hitInfo.collider != null;
         }

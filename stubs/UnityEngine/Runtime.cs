@@ -25,7 +25,7 @@ namespace UnityEngine
         public static int height = 720;
     }
 
-    public enum KeyCode { None, Escape }
+    public enum KeyCode { Escape }
 
     public static class Input
     {
@@ -85,7 +85,6 @@ namespace UnityEngine
 
     public static class Application
     {
-        public static string loadedLevelName { get; internal set; }
         static List<AsyncOperation> loads = new List<AsyncOperation>();
 
         public static void LoadLevel(string name)

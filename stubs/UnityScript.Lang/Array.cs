@@ -4,7 +4,7 @@ using System.Collections;
 
 namespace UnityScript.Lang
 {
-    public class Array : IEnumerable
+    public class Array
     {
         readonly ArrayList items = new ArrayList();
 
@@ -14,8 +14,6 @@ namespace UnityScript.Lang
 
         public static implicit operator Array(System.Array values) { return new Array((IEnumerable)values); }
 
-        public object this[int index] { get { return items[index]; } set { items[index] = value; } }
-        public int length { get { return items.Count; } }
-        public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
+        public object this[int index] { get { return items[index]; } }
     }
 }

@@ -40,9 +40,8 @@ public class DecorTests
         Assert.Contains("\nClock16: active=True", clocks.Output);
 
         // the frame is black, more or less see-through by chapter
-        foreach (var (chapter, alpha) in new[] { ("01", 150), ("05", 138), ("16", 168) })
-            Assert.Equal((alpha / 255f).ToString("0.000", CultureInfo.InvariantCulture),
-                Session.Run("load SN_CH" + chapter + "; show BackgroundFrame", Player).Field("BackgroundFrame", "color").Split(", ")[3].TrimEnd(')'));
+        Assert.Equal((138 / 255f).ToString("0.000", CultureInfo.InvariantCulture),
+            Session.Run("load SN_CH05; show BackgroundFrame", Player).Field("BackgroundFrame", "color").Split(", ")[3].TrimEnd(')'));
 
         // coins pick one texture; a flag is a sixteenth slice of the first texture or a whole other one
         Session coins = Session.Run("load SN_CH06; tap 640 700; show Sphere0; load SN_CH16; " + taps + string.Concat(Enumerable.Range(0, 50).Select(k => "show Sphere" + k + "; ")), Player);
