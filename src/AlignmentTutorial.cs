@@ -128,10 +128,11 @@ public class AlignmentTutorial : MonoBehaviour
                     tutorialStep = 5;
                 }
                 // Both checks run in the same frame. If both are true, step 6 wins over step 5,
-                // which leaves L2S2 active.
+                // so L2S2 is hidden here as well.
                 if (CHTargetsChecks.reachedTarget == boo)
                 {
                     L2S1.SetActive(false);
+                    L2S2.SetActive(false);
                     tutorialStep = 6;
                 }
                 break;

@@ -282,10 +282,10 @@ public class BugsMovement: MonoBehaviour {
 
 	/// <summary>
 	/// Picks a random spin of 60 to 120 degrees per second in either direction, unless the bug is
-	/// stuck.
+	/// stuck or the rotating-monsters option (1 to 3) is off.
 	/// </summary>
 	public virtual void RotateMonzi () {
-		if (stuck == false){
+		if (stuck == false && VariableInOptions.V5RotatingMonsters>=1 && VariableInOptions.V5RotatingMonsters<=3){
 		float rotChance = Random.value;
 		if (rotChance > 0.5f) rotateSpeed = Random.Range(-120f, -60f);
 		else rotateSpeed = Random.Range(120f, 60f);

@@ -171,12 +171,14 @@ public class BugsMovement_BKUP : MonoBehaviour
       } else if (tutu > 0 && contactCount == 1)
       {
         // A new contact within two steps of the last bounce is treated as being wedged between two
-        // bodies. prev1Sphere holds the previous contact and must not be null here.
+        // bodies. prev1Sphere holds the previous contact, which may have been destroyed since.
         if (other.gameObject.tag == "bugFly" || other.gameObject.tag == "bugFast" || other.gameObject.tag == "bugForceful" || other.gameObject.tag == "bugBreeder" || other.gameObject.tag == "bugChild" || other.gameObject.tag == "bugMonster" || (other.gameObject.tag == "Sphere" && !other.gameObject.GetComponent<CollisionSphereIsHere> ().fragile))
           {
           radiusA = other.gameObject.transform.localScale.x * 0.5f;
+          if (prev1Sphere) {
           radiusB = prev1Sphere.transform.localScale.x * 0.5f;
           ABLine = prev1Sphere.transform.position - other.gameObject.transform.position; 
+          }
           // Point on the line between the two centres, split by their radii. Example: radii 1 and
           // 3 put it a quarter of the way from the new contact toward the previous one. The bug
           // then heads straight away from that point.

@@ -184,8 +184,10 @@ public class BugsMovement_BKUP02 : MonoBehaviour
         if (other.gameObject.tag == "bugFly" || other.gameObject.tag == "bugFast" || other.gameObject.tag == "bugForceful" || other.gameObject.tag == "bugBreeder" || other.gameObject.tag == "bugChild" || other.gameObject.tag == "bugMonster" || (other.gameObject.tag == "Sphere" && !other.gameObject.GetComponent<CollisionSphereIsHere> ().fragile))
           {
           radiusA = other.gameObject.transform.localScale.x * 0.5f;
+          if (prev1Sphere) {
           radiusB = prev1Sphere.transform.localScale.x * 0.5f;
           ABLine = prev1Sphere.transform.position - other.gameObject.transform.position; 
+          }
           ABTouchPt = ABLine * (radiusA / (radiusA + radiusB)) + other.gameObject.transform.position;
           bugDirection = (transform.position - ABTouchPt).normalized;
           bugStepX = bugDirection.x;

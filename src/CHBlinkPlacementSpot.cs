@@ -7,7 +7,7 @@ public class CHBlinkPlacementSpot : MonoBehaviour
 	float twoPi = 2 * Mathf.PI;
 	float hi;
 	public Camera daCamera;
-	int orthCamSize;
+	float orthCamSize;
 	float resHeight;
 	float resWidth;
 	float aspectRatio;
@@ -27,7 +27,7 @@ public class CHBlinkPlacementSpot : MonoBehaviour
 	public GameObject lineBottom;
 
 	public virtual void Start () {
-		orthCamSize = (int)daCamera.orthographicSize;
+		orthCamSize = daCamera.orthographicSize;
 		resHeight = Screen.height;
 		resWidth = Screen.width;
 		aspectRatio = resWidth / resHeight;
@@ -78,13 +78,13 @@ public class CHBlinkPlacementSpot : MonoBehaviour
 
 		RaycastHit hit = new RaycastHit();
 		Ray ray = daCamera.ScreenPointToRay(Input.mousePosition);
-		// The result of Raycast is ignored, so a click that hits no collider within 50 units
-		// leaves hit.collider null in the condition below.
+		// A press that hits no collider within 50 units leaves hit.collider null; nothing is in the
+		// way then, so the marker follows.
 		Physics.Raycast(ray, out hit, 50);
-		if(Input.GetButton("Fire1") && !onButt && hit.collider.gameObject.name != "WallLeft" && hit.collider.gameObject.name != "WallSideBar" 
+		if(Input.GetButton("Fire1") && !onButt && (hit.collider == null || hit.collider.gameObject.name != "WallLeft" && hit.collider.gameObject.name != "WallSideBar" 
 		   && hit.collider.gameObject.tag != "powerStickyTrap" &&
 		   hit.collider.gameObject.tag != "powerTimeBomb" &&
-		   hit.collider.gameObject.tag != "powerTurretRay" &&
+		   hit.collider.gameObject.tag != "powerTurretRay") &&
 		   !ChoiceofPowerTestLevel.powerItem)
 		{
 			// The ray origin is the cursor in world space for an orthographic camera, so the

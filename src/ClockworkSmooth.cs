@@ -22,9 +22,9 @@ public class ClockworkSmooth : MonoBehaviour {
 		pointerHours = transform.FindChild("armHr");
 		clockSpeed = Random.Range(2,300);   
 		//Set initial time to random
-		minutes = Random.Range(0,59);    
+		minutes = Random.Range(0,60);    
 		// Adding minutes/60 puts the hour hand between marks; 30 minutes puts it halfway.
-		hour = Random.Range(0,11) + (minutes/60);   
+		hour = Random.Range(0,12) + (minutes/60);   
 			
 		
 	}

@@ -142,7 +142,7 @@ public class InitialsEquip_bk : MonoBehaviour
 		PowerBulbDisplay(lvlStickyTrap);
 		(GameObject.Find("Label (PowLvlBulb StickyTrap)").GetComponent(typeof(UILabel)) as UILabel).text = powerBulb;
 		
-		if(curSlowTime[lvlStickyTrap] == 0 || curStickyTrap[lvlStickyTrap] == 1)
+		if(curStickyTrap[lvlStickyTrap] == 0 || curStickyTrap[lvlStickyTrap] == 1)
 			(GameObject.Find("Label (Payable Quantity StickyTrap)").GetComponent(typeof(UILabel)) as UILabel).text = payStickyTrap[lvlStickyTrap].ToString();
 		else if(curStickyTrap[lvlStickyTrap] == 2)
 			(GameObject.Find("Label (Payable Quantity StickyTrap)").GetComponent(typeof(UILabel)) as UILabel).text = "$ " + payStickyTrap[lvlStickyTrap].ToString();
@@ -185,7 +185,7 @@ public class InitialsEquip_bk : MonoBehaviour
 		if(curRayTurret[lvlRayTurret] == 0 || curRayTurret[lvlRayTurret] == 1)
 			(GameObject.Find("Label (Payable Quantity RayTurret)").GetComponent(typeof(UILabel)) as UILabel).text = payRayTurret[lvlRayTurret].ToString();
 		else if(curRayTurret[lvlRayTurret] == 2)
-			(GameObject.Find("Label (Payable Quantity RayTurret)").GetComponent(typeof(UILabel)) as UILabel).text = "$ " + payTimeBomb[lvlRayTurret].ToString();
+			(GameObject.Find("Label (Payable Quantity RayTurret)").GetComponent(typeof(UILabel)) as UILabel).text = "$ " + payRayTurret[lvlRayTurret].ToString();
 		else
 			(GameObject.Find("Label (Payable Quantity RayTurret)").GetComponent(typeof(UILabel)) as UILabel).text = null;
 				

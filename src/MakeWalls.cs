@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class MakeWalls : MonoBehaviour {
 
-	int orthCamSize;
+	float orthCamSize;
 	float resHeight;
 	float resWidth;
 	float aspectRatio;
@@ -33,9 +33,7 @@ public class MakeWalls : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	
-	// The cast truncates the orthographic size, so a size of 5.5 gives walls placed as if it were
-	// 5.
-	orthCamSize = (int) camera.orthographicSize;
+	orthCamSize = camera.orthographicSize;
 	resHeight = (int) Screen.height;
 	resWidth = (int) Screen.width;
 	// Both values are floats here, so this is a real ratio, e.g. 960 / 640 = 1.5.

@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class MakeWallsChooseChap : MonoBehaviour
 {
-	int orthCamSize;
+	float orthCamSize;
 	float resHeight;
 	float resWidth;
 	float aspectRatio;
@@ -23,8 +23,7 @@ public class MakeWallsChooseChap : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		// The cast truncates, so a camera size of 10.5 builds walls for 10.
-		orthCamSize = (int)(camera.orthographicSize);
+		orthCamSize = camera.orthographicSize;
 		resHeight = Screen.height;
 		resWidth = Screen.width;
 		aspectRatio = resWidth / resHeight;
@@ -53,14 +52,14 @@ public class MakeWallsChooseChap : MonoBehaviour
 		wall.transform.localScale = new Vector3(1, orthCamSize * 2, wallDepth);
 		wall.name = "WallRight";
 		// 0.7071 is sin 45°. Offsetting the centre by half the length on both axes puts the
-		// funnel's lower end at (wallRight, 10), the top of a size-10 side wall.
-		wall = (Transform)Instantiate(wallPrefab, new Vector3(wallRight + funnelLength / 2 * 0.7071f, 10 + funnelLength / 2 * 0.7071f, 0), Quaternion.identity);
+		// funnel's lower end at (wallRight, screenTop), the top of the side wall.
+		wall = (Transform)Instantiate(wallPrefab, new Vector3(wallRight + funnelLength / 2 * 0.7071f, screenTop + funnelLength / 2 * 0.7071f, 0), Quaternion.identity);
 		wall.transform.localScale = new Vector3(1, funnelLength, wallDepth);
 		// This leans the right funnel wall outward so spheres spawned above the screen are guided
 		// inward.
 		wall.transform.Rotate(0, 0, -45);
 		wall.name = "WallRightFunnel";
-		wall = (Transform)Instantiate(wallPrefab, new Vector3(wallLeft - funnelLength / 2 * 0.7071f, 10 + funnelLength / 2 * 0.7071f, 0), Quaternion.identity);
+		wall = (Transform)Instantiate(wallPrefab, new Vector3(wallLeft - funnelLength / 2 * 0.7071f, screenTop + funnelLength / 2 * 0.7071f, 0), Quaternion.identity);
 		wall.transform.localScale = new Vector3(1, funnelLength, wallDepth);
 		wall.transform.Rotate(0, 0, 45);
 		// Nothing shown looks this wall up by name, so its spelling here is not matched anywhere.

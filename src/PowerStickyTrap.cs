@@ -116,9 +116,10 @@ public class PowerStickyTrap : MonoBehaviour {
 		 	
 			(GameObject.Find("SoundAndVibration").GetComponent(typeof(SoundFXScript)) as SoundFXScript).StickyBugTrapped();
 			
-			// Sets rotateSpeed to 0 again a moment later in case it was set back in between.
+			// Sets rotateSpeed to 0 again a moment later in case it was set back in between; by
+			// then stuckBug may hold a later collider, so this bug is read from other.
 			yield return new WaitForSeconds(0.1f);
-		 	(stuckBug.GetComponent(typeof(BugsMovement)) as BugsMovement).rotateSpeed = 0;
+		 	(other.GetComponent(typeof(BugsMovement)) as BugsMovement).rotateSpeed = 0;
 		}
 		
 	}
@@ -136,10 +137,11 @@ public class PowerStickyTrap : MonoBehaviour {
 			
 			if(Time.time > trapDestroyTime){
 				// The lists are read by the same index, so they must have been filled in the same
-				// order.
+				// order. A bug destroyed while stuck, by a bomb or a turret, is skipped.
 				for(int i = 0 ; i < stuckBugs.Count; i++){						//for each items of stuckbugs list, free the stuckbug.
 					object obj = stuckBugs[i] as Transform;
 					Transform bugs = (Transform) obj;
+					if (bugs == null) continue;
 					
 					
 					object objSpeed = bugsSpeed[i];

@@ -101,11 +101,13 @@ public class PowerTurretRay : MonoBehaviour
 							}
 						}
 					}	
+				}else{
+					nopeNotBug = true;
 				}
 			}
 						
-			// The first non-excluded collider becomes the starting candidate, so the distance
-			// comparison below always has something to compare with.
+			// The first bug in sight becomes the starting candidate, so the distance comparison
+			// below always has something to compare with.
 			if (closestCollider == false  && !nopeNotBug) {
 				closestCollider = col;						
 			}

@@ -10,7 +10,7 @@ public class createcircle : MonoBehaviour
 	private Transform circle;
 	public Collision collision;
 	private int sphereNum;
-	public int orthCamSize;
+	public float orthCamSize;
 	public float resHeight;
 	public float resWidth;
 	public float aspectRatio;
@@ -51,9 +51,7 @@ public class createcircle : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		// The camera size is truncated to an int here, so a size of 5.5 gives bounds of 5 and the
-		// edges fall half a unit inside the view.
-		orthCamSize = (int)(camera.orthographicSize);
+		orthCamSize = camera.orthographicSize;
 		resHeight = Screen.height;
 		resWidth = Screen.width;
 		// Width over height in pixels, e.g. 1920 by 1080 gives 1.78, which turns the vertical
@@ -98,12 +96,13 @@ public class createcircle : MonoBehaviour
 			RaycastHit raycastHit2;
 			raycastHit2 = default(RaycastHit);
 			// The ray starts just past the marked spot and looks along +z, so the check at the
-			// spot tells whether a sphere already sits there.
+			// spot tells whether a sphere already sits there; a ray that hits nothing leaves the
+			// collider null.
 			Physics.Raycast(rayForPlacement, out raycastHit2, 500.0f);
 			
 			// alreadyPressed stays true until Fire1 is released, so a held grow button makes one
 			// sphere rather than one per frame.
-			if (!@object && CHAltGrow.growButtonPressed && raycastHit2.collider.gameObject.tag != "Sphere" && !alreadyPressed)
+			if (!@object && CHAltGrow.growButtonPressed && (raycastHit2.collider == null || raycastHit2.collider.gameObject.tag != "Sphere") && !alreadyPressed)
 			{
 				alreadyPressed = true;
 				placementMethod = 2;

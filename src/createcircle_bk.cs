@@ -10,7 +10,7 @@ public class createcircle_bk : MonoBehaviour
 	private Transform circle;
 	public Collision collision;
 	private int sphereNum;
-	public int orthCamSize;
+	public float orthCamSize;
 	public float resHeight;
 	public float resWidth;
 	public float aspectRatio;
@@ -46,9 +46,7 @@ public class createcircle_bk : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		// Truncating to an int makes bounds tighter than the view when the camera size is
-		// fractional.
-		orthCamSize = (int)(camera.orthographicSize);
+		orthCamSize = camera.orthographicSize;
 		resHeight = Screen.height;
 		resWidth = Screen.width;
 		// With 1920 by 1080 this is 1.78, scaling the half-height into the half-width.

@@ -22,6 +22,8 @@ public class BugTests
         int turns = Enumerable.Range(2, 98).Count(i => Math.Sign(xs[i][0] - xs[i - 1][0]) * Math.Sign(xs[i - 1][0] - xs[i - 2][0]) < 0
             || Math.Sign(xs[i][1] - xs[i - 1][1]) * Math.Sign(xs[i - 1][1] - xs[i - 2][1]) < 0);
         Assert.True(turns >= 2);
+        // the rotating-monsters option is off, so the bounces give the bug no spin
+        Assert.Equal("(0.0, 0.0, 0.0)", s.Field("bugFly0", "rot", -1));
     }
 
     [Fact]

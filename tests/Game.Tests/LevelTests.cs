@@ -28,7 +28,7 @@ public class LevelTests
     [Fact]
     public void PassingThePowerShareRevealsOnePowerAndParksTheGreyButton()
     {
-        Session s = Session.Run("load SN_CH02; " + Session.Fill(9) + "wait 5; show \"Button (1GreyPower)\"; show \"Label (Fill Rate)\"; "
+        Session s = Session.Run("load SN_CH02; " + Session.Fill(10) + "wait 5; show \"Button (1GreyPower)\"; show \"Label (Fill Rate)\"; "
             + "show \"Checkbox (SlowTime)\"; show \"Checkbox (StickyTrap)\"; show \"Checkbox (TimeBomb)\"; show \"Checkbox (TurretRay)\"; show SoundAndVibration", Player);
         Assert.True(F(s.Text("Label (Fill Rate)")) > 36);
         Assert.Equal("(48.0, -800.0, 0.0)", s.Field("Button (1GreyPower)", "pos"));

@@ -57,7 +57,7 @@ public class PlayModeTests
         Assert.Contains("? show Tutorial", no.Output);
 
         Session yes = Session.Run("load SN_CH01; show L0; tap 568 36; wait 0.1; show L0; show L1S1; " + Session.Fill(5) + "show L1S2; "
-            + Session.Fill(12).Substring(Session.Fill(5).Length) + "wait 1; show L1S2; wait 8; show L2S1; check \"Checkbox (AddBalls)\" true; show L2S2", Player);
+            + Session.Fill(13).Substring(Session.Fill(5).Length) + "wait 1; show L1S2; wait 8; show L2S1; check \"Checkbox (AddBalls)\" true; show L2S2", Player);
         Assert.True(yes.Active("L0", 0));
         Assert.False(yes.Active("L0", 1));
         Assert.True(yes.Active("L1S1"));

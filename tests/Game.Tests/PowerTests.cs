@@ -89,6 +89,17 @@ public class PowerTests
             Assert.NotEqual(s.Field(bug, "pos", 1), s.Field(bug, "pos", 2));
         }
         Assert.True(held > 0);
+
+        // a held bug that a time bomb burns is passed over when the trap lets the others go
+        const string all = "show MainCamera; " ;
+        Session burnt = Session.Run("load SN_CH08; wait 0.5; check \"Checkbox (StickyTrap)\" true; tap 640 360; wait 10; " + Bugs("bugFly", 10) + all
+            + "wait 0.5; " + Bugs("bugFly", 10) + all + "check \"Checkbox (TimeBomb)\" true; tap 740 360; wait 2; " + Bugs("bugFly", 10) + all
+            + "wait 6; show PowerStickyTrap; " + Bugs("bugFly", 10), Player);
+        var at = burnt.Output.Split("MainCamera: active=").Select(Session.Where).ToArray();
+        var stuck = at[0].Keys.Where(b => at[1].ContainsKey(b) && at[0][b].SequenceEqual(at[1][b])).ToList();
+        Assert.Contains(stuck, b => !at[2].ContainsKey(b));
+        Assert.Contains("? show PowerStickyTrap", burnt.Output);
+        foreach (string b in stuck.Where(at[2].ContainsKey)) Assert.False(at[2][b].SequenceEqual(at[3][b]), b);
     }
 
     [Fact]
@@ -101,6 +112,10 @@ public class PowerTests
         Assert.Contains("rayTurretExplode", s.Show("SoundAndVibration"));
         Assert.Matches(@"sounds=\S*stickyTrapDestroyed ", s.Show("SoundAndVibration"));
         Assert.Equal(19, s.Pref("diamonds"));
+
+        // by the skip prompt's buttons in chapter 1, and with no bug in range, the turret aims at nothing
+        Session near = Session.Run("load SN_CH01; wait 0.3; check \"Checkbox (TurretRay)\" true; tap 640 108; wait 1; show PowerTurretRay", Player);
+        Assert.Contains("color=RGBA(0.784, 0.784, 0.784", near.Show("PowerTurretRay"));
     }
 
     [Fact]
