@@ -91,10 +91,9 @@ public class PowerTests
         Assert.True(held > 0);
 
         // a held bug that a time bomb burns is passed over when the trap lets the others go
-        const string all = "show MainCamera; " ;
-        Session burnt = Session.Run("load SN_CH08; wait 0.5; check \"Checkbox (StickyTrap)\" true; tap 640 360; wait 10; " + Bugs("bugFly", 10) + all
-            + "wait 0.5; " + Bugs("bugFly", 10) + all + "check \"Checkbox (TimeBomb)\" true; tap 740 360; wait 2; " + Bugs("bugFly", 10) + all
-            + "wait 6; show PowerStickyTrap; " + Bugs("bugFly", 10), Player);
+        string look = Bugs("bugFly", 10) + "show MainCamera; ";
+        Session burnt = Session.Run("load SN_CH08; wait 0.5; check \"Checkbox (StickyTrap)\" true; tap 640 360; wait 10; " + look
+            + "wait 0.5; " + look + "check \"Checkbox (TimeBomb)\" true; tap 740 360; wait 2; " + look + "wait 6; show PowerStickyTrap; " + look, Player);
         var at = burnt.Output.Split("MainCamera: active=").Select(Session.Where).ToArray();
         var stuck = at[0].Keys.Where(b => at[1].ContainsKey(b) && at[0][b].SequenceEqual(at[1][b])).ToList();
         Assert.Contains(stuck, b => !at[2].ContainsKey(b));
