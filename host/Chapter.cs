@@ -14,7 +14,6 @@ static partial class Scenes
         }
     }
 
-    static T Wired<T>(GameObject go) where T : Component { return go.GetComponent<T>(); }
     static GameObject Hidden(GameObject go) { go.SetActive(false); return go; }
     static GameObject At(GameObject go, float x, float y, float z = 0) { go.transform.localPosition = new Vector3(x, y, z); return go; }
 
@@ -89,11 +88,11 @@ static partial class Scenes
         GameObject addBalls = At(Checkbox("Checkbox (AddBalls)", scripts, "OnChoiceA", false), 48, -115);
         addBalls.AddComponent<BallsLeftBlink>();
         GameObject slowTime = At(Checkbox("Checkbox (SlowTime)", scripts, "OnChoiceB", false), 48, -800);
-        PowerAddBalls add = Wired<PowerAddBalls>(Make("Button (ADD)", typeof(PowerAddBalls)));
+        PowerAddBalls add = Make("Button (ADD)", typeof(PowerAddBalls)).GetComponent<PowerAddBalls>();
         add.LabelAddBalls = add.transform; add.notEnoughDiamondDisplay = notEnough.transform;
         add.CheckboxAddBalls = addBalls.transform; add.CheckboxSlowTime = slowTime.transform; add.CheckboxStickyTrap = stickyTrap.transform;
         add.CheckboxTimeBomb = timeBomb.transform; add.CheckboxTurretRay = turretRay.transform;
-        PowerSlowdown slow = Wired<PowerSlowdown>(Make("Button (SLOW)", typeof(PowerSlowdown)));
+        PowerSlowdown slow = Make("Button (SLOW)", typeof(PowerSlowdown)).GetComponent<PowerSlowdown>();
         slow.LabelSlowTime = slow.transform; slow.notEnoughDiamondDisplay = notEnough.transform;
         slow.CheckboxSlowTime = slowTime.transform; slow.CheckboxAddBalls = addBalls.transform;
 
@@ -105,7 +104,7 @@ static partial class Scenes
         pauseWindow.SetActive(false);
 
         // the alternative placement: a grow button, a collider behind the play area and a spot
-        CHAltGrow grow = Wired<CHAltGrow>(Make("Button (AltGrow)", typeof(CHAltGrow)));
+        CHAltGrow grow = Make("Button (AltGrow)", typeof(CHAltGrow)).GetComponent<CHAltGrow>();
         grow.CheckboxAddBalls = addBalls.transform; grow.CheckboxSlowTime = slowTime.transform; grow.CheckboxStickyTrap = stickyTrap.transform;
         grow.CheckboxTimeBomb = timeBomb.transform; grow.CheckboxTurretRay = turretRay.transform;
         GameObject background = At(Make("BackgroundCollider", typeof(BoxCollider)), 0, 0, 20);
@@ -115,7 +114,7 @@ static partial class Scenes
         blink.daCamera = cam.camera;
         blink.lineLeft = Child(spot, "LineLeft"); blink.lineRight = Child(spot, "LineRight");
         blink.lineTop = Child(spot, "LineTop"); blink.lineBottom = Child(spot, "LineBottom");
-        CHAltMethodToggle alt = Wired<CHAltMethodToggle>(Make("AltMethod", typeof(CHAltMethodToggle)));
+        CHAltMethodToggle alt = Make("AltMethod", typeof(CHAltMethodToggle)).GetComponent<CHAltMethodToggle>();
         alt.buttonAltMethodGrow = grow.gameObject; alt.backgroundCollider = background; alt.placementSpot = spot;
         Checkbox("Checkbox (_AltMethod)", alt.gameObject, "OnToggleAlt", false);
 

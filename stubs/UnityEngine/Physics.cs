@@ -189,7 +189,7 @@ namespace UnityEngine
             foreach (Collider c in live)
             {
                 Rigidbody rb = c.rigidbody;
-                if (rb == null || rb.isKinematic || !rb.useGravity || rb.IsSleeping() || c.isTrigger || c.destroyed) continue;
+                if (rb == null || rb.isKinematic || !rb.useGravity || rb.IsSleeping() || c.isTrigger) continue;
                 var before = new HashSet<Collider>();
                 foreach (Collider o in live) if (Solid(c, o) && c.Overlaps(o)) before.Add(o);
                 rb.velocity += gravity * dt;
@@ -204,7 +204,8 @@ namespace UnityEngine
                     }
             }
         }
-        static bool Solid(Collider c, Collider o) { return o != c && !o.isTrigger && !o.destroyed && o.Live && o.transform.root != c.transform.root; }
+        // the list is of live colliders, and nothing is destroyed while bodies fall
+        static bool Solid(Collider c, Collider o) { return o != c && !o.isTrigger && o.transform.root != c.transform.root; }
 
         // pairs that begin to overlap get OnTriggerEnter (one of them a trigger, a Rigidbody on either)
         // or OnCollisionEnter (a Rigidbody that is not kinematic on either)

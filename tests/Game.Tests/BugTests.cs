@@ -1,12 +1,10 @@
 using System;
-using System.Globalization;
 using System.Linq;
 using Xunit;
 
 public class BugTests
 {
     const string Player = "RunFirstTime=1 diamonds=20 BackgroundMusic=1 Vibration=1";
-    static float F(string s) { return float.Parse(s.TrimEnd('%'), CultureInfo.InvariantCulture); }
 
     [Fact]
     public void BugsStayInsideTheWallsAndBounceOffThem()
@@ -43,7 +41,7 @@ public class BugTests
     [Fact]
     public void ForcefulBugsPushTheSolidSpheresTheyTouch()
     {
-        Session s = Session.Run("load SN_CH04; " + Session.Fill(6) + "wait 10; " + string.Concat(Enumerable.Range(0, 6).Select(i => "show Sphere" + i + "; ")), Player);
+        Session s = Session.Run("load SN_CH04; " + Session.Fill(6) + "wait 10; " + Session.ShowEach("Sphere", 6), Player);
         Assert.Contains(Enumerable.Range(0, 6).Where(i => s.Output.Contains("\nSphere" + i + ": ")), i => s.Field("Sphere" + i, "force") != "(0.0, 0.0, 0.0)");
     }
 
@@ -65,9 +63,9 @@ public class BugTests
         live.Do("load SN_CH10; wait 12; " + Session.Fill(5) + "show \"Label (Fill Rate)\"; " + look + "show SoundAndVibration");
         // the monster is set down where it ate, and a bug's trigger code reads a sphere collider from whatever it touches
         Session s = live.End("(at BugsMovement.OnTriggerEnter)");
-        float filled = F(s.Text("Label (Fill Rate)"));
+        float filled = Session.Number(s.Text("Label (Fill Rate)"));
         Assert.True(filled > 0);
-        Assert.True(F(s.Text("Label (Fill Rate)", -1)) < filled);
+        Assert.True(Session.Number(s.Text("Label (Fill Rate)", -1)) < filled);
         Assert.True(s.Active("Inf3ction"));
         Assert.Contains("monsterBite", s.Show("SoundAndVibration"));
     }

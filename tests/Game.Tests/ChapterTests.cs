@@ -32,7 +32,7 @@ public class ChapterTests
         {
             script += "load SN_ChooseChapter; send \"Panel (Chapters)\" StartCH" + n.ToString("00") + "; show \"Label (Chapter Level)\"; show \"Label (Balls Count)\"; "
                 + "show \"Label (percentPower)\"; show \"Label (percentTarget)\"; ";
-            foreach (string kind in Kinds) for (int i = 0; i <= 10; i++) script += "show " + kind + i + "; ";
+            foreach (string kind in Kinds) script += Session.ShowEach(kind, 11);
             script += "tap 1100 600; show Sphere0; ";
         }
         Session s = Session.Run(script, "RunFirstTime=1");

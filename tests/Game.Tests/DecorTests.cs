@@ -12,8 +12,8 @@ public class DecorTests
     {
         string[] names = { "Background", "Clouds", "Starburst", "BG_starBurst", "EarthCloud", "Ring", "SunGlow" };
         string look = string.Concat(names.Select(n => "show " + n + "; "));
-        Session s = Session.Run("load SN_FrontPage; wait 0.1; " + look + "wait 2; " + look + "wait 3; show Ball_0_A; show Ball_0_B; show Ball_0_C; show Ball_0_D; show Ball_0_E; "
-            + "wait 0.5; show Starburst; show Ball_0_A; show Ball_0_B; show Ball_0_C; show Ball_0_D; show Ball_0_E", Player);
+        const string balls = "show Ball_0_A; show Ball_0_B; show Ball_0_C; show Ball_0_D; show Ball_0_E; ";
+        Session s = Session.Run("load SN_FrontPage; wait 0.1; " + look + "wait 2; " + look + "wait 3; " + balls + "wait 0.5; show Starburst; " + balls, Player);
         Assert.NotEqual(s.Field("Background", "offset", 0), s.Field("Background", "offset", 1));
         Assert.NotEqual(s.Field("Clouds", "offset", 0), s.Field("Clouds", "offset", 1));
         foreach (string spin in new[] { "Starburst", "EarthCloud", "Ring", "SunGlow" })
@@ -33,8 +33,9 @@ public class DecorTests
     {
         // every clock sphere shows exactly one of its sixteen faces, the sixteenth among them
         string taps = string.Concat(Enumerable.Range(0, 50).Select(i => "tap " + (320 + 18 * i) + " 700; wait 0.05; "));
+        string spheres = Session.ShowEach("Sphere", 50);
         Session clocks = Session.Run("load SN_CH12; " + taps + string.Concat(Enumerable.Range(1, 16).Select(k => "show Clock" + k.ToString("00") + "; "))
-            + string.Concat(Enumerable.Range(0, 50).Select(k => "show Sphere" + k + "; ")), Player);
+            + spheres, Player);
         int faces = Regex.Matches(clocks.Output, @"^Clock\d\d: active=True", RegexOptions.Multiline).Count;
         Assert.Equal(Regex.Matches(clocks.Output, @"^Sphere\d+: active=True", RegexOptions.Multiline).Count, faces);
         Assert.Contains("\nClock16: active=True", clocks.Output);
@@ -44,7 +45,7 @@ public class DecorTests
             Session.Run("load SN_CH05; show BackgroundFrame", Player).Field("BackgroundFrame", "color").Split(", ")[3].TrimEnd(')'));
 
         // coins pick one texture; a flag is a sixteenth slice of the first texture or a whole other one
-        Session coins = Session.Run("load SN_CH06; tap 640 700; show Sphere0; load SN_CH16; " + taps + string.Concat(Enumerable.Range(0, 50).Select(k => "show Sphere" + k + "; ")), Player);
+        Session coins = Session.Run("load SN_CH06; tap 640 700; show Sphere0; load SN_CH16; " + taps + spheres, Player);
         Assert.Matches("texture=blank[0-3] ", coins.Show("Sphere0", 0));
         foreach (string flag in coins.Output.Split("[scene] SN_CH16")[1].Split('\n').Where(l => l.StartsWith("Sphere")))
         {

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -7,8 +6,7 @@ using Xunit;
 public class LevelTests
 {
     const string Player = "RunFirstTime=1 ChapterAt=1 coins=10000 diamonds=20 BackgroundMusic=1 Vibration=1";
-    static float F(string s) { return float.Parse(s.TrimEnd('%'), CultureInfo.InvariantCulture); }
-    static float[] Vec(string s) { return Array.ConvertAll(s.Trim('(', ')').Split(','), F); }
+    static float[] Vec(string s) { return Array.ConvertAll(s.Trim('(', ')').Split(','), Session.Number); }
 
     [Fact]
     public void HoldGrowsASphereInsideThePlayAreaAndReleaseFillsByItsArea()
@@ -21,8 +19,8 @@ public class LevelTests
         Assert.Equal(10 - r, pos[1], 0.1f);
         Assert.Equal("29", s.Text("Label (Balls Count)"));
         float fill = 100 * (float)Math.PI * r * r / (20 * (20f * 1280 / 720 - 2.75f));
-        Assert.Equal(fill, F(s.Text("Label (Fill Rate)")), 1);
-        Assert.Equal(fill / 100, F(s.Field("Foreground (bar)", "fill")), 2);
+        Assert.Equal(fill, Session.Number(s.Text("Label (Fill Rate)")), 1);
+        Assert.Equal(fill / 100, Session.Number(s.Field("Foreground (bar)", "fill")), 2);
     }
 
     [Fact]
@@ -30,7 +28,7 @@ public class LevelTests
     {
         Session s = Session.Run("load SN_CH02; " + Session.Fill(10) + "wait 5; show \"Button (1GreyPower)\"; show \"Label (Fill Rate)\"; "
             + "show \"Checkbox (SlowTime)\"; show \"Checkbox (StickyTrap)\"; show \"Checkbox (TimeBomb)\"; show \"Checkbox (TurretRay)\"; show SoundAndVibration", Player);
-        Assert.True(F(s.Text("Label (Fill Rate)")) > 36);
+        Assert.True(Session.Number(s.Text("Label (Fill Rate)")) > 36);
         Assert.Equal("(48.0, -800.0, 0.0)", s.Field("Button (1GreyPower)", "pos"));
         int shown = 0;
         foreach (string box in new[] { "Checkbox (SlowTime)", "Checkbox (StickyTrap)", "Checkbox (TimeBomb)", "Checkbox (TurretRay)" })
@@ -45,7 +43,7 @@ public class LevelTests
         Session s = Session.Run("load SN_CH01; " + Session.Fill(12) + "show \"Label (Fill Rate)\"; wait 2.6; show \"Label (LevelNumCleared)\"; show bugFly0; show \"BugBurnt(Clone)\"; "
             + "show \"Label (scoreLvl)\"; show \"Label (scoreBallBonus)\"; show \"Label (scoreChapCal)\"; wait 3; show \"Foreground (Radial360)\"; "
             + "wait 3.2; show \"Label (Chapter Level)\"; show \"Label (Balls Count)\"; show \"Label (percentPower)\"; show \"Label (percentTarget)\"; show LevelOver", Player);
-        Assert.True(F(s.Text("Label (Fill Rate)")) > 55);
+        Assert.True(Session.Number(s.Text("Label (Fill Rate)")) > 55);
         Assert.Equal("Level 1 Cleared.", s.Text("Label (LevelNumCleared)"));
         Assert.Contains("? show bugFly0", s.Output);
         Assert.True(s.Active("BugBurnt(Clone)"));
@@ -53,7 +51,7 @@ public class LevelTests
         int bonus = int.Parse(s.Text("Label (scoreBallBonus)"));
         Assert.Equal(2 * 18, bonus);
         Assert.Equal((100 + bonus).ToString(), s.Text("Label (scoreChapCal)"));
-        Assert.InRange(F(s.Field("Foreground (Radial360)", "fill")), 0.4f, 0.7f);
+        Assert.InRange(Session.Number(s.Field("Foreground (Radial360)", "fill")), 0.4f, 0.7f);
         Assert.Equal("Chapter 1, Level 2", s.Text("Label (Chapter Level)"));
         Assert.Equal("20", s.Text("Label (Balls Count)"));
         Assert.Equal("55%", s.Text("Label (percentPower)"));

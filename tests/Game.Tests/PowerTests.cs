@@ -5,7 +5,6 @@ using Xunit;
 public class PowerTests
 {
     const string Player = "RunFirstTime=1 diamonds=20 BackgroundMusic=1 Vibration=1";
-    static string Bugs(string kind, int count) { return string.Concat(Enumerable.Range(0, count).Select(i => "show " + kind + i + "; ")); }
 
     [Fact]
     public void AddBallsSpendsADiamondForTwoBallsOrShowsTheNotEnoughBar()
@@ -24,7 +23,7 @@ public class PowerTests
             + "show GNotEnoughDiamond; show \"Foreground (notEnoughDiaBar)\"; show \"Button (ADD)\"; wait 4.5; show GNotEnoughDiamond", "RunFirstTime=1 diamonds=0");
         Assert.Equal("15", poor.Text("Label (Balls Count)"));
         Assert.Equal("(0.0, -165.0, 0.0)", poor.Field("GNotEnoughDiamond", "pos", 0));
-        Assert.InRange(float.Parse(poor.Field("Foreground (notEnoughDiaBar)", "fill"), System.Globalization.CultureInfo.InvariantCulture), 0.7f, 0.85f);
+        Assert.InRange(Session.Number(poor.Field("Foreground (notEnoughDiaBar)", "fill")), 0.7f, 0.85f);
         Assert.False(poor.Active("Button (ADD)"));
         Assert.Equal("(0.0, -1000.0, 0.0)", poor.Field("GNotEnoughDiamond", "pos", 1));
         Assert.Equal(0, poor.Pref("diamonds"));
@@ -52,7 +51,7 @@ public class PowerTests
     public void TimeBombBurnsEveryBugWithinItsBlastRadius()
     {
         string look = "";
-        for (int i = 0; i < 90; i++) look += "show PowerTimeBomb; " + Bugs("bugFly", 10) + "wait 0.016; ";
+        for (int i = 0; i < 90; i++) look += "show PowerTimeBomb; " + Session.ShowEach("bugFly", 10) + "wait 0.016; ";
         Session s = Session.Run("load SN_CH08; wait 0.5; check \"Checkbox (TimeBomb)\" true; tap 640 360; " + look + "show \"BugBurnt(Clone)\"",
             "RunFirstTime=1 diamonds=20 PowerTimeBombLvl=9");
         // frames, each opened by the bomb's line; the first without the bomb follows its explosion, and a
@@ -76,8 +75,8 @@ public class PowerTests
     [Fact]
     public void StickyTrapHoldsTheBugsThatEnterUntilItExpires()
     {
-        Session s = Session.Run("load SN_CH08; wait 0.5; check \"Checkbox (StickyTrap)\" true; tap 640 360; wait 10; " + Bugs("bugFly", 10) + "wait 1; "
-            + Bugs("bugFly", 10) + "show PowerStickyTrap; wait 6; show PowerStickyTrap; wait 1; " + Bugs("bugFly", 10), Player);
+        Session s = Session.Run("load SN_CH08; wait 0.5; check \"Checkbox (StickyTrap)\" true; tap 640 360; wait 10; " + Session.ShowEach("bugFly", 10) + "wait 1; "
+            + Session.ShowEach("bugFly", 10) + "show PowerStickyTrap; wait 6; show PowerStickyTrap; wait 1; " + Session.ShowEach("bugFly", 10), Player);
         Assert.True(s.Active("PowerStickyTrap"));
         Assert.Throws<ArgumentOutOfRangeException>(() => s.Show("PowerStickyTrap", 1));
         int held = 0;
@@ -91,7 +90,7 @@ public class PowerTests
         Assert.True(held > 0);
 
         // a held bug that a time bomb burns is passed over when the trap lets the others go
-        string look = Bugs("bugFly", 10) + "show MainCamera; ";
+        string look = Session.ShowEach("bugFly", 10) + "show MainCamera; ";
         Session burnt = Session.Run("load SN_CH08; wait 0.5; check \"Checkbox (StickyTrap)\" true; tap 640 360; wait 10; " + look
             + "wait 0.5; " + look + "check \"Checkbox (TimeBomb)\" true; tap 740 360; wait 2; " + look + "wait 6; show PowerStickyTrap; " + look, Player);
         var at = burnt.Output.Split("MainCamera: active=").Select(Session.Where).ToArray();
@@ -105,7 +104,7 @@ public class PowerTests
     public void RayTurretBurstsTheBugsInRangeThenGoes()
     {
         Session s = Session.Run("load SN_CH02; wait 2; check \"Checkbox (TurretRay)\" true; tap 640 360; wait 24; show PowerTurretRay; "
-            + Bugs("bugFly", 2) + Bugs("bugFast", 1) + "wait 2; show SoundAndVibration", "RunFirstTime=1 diamonds=20 PowerRayTurretLvl=9");
+            + Session.ShowEach("bugFly", 2) + Session.ShowEach("bugFast", 1) + "wait 2; show SoundAndVibration", "RunFirstTime=1 diamonds=20 PowerRayTurretLvl=9");
         Assert.True(s.Active("PowerTurretRay"));
         Assert.Contains("? show bugFly0", s.Output);
         Assert.Contains("rayTurretExplode", s.Show("SoundAndVibration"));

@@ -1,4 +1,3 @@
-using System.Globalization;
 using System.Linq;
 using Xunit;
 
@@ -35,9 +34,9 @@ public class SandboxTests
         Assert.Contains("? show bugFly3", s.Output);
         Assert.True(s.Active("TestLevelInitials"));
         Assert.Equal("97", s.Text("Label (Balls Count)", 1));
-        Assert.InRange(float.Parse(s.Text("Label (Fill Rate)", 0).TrimEnd('%'), CultureInfo.InvariantCulture), 0.1f, 52);
+        Assert.InRange(Session.Number(s.Text("Label (Fill Rate)", 0)), 0.1f, 52);
         Assert.True(s.Active("Sphere1"));
-        Assert.InRange(float.Parse(s.Text("Label (Fill Rate)", -1).TrimEnd('%'), CultureInfo.InvariantCulture), 52, 100);
+        Assert.InRange(Session.Number(s.Text("Label (Fill Rate)", -1)), 52, 100);
     }
 
     [Fact]

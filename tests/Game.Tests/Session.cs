@@ -52,7 +52,6 @@ sealed class Session
             return printed.ToString();
         }
 
-        // tolerated: a failure the game's own code logs that a test expects
         static readonly Regex Place = new Regex(@"^(bug\w+|Sphere\d+): active=True pos=\(([-\d.]+), ([-\d.]+), [-\d.]+\) rot=\S+ \S+ \S+ scale=\(([-\d.]+)", RegexOptions.Multiline);
         static readonly float[][] Spots = Enumerable.Range(0, 15 * 9).Select(i => new[] { -13f + 2 * (i % 15), -8f + 2 * (i / 15) }).ToArray();
         int sphere;
@@ -103,6 +102,7 @@ sealed class Session
             return printed;
         }
 
+        // tolerated: a failure the game's own code logs that a test expects
         public Session End(string tolerated = null)
         {
             process.StandardInput.Close();
@@ -129,6 +129,12 @@ sealed class Session
         new[] { -11f, -6.5f }, new[] { -3f, -6.5f }, new[] { 5f, -6.5f }, new[] { 13f, -6.5f }, new[] { -11f, 0f }, new[] { -3f, 0f },
         new[] { 5f, 0f }, new[] { 13f, 0f }, new[] { -11f, 6.5f }, new[] { -3f, 6.5f }, new[] { 5f, 6.5f }, new[] { 13f, 6.5f },
         new[] { -7f, -3.25f }, new[] { 1f, -3.25f }, new[] { 9f, -3.25f }, new[] { -7f, 3.25f }, new[] { 1f, 3.25f }, new[] { 9f, 3.25f } };
+    // "show NAME0; show NAME1; ..." for the first count objects of that name
+    public static string ShowEach(string name, int count) { return string.Concat(Enumerable.Range(0, count).Select(i => "show " + name + i + "; ")); }
+
+    // a label's number, without its percent sign
+    public static float Number(string label) { return float.Parse(label.TrimEnd('%'), CultureInfo.InvariantCulture); }
+
     public static string Fill(int presses)
     {
         string s = "";
