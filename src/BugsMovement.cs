@@ -104,7 +104,7 @@ public class BugsMovement: MonoBehaviour {
 		bool hp = true;
 		// Radii are collider radius times x scale, so uniform scaling is assumed.
 		radiusA = ((SphereCollider)other.gameObject.GetComponent(typeof(SphereCollider))).radius*other.gameObject.transform.localScale.x;
-		radiusOwn = ((SphereCollider)((Transform)this.transform).gameObject.GetComponent(typeof(SphereCollider))).radius*transform.localScale.x;
+		radiusOwn = ((SphereCollider)transform.gameObject.GetComponent(typeof(SphereCollider))).radius*transform.localScale.x;
 		
 		prev2Sphere = prev1Sphere;
 		prev1Sphere = currentSphere;

@@ -85,7 +85,7 @@ public class ButtonsUpgrade : MonoBehaviour {
                 PlayerPrefs.SetInt( "coins", (int)( PlayerPrefs.GetInt( "coins" ) - payAddBalls[ lvlAddBalls ] ) );
                 // The level rises by one per purchase, which moves the next lookup to the
                 // following entry in the table.
-                PlayerPrefs.SetInt( "PowerAddBallsLvl", (int)( PlayerPrefs.GetInt( "PowerAddBallsLvl" ) + 1 ) );
+                PlayerPrefs.SetInt( "PowerAddBallsLvl", PlayerPrefs.GetInt( "PowerAddBallsLvl" ) + 1 );
                 DisplayUpdatedCAndD();
                 StartCoroutine( ( (InitialsEquip)GetComponent( typeof( InitialsEquip ) ) ).DisplayAddBalls() );
             } 
@@ -99,7 +99,7 @@ public class ButtonsUpgrade : MonoBehaviour {
             if ( PlayerPrefs.GetInt( "diamonds" ) > payAddBalls[ lvlAddBalls ] ) 
             {                
                 PlayerPrefs.SetInt( "diamonds", (int)( PlayerPrefs.GetInt( "diamonds" ) - payAddBalls[ lvlAddBalls ] ) );
-                PlayerPrefs.SetInt( "PowerAddBallsLvl", (int)( PlayerPrefs.GetInt( "PowerAddBallsLvl" ) + 1 ) );
+                PlayerPrefs.SetInt( "PowerAddBallsLvl", PlayerPrefs.GetInt( "PowerAddBallsLvl" ) + 1 );
                 DisplayUpdatedCAndD();
                 StartCoroutine( ( (InitialsEquip)GetComponent( typeof( InitialsEquip ) ) ).DisplayAddBalls() );
             } 
@@ -132,7 +132,7 @@ public class ButtonsUpgrade : MonoBehaviour {
             if ( PlayerPrefs.GetInt( "coins" ) > paySlowTime[ lvlSlowTime ] ) 
             {              
                 PlayerPrefs.SetInt( "coins", (int)( PlayerPrefs.GetInt( "coins" ) - paySlowTime[ lvlSlowTime ] ) );
-                PlayerPrefs.SetInt( "PowerSlowTimeLvl", (int)( PlayerPrefs.GetInt( "PowerSlowTimeLvl" ) + 1 ) );
+                PlayerPrefs.SetInt( "PowerSlowTimeLvl", PlayerPrefs.GetInt( "PowerSlowTimeLvl" ) + 1 );
                 DisplayUpdatedCAndD();
                 ( (InitialsEquip)GetComponent( typeof( InitialsEquip ) ) ).DisplaySlowTime();
 			} 
@@ -146,7 +146,7 @@ public class ButtonsUpgrade : MonoBehaviour {
             if ( PlayerPrefs.GetInt( "diamonds" ) > paySlowTime[ lvlSlowTime ] ) 
             {              
                 PlayerPrefs.SetInt( "diamonds", (int)( PlayerPrefs.GetInt( "diamonds" ) - paySlowTime[ lvlSlowTime ] ) );
-                PlayerPrefs.SetInt( "PowerSlowTimeLvl", (int)( PlayerPrefs.GetInt( "PowerSlowTimeLvl" ) + 1 ) );
+                PlayerPrefs.SetInt( "PowerSlowTimeLvl", PlayerPrefs.GetInt( "PowerSlowTimeLvl" ) + 1 );
                 DisplayUpdatedCAndD();
                 ( (InitialsEquip)GetComponent( typeof( InitialsEquip ) ) ).DisplaySlowTime();
 			} 
@@ -178,7 +178,7 @@ public class ButtonsUpgrade : MonoBehaviour {
             if ( PlayerPrefs.GetInt( "coins" ) > payStickyTrap[ lvlStickyTrap ] ) 
             { 
                 PlayerPrefs.SetInt( "coins", (int)( PlayerPrefs.GetInt( "coins" ) - payStickyTrap[ lvlStickyTrap ] ) );
-                PlayerPrefs.SetInt( "PowerStickyTrapLvl", (int)( PlayerPrefs.GetInt( "PowerStickyTrapLvl" ) + 1 ) );
+                PlayerPrefs.SetInt( "PowerStickyTrapLvl", PlayerPrefs.GetInt( "PowerStickyTrapLvl" ) + 1 );
                 DisplayUpdatedCAndD();
                 StartCoroutine( ( (InitialsEquip)GetComponent( typeof( InitialsEquip ) ) ).DisplayStickyTrap() );
 			} 
@@ -192,7 +192,7 @@ public class ButtonsUpgrade : MonoBehaviour {
             if ( PlayerPrefs.GetInt( "diamonds" ) > payStickyTrap[ lvlStickyTrap ] ) 
             { 
                 PlayerPrefs.SetInt( "diamonds", (int)( PlayerPrefs.GetInt( "diamonds" ) - payStickyTrap[ lvlStickyTrap ] ) );
-                PlayerPrefs.SetInt( "PowerStickyTrapLvl", (int)( PlayerPrefs.GetInt( "PowerStickyTrapLvl" ) + 1 ) );
+                PlayerPrefs.SetInt( "PowerStickyTrapLvl", PlayerPrefs.GetInt( "PowerStickyTrapLvl" ) + 1 );
                 DisplayUpdatedCAndD();
                 StartCoroutine( ( (InitialsEquip)GetComponent( typeof( InitialsEquip ) ) ).DisplayStickyTrap() );
 			} 
@@ -224,7 +224,7 @@ public class ButtonsUpgrade : MonoBehaviour {
             if ( PlayerPrefs.GetInt( "coins" ) > payTimeBomb[ lvlTimeBomb ] ) 
             {
                 PlayerPrefs.SetInt( "coins", (int)( PlayerPrefs.GetInt( "coins" ) - payTimeBomb[ lvlTimeBomb ] ) );
-                PlayerPrefs.SetInt( "PowerTimeBombLvl", (int)( PlayerPrefs.GetInt( "PowerTimeBombLvl" ) + 1 ) );
+                PlayerPrefs.SetInt( "PowerTimeBombLvl", PlayerPrefs.GetInt( "PowerTimeBombLvl" ) + 1 );
                 DisplayUpdatedCAndD();
                 StartCoroutine( ( (InitialsEquip)GetComponent( typeof( InitialsEquip ) ) ).DisplayTimeBomb() );
 			} 
@@ -238,7 +238,7 @@ public class ButtonsUpgrade : MonoBehaviour {
             if ( PlayerPrefs.GetInt( "diamonds" ) > payTimeBomb[ lvlTimeBomb ] ) 
             {
                 PlayerPrefs.SetInt( "diamonds", (int)( PlayerPrefs.GetInt( "diamonds" ) - payTimeBomb[ lvlTimeBomb ] ) );
-                PlayerPrefs.SetInt( "PowerTimeBombLvl", (int)( PlayerPrefs.GetInt( "PowerTimeBombLvl" ) + 1 ) );
+                PlayerPrefs.SetInt( "PowerTimeBombLvl", PlayerPrefs.GetInt( "PowerTimeBombLvl" ) + 1 );
                 DisplayUpdatedCAndD();
                 StartCoroutine( ( (InitialsEquip)GetComponent( typeof( InitialsEquip ) ) ).DisplayTimeBomb() );
 			} 
@@ -270,7 +270,7 @@ public class ButtonsUpgrade : MonoBehaviour {
             if ( PlayerPrefs.GetInt( "coins" ) > payRayTurret[ lvlRayTurret ] ) 
             {
                 PlayerPrefs.SetInt( "coins", (int)( PlayerPrefs.GetInt( "coins" ) - payRayTurret[ lvlRayTurret ] ) );
-                PlayerPrefs.SetInt( "PowerRayTurretLvl", (int)( PlayerPrefs.GetInt( "PowerRayTurretLvl" ) + 1 ) );
+                PlayerPrefs.SetInt( "PowerRayTurretLvl", PlayerPrefs.GetInt( "PowerRayTurretLvl" ) + 1 );
                 DisplayUpdatedCAndD();
                 StartCoroutine( ( (InitialsEquip)GetComponent( typeof( InitialsEquip ) ) ).DisplayRayTurret() );
 			} 
@@ -284,7 +284,7 @@ public class ButtonsUpgrade : MonoBehaviour {
             if ( PlayerPrefs.GetInt( "diamonds" ) > payRayTurret[ lvlRayTurret ] ) 
             {
                 PlayerPrefs.SetInt( "diamonds", (int)( PlayerPrefs.GetInt( "diamonds" ) - payRayTurret[ lvlRayTurret ] ) );
-                PlayerPrefs.SetInt( "PowerRayTurretLvl", (int)( PlayerPrefs.GetInt( "PowerRayTurretLvl" ) + 1 ) );
+                PlayerPrefs.SetInt( "PowerRayTurretLvl", PlayerPrefs.GetInt( "PowerRayTurretLvl" ) + 1 );
                 DisplayUpdatedCAndD();
                 StartCoroutine( ( (InitialsEquip)GetComponent( typeof( InitialsEquip ) ) ).DisplayRayTurret() );
 			} 

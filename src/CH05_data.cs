@@ -392,7 +392,7 @@ public class CH05_data : UnityEngine.MonoBehaviour
         CHTargetsChecks.percentTarget = levelTarget;
         chapLvl = (UILabel)UnityEngine.GameObject.Find("Label (Chapter Level)").GetComponent(typeof(UILabel));
         // Produces "Chapter 5, Level 3" when level is 3.
-        chapLvl.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Chapter ", (object)chapter), ", Level "), (object)level);
+        chapLvl.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Chapter ", chapter), ", Level "), level);
         StartCoroutine_Auto(((TweenTxtAlpha)chapLvl.GetComponent(typeof(TweenTxtAlpha))).FadeInOutIntro());
         // The fill is zeroed before the ResetForNextLevel calls so that no component reads the
         // previous level's fill while resetting.

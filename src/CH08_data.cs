@@ -290,7 +290,7 @@ CHTargetsChecks.percentTarget=levelTarget;
 
 chapLvl = (UILabel)GameObject.Find("Label (Chapter Level)").GetComponent(typeof(UILabel));
 chapLvl.text = ("Chapter "+chapter+", Level "+level);
-StartCoroutine (((TweenTxtAlpha)((Component)chapLvl).GetComponent(typeof( TweenTxtAlpha ))).FadeInOutIntro() );
+StartCoroutine (((TweenTxtAlpha)chapLvl.GetComponent(typeof( TweenTxtAlpha ))).FadeInOutIntro() );
 
 // The fill is cleared before the components reset, so a new level never starts with the previous
 // level's fill.

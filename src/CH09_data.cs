@@ -301,9 +301,9 @@ public class CH09_data : MonoBehaviour
 			CHInstantiateBugs.numBugBreeder = (int)CH09_data.L01Bugs[3];
 			CHInstantiateBugs.numBugMonster = (int)CH09_data.L01Bugs[4];
 			ballLeft.ballQuantity = CH09_data.L01Balls;
-			this.levelPower = (float)CH09_data.L01Power;
-			this.levelTarget = (float)CH09_data.L01Target;
-			this.levelPoints = (float)CH09_data.L01Points;
+			this.levelPower = CH09_data.L01Power;
+			this.levelTarget = CH09_data.L01Target;
+			this.levelPoints = CH09_data.L01Points;
 			break;
 		case 2:
 			CHInstantiateBugs.numBugFly = (int)CH09_data.L02Bugs[0];
@@ -312,9 +312,9 @@ public class CH09_data : MonoBehaviour
 			CHInstantiateBugs.numBugBreeder = (int)CH09_data.L02Bugs[3];
 			CHInstantiateBugs.numBugMonster = (int)CH09_data.L02Bugs[4];
 			ballLeft.ballQuantity = CH09_data.L02Balls;
-			this.levelPower = (float)CH09_data.L02Power;
-			this.levelTarget = (float)CH09_data.L02Target;
-			this.levelPoints = (float)CH09_data.L02Points;
+			this.levelPower = CH09_data.L02Power;
+			this.levelTarget = CH09_data.L02Target;
+			this.levelPoints = CH09_data.L02Points;
 			break;
 		case 3:
 			CHInstantiateBugs.numBugFly = (int)CH09_data.L03Bugs[0];
@@ -323,9 +323,9 @@ public class CH09_data : MonoBehaviour
 			CHInstantiateBugs.numBugBreeder = (int)CH09_data.L03Bugs[3];
 			CHInstantiateBugs.numBugMonster = (int)CH09_data.L03Bugs[4];
 			ballLeft.ballQuantity = CH09_data.L03Balls;
-			this.levelPower = (float)CH09_data.L03Power;
-			this.levelTarget = (float)CH09_data.L03Target;
-			this.levelPoints = (float)CH09_data.L03Points;
+			this.levelPower = CH09_data.L03Power;
+			this.levelTarget = CH09_data.L03Target;
+			this.levelPoints = CH09_data.L03Points;
 			break;
 		case 4:
 			CHInstantiateBugs.numBugFly = (int)CH09_data.L04Bugs[0];
@@ -334,9 +334,9 @@ public class CH09_data : MonoBehaviour
 			CHInstantiateBugs.numBugBreeder = (int)CH09_data.L04Bugs[3];
 			CHInstantiateBugs.numBugMonster = (int)CH09_data.L04Bugs[4];
 			ballLeft.ballQuantity = CH09_data.L04Balls;
-			this.levelPower = (float)CH09_data.L04Power;
-			this.levelTarget = (float)CH09_data.L04Target;
-			this.levelPoints = (float)CH09_data.L04Points;
+			this.levelPower = CH09_data.L04Power;
+			this.levelTarget = CH09_data.L04Target;
+			this.levelPoints = CH09_data.L04Points;
 			break;
 		case 5:
 			CHInstantiateBugs.numBugFly = (int)CH09_data.L05Bugs[0];
@@ -345,9 +345,9 @@ public class CH09_data : MonoBehaviour
 			CHInstantiateBugs.numBugBreeder = (int)CH09_data.L05Bugs[3];
 			CHInstantiateBugs.numBugMonster = (int)CH09_data.L05Bugs[4];
 			ballLeft.ballQuantity = CH09_data.L05Balls;
-			this.levelPower = (float)CH09_data.L05Power;
-			this.levelTarget = (float)CH09_data.L05Target;
-			this.levelPoints = (float)CH09_data.L05Points;
+			this.levelPower = CH09_data.L05Power;
+			this.levelTarget = CH09_data.L05Target;
+			this.levelPoints = CH09_data.L05Points;
 			break;
 		case 6:
 			CHInstantiateBugs.numBugFly = (int)CH09_data.L06Bugs[0];
@@ -356,9 +356,9 @@ public class CH09_data : MonoBehaviour
 			CHInstantiateBugs.numBugBreeder = (int)CH09_data.L06Bugs[3];
 			CHInstantiateBugs.numBugMonster = (int)CH09_data.L06Bugs[4];
 			ballLeft.ballQuantity = CH09_data.L06Balls;
-			this.levelPower = (float)CH09_data.L06Power;
-			this.levelTarget = (float)CH09_data.L06Target;
-			this.levelPoints = (float)CH09_data.L06Points;
+			this.levelPower = CH09_data.L06Power;
+			this.levelTarget = CH09_data.L06Target;
+			this.levelPoints = CH09_data.L06Points;
 			break;
 		case 7:
 			CHInstantiateBugs.numBugFly = (int)CH09_data.L07Bugs[0];
@@ -367,9 +367,9 @@ public class CH09_data : MonoBehaviour
 			CHInstantiateBugs.numBugBreeder = (int)CH09_data.L07Bugs[3];
 			CHInstantiateBugs.numBugMonster = (int)CH09_data.L07Bugs[4];
 			ballLeft.ballQuantity = CH09_data.L07Balls;
-			this.levelPower = (float)CH09_data.L07Power;
-			this.levelTarget = (float)CH09_data.L07Target;
-			this.levelPoints = (float)CH09_data.L07Points;
+			this.levelPower = CH09_data.L07Power;
+			this.levelTarget = CH09_data.L07Target;
+			this.levelPoints = CH09_data.L07Points;
 			break;
 		case 8:
 			CHInstantiateBugs.numBugFly = (int)CH09_data.L08Bugs[0];
@@ -378,9 +378,9 @@ public class CH09_data : MonoBehaviour
 			CHInstantiateBugs.numBugBreeder = (int)CH09_data.L08Bugs[3];
 			CHInstantiateBugs.numBugMonster = (int)CH09_data.L08Bugs[4];
 			ballLeft.ballQuantity = CH09_data.L08Balls;
-			this.levelPower = (float)CH09_data.L08Power;
-			this.levelTarget = (float)CH09_data.L08Target;
-			this.levelPoints = (float)CH09_data.L08Points;
+			this.levelPower = CH09_data.L08Power;
+			this.levelTarget = CH09_data.L08Target;
+			this.levelPoints = CH09_data.L08Points;
 			break;
 		case 9:
 			CHInstantiateBugs.numBugFly = (int)CH09_data.L09Bugs[0];
@@ -389,9 +389,9 @@ public class CH09_data : MonoBehaviour
 			CHInstantiateBugs.numBugBreeder = (int)CH09_data.L09Bugs[3];
 			CHInstantiateBugs.numBugMonster = (int)CH09_data.L09Bugs[4];
 			ballLeft.ballQuantity = CH09_data.L09Balls;
-			this.levelPower = (float)CH09_data.L09Power;
-			this.levelTarget = (float)CH09_data.L09Target;
-			this.levelPoints = (float)CH09_data.L09Points;
+			this.levelPower = CH09_data.L09Power;
+			this.levelTarget = CH09_data.L09Target;
+			this.levelPoints = CH09_data.L09Points;
 			break;
 		case 10:
 			CHInstantiateBugs.numBugFly = (int)CH09_data.L10Bugs[0];
@@ -400,9 +400,9 @@ public class CH09_data : MonoBehaviour
 			CHInstantiateBugs.numBugBreeder = (int)CH09_data.L10Bugs[3];
 			CHInstantiateBugs.numBugMonster = (int)CH09_data.L10Bugs[4];
 			ballLeft.ballQuantity = CH09_data.L10Balls;
-			this.levelPower = (float)CH09_data.L10Power;
-			this.levelTarget = (float)CH09_data.L10Target;
-			this.levelPoints = (float)CH09_data.L10Points;
+			this.levelPower = CH09_data.L10Power;
+			this.levelTarget = CH09_data.L10Target;
+			this.levelPoints = CH09_data.L10Points;
 			break;
 		}
 		// ballLeft.ballQuantity is already set in the switch above, so the ball display shows the
@@ -412,13 +412,13 @@ public class CH09_data : MonoBehaviour
 		// The indicator height is the target percentage scaled onto a tube of tubeHeight units, so
 		// with tubeHeight 123 a 58% target sits at 0.58 × 123 = 71.34. Changing tubeHeight moves
 		// both indicators but leaves the labels unchanged.
-		float num = this.levelTarget * 0.01f * (float)this.tubeHeight;
+		float num = this.levelTarget * 0.01f * this.tubeHeight;
 		Vector3 localPosition = GameObject.Find("IndicatorSmiley").transform.localPosition;
 		localPosition.y = num;
 		GameObject.Find("IndicatorSmiley").transform.localPosition = localPosition;
 		// The power indicator uses the same scale as the target, so 36% power sits at 0.36 × 123 =
 		// 44.28.
-		float num2 = this.levelPower * 0.01f * (float)this.tubeHeight;
+		float num2 = this.levelPower * 0.01f * this.tubeHeight;
 		Vector3 localPosition2 = GameObject.Find("IndicatorPower").transform.localPosition;
 		localPosition2.y = num2;
 		GameObject.Find("IndicatorPower").transform.localPosition = localPosition2;

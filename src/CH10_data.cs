@@ -45,136 +45,135 @@ public class CH10_data : MonoBehaviour
     /// </summary>
     public virtual void LevelInitials()
     {
-        // Level is already an int; the cast has no effect.
-        int currentLevel = ((int)CH10_data.level);
-        if (currentLevel == ((int)(1))) {
+        int currentLevel = CH10_data.level;
+        if (currentLevel == 1) {
             // Array elements come back as objects and must be unboxed; a non-integer element would
             // throw here.
-            CHInstantiateBugs.numBugFly = ((int)RuntimeServices.UnboxInt32(CH10_data.L01Bugs[((int)(0))]));
-            CHInstantiateBugs.numBugFast = ((int)RuntimeServices.UnboxInt32(CH10_data.L01Bugs[((int)(1))]));
-            CHInstantiateBugs.numBugForceful = ((int)RuntimeServices.UnboxInt32(CH10_data.L01Bugs[((int)(2))]));
-            CHInstantiateBugs.numBugBreeder = ((int)RuntimeServices.UnboxInt32(CH10_data.L01Bugs[((int)(3))]));
-            CHInstantiateBugs.numBugMonster = ((int)RuntimeServices.UnboxInt32(CH10_data.L01Bugs[((int)(4))]));
+            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L01Bugs[0]);
+            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L01Bugs[1]);
+            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L01Bugs[2]);
+            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L01Bugs[3]);
+            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L01Bugs[4]);
             // Ball supply is stored before BallsCountDisplay is called, so the display shows the
             // new level's count.
-            ballLeft.ballQuantity = ((int)CH10_data.L01Balls);
+            ballLeft.ballQuantity = CH10_data.L01Balls;
             // Power, target and points are whole percentages and points stored as floats for the
             // scaling and labels below.
-            this.levelPower = ((float)CH10_data.L01Power);
-            this.levelTarget = ((float)CH10_data.L01Target);
-            this.levelPoints = ((float)CH10_data.L01Points);
+            this.levelPower = CH10_data.L01Power;
+            this.levelTarget = CH10_data.L01Target;
+            this.levelPoints = CH10_data.L01Points;
         }
-        else if (currentLevel == ((int)(2))) {
-            CHInstantiateBugs.numBugFly = ((int)RuntimeServices.UnboxInt32(CH10_data.L02Bugs[((int)(0))]));
-            CHInstantiateBugs.numBugFast = ((int)RuntimeServices.UnboxInt32(CH10_data.L02Bugs[((int)(1))]));
-            CHInstantiateBugs.numBugForceful = ((int)RuntimeServices.UnboxInt32(CH10_data.L02Bugs[((int)(2))]));
-            CHInstantiateBugs.numBugBreeder = ((int)RuntimeServices.UnboxInt32(CH10_data.L02Bugs[((int)(3))]));
-            CHInstantiateBugs.numBugMonster = ((int)RuntimeServices.UnboxInt32(CH10_data.L02Bugs[((int)(4))]));
-            ballLeft.ballQuantity = ((int)CH10_data.L02Balls);
-            this.levelPower = ((float)CH10_data.L02Power);
-            this.levelTarget = ((float)CH10_data.L02Target);
-            this.levelPoints = ((float)CH10_data.L02Points);
+        else if (currentLevel == 2) {
+            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L02Bugs[0]);
+            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L02Bugs[1]);
+            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L02Bugs[2]);
+            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L02Bugs[3]);
+            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L02Bugs[4]);
+            ballLeft.ballQuantity = CH10_data.L02Balls;
+            this.levelPower = CH10_data.L02Power;
+            this.levelTarget = CH10_data.L02Target;
+            this.levelPoints = CH10_data.L02Points;
         }
-        else if (currentLevel == ((int)(3))) {
-            CHInstantiateBugs.numBugFly = ((int)RuntimeServices.UnboxInt32(CH10_data.L03Bugs[((int)(0))]));
-            CHInstantiateBugs.numBugFast = ((int)RuntimeServices.UnboxInt32(CH10_data.L03Bugs[((int)(1))]));
-            CHInstantiateBugs.numBugForceful = ((int)RuntimeServices.UnboxInt32(CH10_data.L03Bugs[((int)(2))]));
-            CHInstantiateBugs.numBugBreeder = ((int)RuntimeServices.UnboxInt32(CH10_data.L03Bugs[((int)(3))]));
-            CHInstantiateBugs.numBugMonster = ((int)RuntimeServices.UnboxInt32(CH10_data.L03Bugs[((int)(4))]));
-            ballLeft.ballQuantity = ((int)CH10_data.L03Balls);
-            this.levelPower = ((float)CH10_data.L03Power);
-            this.levelTarget = ((float)CH10_data.L03Target);
-            this.levelPoints = ((float)CH10_data.L03Points);
+        else if (currentLevel == 3) {
+            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L03Bugs[0]);
+            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L03Bugs[1]);
+            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L03Bugs[2]);
+            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L03Bugs[3]);
+            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L03Bugs[4]);
+            ballLeft.ballQuantity = CH10_data.L03Balls;
+            this.levelPower = CH10_data.L03Power;
+            this.levelTarget = CH10_data.L03Target;
+            this.levelPoints = CH10_data.L03Points;
         }
-        else if (currentLevel == ((int)(4))) {
-            CHInstantiateBugs.numBugFly = ((int)RuntimeServices.UnboxInt32(CH10_data.L04Bugs[((int)(0))]));
-            CHInstantiateBugs.numBugFast = ((int)RuntimeServices.UnboxInt32(CH10_data.L04Bugs[((int)(1))]));
-            CHInstantiateBugs.numBugForceful = ((int)RuntimeServices.UnboxInt32(CH10_data.L04Bugs[((int)(2))]));
-            CHInstantiateBugs.numBugBreeder = ((int)RuntimeServices.UnboxInt32(CH10_data.L04Bugs[((int)(3))]));
-            CHInstantiateBugs.numBugMonster = ((int)RuntimeServices.UnboxInt32(CH10_data.L04Bugs[((int)(4))]));
-            ballLeft.ballQuantity = ((int)CH10_data.L04Balls);
-            this.levelPower = ((float)CH10_data.L04Power);
-            this.levelTarget = ((float)CH10_data.L04Target);
-            this.levelPoints = ((float)CH10_data.L04Points);
+        else if (currentLevel == 4) {
+            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L04Bugs[0]);
+            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L04Bugs[1]);
+            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L04Bugs[2]);
+            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L04Bugs[3]);
+            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L04Bugs[4]);
+            ballLeft.ballQuantity = CH10_data.L04Balls;
+            this.levelPower = CH10_data.L04Power;
+            this.levelTarget = CH10_data.L04Target;
+            this.levelPoints = CH10_data.L04Points;
         }
-        else if (currentLevel == ((int)(5))) {
-            CHInstantiateBugs.numBugFly = ((int)RuntimeServices.UnboxInt32(CH10_data.L05Bugs[((int)(0))]));
-            CHInstantiateBugs.numBugFast = ((int)RuntimeServices.UnboxInt32(CH10_data.L05Bugs[((int)(1))]));
-            CHInstantiateBugs.numBugForceful = ((int)RuntimeServices.UnboxInt32(CH10_data.L05Bugs[((int)(2))]));
-            CHInstantiateBugs.numBugBreeder = ((int)RuntimeServices.UnboxInt32(CH10_data.L05Bugs[((int)(3))]));
-            CHInstantiateBugs.numBugMonster = ((int)RuntimeServices.UnboxInt32(CH10_data.L05Bugs[((int)(4))]));
-            ballLeft.ballQuantity = ((int)CH10_data.L05Balls);
-            this.levelPower = ((float)CH10_data.L05Power);
-            this.levelTarget = ((float)CH10_data.L05Target);
-            this.levelPoints = ((float)CH10_data.L05Points);
+        else if (currentLevel == 5) {
+            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L05Bugs[0]);
+            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L05Bugs[1]);
+            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L05Bugs[2]);
+            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L05Bugs[3]);
+            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L05Bugs[4]);
+            ballLeft.ballQuantity = CH10_data.L05Balls;
+            this.levelPower = CH10_data.L05Power;
+            this.levelTarget = CH10_data.L05Target;
+            this.levelPoints = CH10_data.L05Points;
         }
-        else if (currentLevel == ((int)(6))) {
-            CHInstantiateBugs.numBugFly = ((int)RuntimeServices.UnboxInt32(CH10_data.L06Bugs[((int)(0))]));
-            CHInstantiateBugs.numBugFast = ((int)RuntimeServices.UnboxInt32(CH10_data.L06Bugs[((int)(1))]));
-            CHInstantiateBugs.numBugForceful = ((int)RuntimeServices.UnboxInt32(CH10_data.L06Bugs[((int)(2))]));
-            CHInstantiateBugs.numBugBreeder = ((int)RuntimeServices.UnboxInt32(CH10_data.L06Bugs[((int)(3))]));
-            CHInstantiateBugs.numBugMonster = ((int)RuntimeServices.UnboxInt32(CH10_data.L06Bugs[((int)(4))]));
-            ballLeft.ballQuantity = ((int)CH10_data.L06Balls);
-            this.levelPower = ((float)CH10_data.L06Power);
-            this.levelTarget = ((float)CH10_data.L06Target);
-            this.levelPoints = ((float)CH10_data.L06Points);
+        else if (currentLevel == 6) {
+            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L06Bugs[0]);
+            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L06Bugs[1]);
+            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L06Bugs[2]);
+            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L06Bugs[3]);
+            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L06Bugs[4]);
+            ballLeft.ballQuantity = CH10_data.L06Balls;
+            this.levelPower = CH10_data.L06Power;
+            this.levelTarget = CH10_data.L06Target;
+            this.levelPoints = CH10_data.L06Points;
         }
-        else if (currentLevel == ((int)(7))) {
-            CHInstantiateBugs.numBugFly = ((int)RuntimeServices.UnboxInt32(CH10_data.L07Bugs[((int)(0))]));
-            CHInstantiateBugs.numBugFast = ((int)RuntimeServices.UnboxInt32(CH10_data.L07Bugs[((int)(1))]));
-            CHInstantiateBugs.numBugForceful = ((int)RuntimeServices.UnboxInt32(CH10_data.L07Bugs[((int)(2))]));
-            CHInstantiateBugs.numBugBreeder = ((int)RuntimeServices.UnboxInt32(CH10_data.L07Bugs[((int)(3))]));
-            CHInstantiateBugs.numBugMonster = ((int)RuntimeServices.UnboxInt32(CH10_data.L07Bugs[((int)(4))]));
-            ballLeft.ballQuantity = ((int)CH10_data.L07Balls);
-            this.levelPower = ((float)CH10_data.L07Power);
-            this.levelTarget = ((float)CH10_data.L07Target);
-            this.levelPoints = ((float)CH10_data.L07Points);
+        else if (currentLevel == 7) {
+            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L07Bugs[0]);
+            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L07Bugs[1]);
+            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L07Bugs[2]);
+            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L07Bugs[3]);
+            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L07Bugs[4]);
+            ballLeft.ballQuantity = CH10_data.L07Balls;
+            this.levelPower = CH10_data.L07Power;
+            this.levelTarget = CH10_data.L07Target;
+            this.levelPoints = CH10_data.L07Points;
         }
-        else if (currentLevel == ((int)(8))) {
-            CHInstantiateBugs.numBugFly = ((int)RuntimeServices.UnboxInt32(CH10_data.L08Bugs[((int)(0))]));
-            CHInstantiateBugs.numBugFast = ((int)RuntimeServices.UnboxInt32(CH10_data.L08Bugs[((int)(1))]));
-            CHInstantiateBugs.numBugForceful = ((int)RuntimeServices.UnboxInt32(CH10_data.L08Bugs[((int)(2))]));
-            CHInstantiateBugs.numBugBreeder = ((int)RuntimeServices.UnboxInt32(CH10_data.L08Bugs[((int)(3))]));
-            CHInstantiateBugs.numBugMonster = ((int)RuntimeServices.UnboxInt32(CH10_data.L08Bugs[((int)(4))]));
-            ballLeft.ballQuantity = ((int)CH10_data.L08Balls);
-            this.levelPower = ((float)CH10_data.L08Power);
-            this.levelTarget = ((float)CH10_data.L08Target);
-            this.levelPoints = ((float)CH10_data.L08Points);
+        else if (currentLevel == 8) {
+            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L08Bugs[0]);
+            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L08Bugs[1]);
+            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L08Bugs[2]);
+            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L08Bugs[3]);
+            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L08Bugs[4]);
+            ballLeft.ballQuantity = CH10_data.L08Balls;
+            this.levelPower = CH10_data.L08Power;
+            this.levelTarget = CH10_data.L08Target;
+            this.levelPoints = CH10_data.L08Points;
         }
-        else if (currentLevel == ((int)(9))) {
-            CHInstantiateBugs.numBugFly = ((int)RuntimeServices.UnboxInt32(CH10_data.L09Bugs[((int)(0))]));
-            CHInstantiateBugs.numBugFast = ((int)RuntimeServices.UnboxInt32(CH10_data.L09Bugs[((int)(1))]));
-            CHInstantiateBugs.numBugForceful = ((int)RuntimeServices.UnboxInt32(CH10_data.L09Bugs[((int)(2))]));
-            CHInstantiateBugs.numBugBreeder = ((int)RuntimeServices.UnboxInt32(CH10_data.L09Bugs[((int)(3))]));
-            CHInstantiateBugs.numBugMonster = ((int)RuntimeServices.UnboxInt32(CH10_data.L09Bugs[((int)(4))]));
-            ballLeft.ballQuantity = ((int)CH10_data.L09Balls);
-            this.levelPower = ((float)CH10_data.L09Power);
-            this.levelTarget = ((float)CH10_data.L09Target);
-            this.levelPoints = ((float)CH10_data.L09Points);
+        else if (currentLevel == 9) {
+            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L09Bugs[0]);
+            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L09Bugs[1]);
+            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L09Bugs[2]);
+            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L09Bugs[3]);
+            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L09Bugs[4]);
+            ballLeft.ballQuantity = CH10_data.L09Balls;
+            this.levelPower = CH10_data.L09Power;
+            this.levelTarget = CH10_data.L09Target;
+            this.levelPoints = CH10_data.L09Points;
         }
-        else if (currentLevel == ((int)(10))) {
-            CHInstantiateBugs.numBugFly = ((int)RuntimeServices.UnboxInt32(CH10_data.L10Bugs[((int)(0))]));
-            CHInstantiateBugs.numBugFast = ((int)RuntimeServices.UnboxInt32(CH10_data.L10Bugs[((int)(1))]));
-            CHInstantiateBugs.numBugForceful = ((int)RuntimeServices.UnboxInt32(CH10_data.L10Bugs[((int)(2))]));
-            CHInstantiateBugs.numBugBreeder = ((int)RuntimeServices.UnboxInt32(CH10_data.L10Bugs[((int)(3))]));
-            CHInstantiateBugs.numBugMonster = ((int)RuntimeServices.UnboxInt32(CH10_data.L10Bugs[((int)(4))]));
-            ballLeft.ballQuantity = ((int)CH10_data.L10Balls);
-            this.levelPower = ((float)CH10_data.L10Power);
-            this.levelTarget = ((float)CH10_data.L10Target);
-            this.levelPoints = ((float)CH10_data.L10Points);
+        else if (currentLevel == 10) {
+            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L10Bugs[0]);
+            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L10Bugs[1]);
+            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L10Bugs[2]);
+            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L10Bugs[3]);
+            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L10Bugs[4]);
+            ballLeft.ballQuantity = CH10_data.L10Balls;
+            this.levelPower = CH10_data.L10Power;
+            this.levelTarget = CH10_data.L10Target;
+            this.levelPoints = CH10_data.L10Points;
         }
         // Lets the game-over screen report which level was reached.
-        CHGameOver.levelAt = ((int)CH10_data.level);
+        CHGameOver.levelAt = CH10_data.level;
         ((ballLeft)GetComponent(typeof(ballLeft))).BallsCountDisplay();
         // Target percent scales to a height on the tube, e.g. 66% of 123 gives y = 81.18 for the
         // smiley indicator.
-        float targetY = this.levelTarget * 0.01f * ((float)this.tubeHeight);
+        float targetY = this.levelTarget * 0.01f * this.tubeHeight;
         // Only y is replaced so the indicator keeps its x and z in the tube.
         Vector3 smileyPosition = GameObject.Find("IndicatorSmiley").transform.localPosition;
         smileyPosition.y = targetY;
         GameObject.Find("IndicatorSmiley").transform.localPosition = smileyPosition;
         // Power marker uses the same scale, e.g. 30% of 123 gives y = 36.9.
-        float powerY = this.levelPower * 0.01f * ((float)this.tubeHeight);
+        float powerY = this.levelPower * 0.01f * this.tubeHeight;
         Vector3 powerPosition = GameObject.Find("IndicatorPower").transform.localPosition;
         powerPosition.y = powerY;
         GameObject.Find("IndicatorPower").transform.localPosition = powerPosition;
@@ -188,8 +187,8 @@ public class CH10_data : MonoBehaviour
         this.percentTargetLabel.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(this.levelTarget.ToString(), "%");
         // The checker gets the same percentages the indicators and labels show, so the gauge and
         // the win rule agree.
-        CHTargetsChecks.percentPower = ((float)this.levelPower);
-        CHTargetsChecks.percentTarget = ((float)this.levelTarget);
+        CHTargetsChecks.percentPower = this.levelPower;
+        CHTargetsChecks.percentTarget = this.levelTarget;
         this.chapLvl = ((UILabel)GameObject.Find("Label (Chapter Level)").GetComponent(typeof(UILabel)));
         // Shows e.g. "Chapter 10, Level 3".
         this.chapLvl.text = "Chapter " + CH10_data.chapter + ", Level " + CH10_data.level;
@@ -197,9 +196,9 @@ public class CH10_data : MonoBehaviour
         this.StartCoroutine(((TweenTxtAlpha)this.chapLvl.GetComponent(typeof(TweenTxtAlpha))).FadeInOutIntro());
         // Fill is cleared before the reset calls below so no component starts the new level with
         // the old fill.
-        FillCalculation.fillPercentage = ((int)0);
+        FillCalculation.fillPercentage = 0;
         ((CHShowLevelOver)GetComponent(typeof(CHShowLevelOver))).ResetForNextLevel();
-        ((CHShowLevelOver)GetComponent(typeof(CHShowLevelOver))).EndLevelInfo(((int)CH10_data.chapter), ((int)CH10_data.level), ((int)this.levelPoints));
+        ((CHShowLevelOver)GetComponent(typeof(CHShowLevelOver))).EndLevelInfo(CH10_data.chapter, CH10_data.level, ((int)this.levelPoints));
         ((CHTargetsChecks)GetComponent(typeof(CHTargetsChecks))).ResetForNextLevel();
         ((FillSmiley)GetComponent(typeof(FillSmiley))).ResetForNextLevel();
         ((FillCalculation)GetComponent(typeof(FillCalculation))).ResetForNextLevel();
@@ -229,56 +228,56 @@ public class CH10_data : MonoBehaviour
     /// Per-level tables, indexed by the L number: balls given, power percent, target percent and
     /// points goal.
     /// </summary>
-    public static int L01Balls = ((int)(25));
-    public static int L02Balls = ((int)(25));
-    public static int L03Balls = ((int)(25));
-    public static int L04Balls = ((int)(30));
-    public static int L05Balls = ((int)(32));
-    public static int L06Balls = ((int)(36));
-    public static int L07Balls = ((int)(39));
-    public static int L08Balls = ((int)(39));
-    public static int L09Balls = ((int)(42));
-    public static int L10Balls = ((int)(56));
+    public static int L01Balls = 25;
+    public static int L02Balls = 25;
+    public static int L03Balls = 25;
+    public static int L04Balls = 30;
+    public static int L05Balls = 32;
+    public static int L06Balls = 36;
+    public static int L07Balls = 39;
+    public static int L08Balls = 39;
+    public static int L09Balls = 42;
+    public static int L10Balls = 56;
     /// <summary>
     /// Power and target are percentages of tubeHeight; keep them within 0 to 100 so indicators stay
     /// inside the tube.
     /// </summary>
-    public static int L01Power = ((int)(30));
-    public static int L02Power = ((int)(40));
-    public static int L03Power = ((int)(40));
-    public static int L04Power = ((int)(40));
-    public static int L05Power = ((int)(38));
-    public static int L06Power = ((int)(38));
-    public static int L07Power = ((int)(39));
-    public static int L08Power = ((int)(40));
-    public static int L09Power = ((int)(42));
-    public static int L10Power = ((int)(46));
-    public static int L01Target = ((int)(66));
-    public static int L02Target = ((int)(62));
-    public static int L03Target = ((int)(62));
-    public static int L04Target = ((int)(62));
-    public static int L05Target = ((int)(62));
-    public static int L06Target = ((int)(62));
-    public static int L07Target = ((int)(62));
-    public static int L08Target = ((int)(63));
-    public static int L09Target = ((int)(62));
-    public static int L10Target = ((int)(65));
+    public static int L01Power = 30;
+    public static int L02Power = 40;
+    public static int L03Power = 40;
+    public static int L04Power = 40;
+    public static int L05Power = 38;
+    public static int L06Power = 38;
+    public static int L07Power = 39;
+    public static int L08Power = 40;
+    public static int L09Power = 42;
+    public static int L10Power = 46;
+    public static int L01Target = 66;
+    public static int L02Target = 62;
+    public static int L03Target = 62;
+    public static int L04Target = 62;
+    public static int L05Target = 62;
+    public static int L06Target = 62;
+    public static int L07Target = 62;
+    public static int L08Target = 63;
+    public static int L09Target = 62;
+    public static int L10Target = 65;
     /// <summary>
     /// Points goal per level, passed as an int to EndLevelInfo.
     /// </summary>
-    public static int L01Points = ((int)(1063));
-    public static int L02Points = ((int)(1157));
-    public static int L03Points = ((int)(1259));
-    public static int L04Points = ((int)(1370));
-    public static int L05Points = ((int)(1490));
-    public static int L06Points = ((int)(1621));
-    public static int L07Points = ((int)(1764));
-    public static int L08Points = ((int)(1919));
-    public static int L09Points = ((int)(2088));
-    public static int L10Points = ((int)(2272));
-    public static int ballBonus = ((int)(15));
-    public static int chapter = ((int)(10));
-    private int chapterDiamonds = ((int)(20));
+    public static int L01Points = 1063;
+    public static int L02Points = 1157;
+    public static int L03Points = 1259;
+    public static int L04Points = 1370;
+    public static int L05Points = 1490;
+    public static int L06Points = 1621;
+    public static int L07Points = 1764;
+    public static int L08Points = 1919;
+    public static int L09Points = 2088;
+    public static int L10Points = 2272;
+    public static int ballBonus = 15;
+    public static int chapter = 10;
+    private int chapterDiamonds = 20;
     private float levelTarget;
     private float levelPower;
     private float levelPoints;
@@ -287,7 +286,7 @@ public class CH10_data : MonoBehaviour
     /// <summary>
     /// Local height in units of the gauge tube that percentages scale against.
     /// </summary>
-    private int tubeHeight = ((int)(123));
+    private int tubeHeight = 123;
     private UILabel chapLvl;
     /// <summary>
     /// Empty until Awake fills them; reading them before Awake would throw on index access.

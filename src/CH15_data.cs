@@ -130,16 +130,16 @@ public class CH15_data : MonoBehaviour
     // Each array holds five counts in a fixed order: fly, fast, forceful, breeder, monster.
     // LevelInitials reads them by index 0 to 4, so every array needs exactly five entries in that
     // order.
-    CH15_data.L01Bugs = new UnityScript.Lang.Array((System.Array) new int[5]{ 1, 1, 0, 1, 0 });
-    CH15_data.L02Bugs = new UnityScript.Lang.Array((System.Array) new int[5]{ 28, 0, 0, 0, 0 });
-    CH15_data.L03Bugs = new UnityScript.Lang.Array((System.Array) new int[5]{ 22, 0, 5, 0, 0 });
-    CH15_data.L04Bugs = new UnityScript.Lang.Array((System.Array) new int[5]{ 0, 0, 20, 0, 1 });
-    CH15_data.L05Bugs = new UnityScript.Lang.Array((System.Array) new int[5]{ 16, 0, 1, 6, 1 });
-    CH15_data.L06Bugs = new UnityScript.Lang.Array((System.Array) new int[5]{ 6, 6, 0, 0, 8 });
-    CH15_data.L07Bugs = new UnityScript.Lang.Array((System.Array) new int[5]{ 38, 2, 0, 0, 1 });
-    CH15_data.L08Bugs = new UnityScript.Lang.Array((System.Array) new int[5]{ 5, 5, 5, 4, 4 });
-    CH15_data.L09Bugs = new UnityScript.Lang.Array((System.Array) new int[5]{ 4, 0, 0, 0, 16 });
-    CH15_data.L10Bugs = new UnityScript.Lang.Array((System.Array) new int[5]{ 10, 1, 0, 2, 0 });
+    CH15_data.L01Bugs = new UnityScript.Lang.Array(new int[5]{ 1, 1, 0, 1, 0 });
+    CH15_data.L02Bugs = new UnityScript.Lang.Array(new int[5]{ 28, 0, 0, 0, 0 });
+    CH15_data.L03Bugs = new UnityScript.Lang.Array(new int[5]{ 22, 0, 5, 0, 0 });
+    CH15_data.L04Bugs = new UnityScript.Lang.Array(new int[5]{ 0, 0, 20, 0, 1 });
+    CH15_data.L05Bugs = new UnityScript.Lang.Array(new int[5]{ 16, 0, 1, 6, 1 });
+    CH15_data.L06Bugs = new UnityScript.Lang.Array(new int[5]{ 6, 6, 0, 0, 8 });
+    CH15_data.L07Bugs = new UnityScript.Lang.Array(new int[5]{ 38, 2, 0, 0, 1 });
+    CH15_data.L08Bugs = new UnityScript.Lang.Array(new int[5]{ 5, 5, 5, 4, 4 });
+    CH15_data.L09Bugs = new UnityScript.Lang.Array(new int[5]{ 4, 0, 0, 0, 16 });
+    CH15_data.L10Bugs = new UnityScript.Lang.Array(new int[5]{ 10, 1, 0, 2, 0 });
     // Level is static and outlives this object, so it is reset here so that each load of the
     // chapter starts at level 1.
     CH15_data.level = 1;
@@ -175,9 +175,9 @@ public class CH15_data : MonoBehaviour
         CHInstantiateBugs.numBugBreeder = (int) CH15_data.L01Bugs[3];
         CHInstantiateBugs.numBugMonster = (int) CH15_data.L01Bugs[4];
         ballLeft.ballQuantity = CH15_data.L01Balls;
-        this.levelPower = (float) CH15_data.L01Power;
-        this.levelTarget = (float) CH15_data.L01Target;
-        this.levelPoints = (float) CH15_data.L01Points;
+        this.levelPower = CH15_data.L01Power;
+        this.levelTarget = CH15_data.L01Target;
+        this.levelPoints = CH15_data.L01Points;
         break;
       case 2:
         CHInstantiateBugs.numBugFly = (int) CH15_data.L02Bugs[0];
@@ -186,9 +186,9 @@ public class CH15_data : MonoBehaviour
         CHInstantiateBugs.numBugBreeder = (int) CH15_data.L02Bugs[3];
         CHInstantiateBugs.numBugMonster = (int) CH15_data.L02Bugs[4];
         ballLeft.ballQuantity = CH15_data.L02Balls;
-        this.levelPower = (float) CH15_data.L02Power;
-        this.levelTarget = (float) CH15_data.L02Target;
-        this.levelPoints = (float) CH15_data.L02Points;
+        this.levelPower = CH15_data.L02Power;
+        this.levelTarget = CH15_data.L02Target;
+        this.levelPoints = CH15_data.L02Points;
         break;
       case 3:
         CHInstantiateBugs.numBugFly = (int) CH15_data.L03Bugs[0];
@@ -197,9 +197,9 @@ public class CH15_data : MonoBehaviour
         CHInstantiateBugs.numBugBreeder = (int) CH15_data.L03Bugs[3];
         CHInstantiateBugs.numBugMonster = (int) CH15_data.L03Bugs[4];
         ballLeft.ballQuantity = CH15_data.L03Balls;
-        this.levelPower = (float) CH15_data.L03Power;
-        this.levelTarget = (float) CH15_data.L03Target;
-        this.levelPoints = (float) CH15_data.L03Points;
+        this.levelPower = CH15_data.L03Power;
+        this.levelTarget = CH15_data.L03Target;
+        this.levelPoints = CH15_data.L03Points;
         break;
       case 4:
         CHInstantiateBugs.numBugFly = (int) CH15_data.L04Bugs[0];
@@ -208,9 +208,9 @@ public class CH15_data : MonoBehaviour
         CHInstantiateBugs.numBugBreeder = (int) CH15_data.L04Bugs[3];
         CHInstantiateBugs.numBugMonster = (int) CH15_data.L04Bugs[4];
         ballLeft.ballQuantity = CH15_data.L04Balls;
-        this.levelPower = (float) CH15_data.L04Power;
-        this.levelTarget = (float) CH15_data.L04Target;
-        this.levelPoints = (float) CH15_data.L04Points;
+        this.levelPower = CH15_data.L04Power;
+        this.levelTarget = CH15_data.L04Target;
+        this.levelPoints = CH15_data.L04Points;
         break;
       case 5:
         CHInstantiateBugs.numBugFly = (int) CH15_data.L05Bugs[0];
@@ -219,9 +219,9 @@ public class CH15_data : MonoBehaviour
         CHInstantiateBugs.numBugBreeder = (int) CH15_data.L05Bugs[3];
         CHInstantiateBugs.numBugMonster = (int) CH15_data.L05Bugs[4];
         ballLeft.ballQuantity = CH15_data.L05Balls;
-        this.levelPower = (float) CH15_data.L05Power;
-        this.levelTarget = (float) CH15_data.L05Target;
-        this.levelPoints = (float) CH15_data.L05Points;
+        this.levelPower = CH15_data.L05Power;
+        this.levelTarget = CH15_data.L05Target;
+        this.levelPoints = CH15_data.L05Points;
         break;
       case 6:
         CHInstantiateBugs.numBugFly = (int) CH15_data.L06Bugs[0];
@@ -230,9 +230,9 @@ public class CH15_data : MonoBehaviour
         CHInstantiateBugs.numBugBreeder = (int) CH15_data.L06Bugs[3];
         CHInstantiateBugs.numBugMonster = (int) CH15_data.L06Bugs[4];
         ballLeft.ballQuantity = CH15_data.L06Balls;
-        this.levelPower = (float) CH15_data.L06Power;
-        this.levelTarget = (float) CH15_data.L06Target;
-        this.levelPoints = (float) CH15_data.L06Points;
+        this.levelPower = CH15_data.L06Power;
+        this.levelTarget = CH15_data.L06Target;
+        this.levelPoints = CH15_data.L06Points;
         break;
       case 7:
         CHInstantiateBugs.numBugFly = (int) CH15_data.L07Bugs[0];
@@ -241,9 +241,9 @@ public class CH15_data : MonoBehaviour
         CHInstantiateBugs.numBugBreeder = (int) CH15_data.L07Bugs[3];
         CHInstantiateBugs.numBugMonster = (int) CH15_data.L07Bugs[4];
         ballLeft.ballQuantity = CH15_data.L07Balls;
-        this.levelPower = (float) CH15_data.L07Power;
-        this.levelTarget = (float) CH15_data.L07Target;
-        this.levelPoints = (float) CH15_data.L07Points;
+        this.levelPower = CH15_data.L07Power;
+        this.levelTarget = CH15_data.L07Target;
+        this.levelPoints = CH15_data.L07Points;
         break;
       case 8:
         CHInstantiateBugs.numBugFly = (int) CH15_data.L08Bugs[0];
@@ -252,9 +252,9 @@ public class CH15_data : MonoBehaviour
         CHInstantiateBugs.numBugBreeder = (int) CH15_data.L08Bugs[3];
         CHInstantiateBugs.numBugMonster = (int) CH15_data.L08Bugs[4];
         ballLeft.ballQuantity = CH15_data.L08Balls;
-        this.levelPower = (float) CH15_data.L08Power;
-        this.levelTarget = (float) CH15_data.L08Target;
-        this.levelPoints = (float) CH15_data.L08Points;
+        this.levelPower = CH15_data.L08Power;
+        this.levelTarget = CH15_data.L08Target;
+        this.levelPoints = CH15_data.L08Points;
         break;
       case 9:
         CHInstantiateBugs.numBugFly = (int) CH15_data.L09Bugs[0];
@@ -263,9 +263,9 @@ public class CH15_data : MonoBehaviour
         CHInstantiateBugs.numBugBreeder = (int) CH15_data.L09Bugs[3];
         CHInstantiateBugs.numBugMonster = (int) CH15_data.L09Bugs[4];
         ballLeft.ballQuantity = CH15_data.L09Balls;
-        this.levelPower = (float) CH15_data.L09Power;
-        this.levelTarget = (float) CH15_data.L09Target;
-        this.levelPoints = (float) CH15_data.L09Points;
+        this.levelPower = CH15_data.L09Power;
+        this.levelTarget = CH15_data.L09Target;
+        this.levelPoints = CH15_data.L09Points;
         break;
       case 10:
         CHInstantiateBugs.numBugFly = (int) CH15_data.L10Bugs[0];
@@ -274,9 +274,9 @@ public class CH15_data : MonoBehaviour
         CHInstantiateBugs.numBugBreeder = (int) CH15_data.L10Bugs[3];
         CHInstantiateBugs.numBugMonster = (int) CH15_data.L10Bugs[4];
         ballLeft.ballQuantity = CH15_data.L10Balls;
-        this.levelPower = (float) CH15_data.L10Power;
-        this.levelTarget = (float) CH15_data.L10Target;
-        this.levelPoints = (float) CH15_data.L10Points;
+        this.levelPower = CH15_data.L10Power;
+        this.levelTarget = CH15_data.L10Target;
+        this.levelPoints = CH15_data.L10Points;
         break;
     }
     // The game-over screen reads the level from here, so this must follow any change to level.
@@ -284,13 +284,13 @@ public class CH15_data : MonoBehaviour
     ((ballLeft) this.GetComponent(typeof (ballLeft))).BallsCountDisplay();
     // Target is a percentage of the tube height of 123 units, so a target of 70 puts the smiley
     // marker at y = 0.7 * 123 = 86.1 in local space.
-    float num1 = this.levelTarget * 0.01f * (float) this.tubeHeight;
+    float num1 = this.levelTarget * 0.01f * this.tubeHeight;
     Vector3 localPosition1 = GameObject.Find("IndicatorSmiley").transform.localPosition;
     localPosition1.y = num1;
     GameObject.Find("IndicatorSmiley").transform.localPosition = localPosition1;
     // Power uses the same scale as the target marker, so level 10's power of 60 gives y = 0.6 *
     // 123 = 73.8, and a value of 100 reaches the top of the tube.
-    float num3 = this.levelPower * 0.01f * (float) this.tubeHeight;
+    float num3 = this.levelPower * 0.01f * this.tubeHeight;
     Vector3 localPosition2 = GameObject.Find("IndicatorPower").transform.localPosition;
     localPosition2.y = num3;
     GameObject.Find("IndicatorPower").transform.localPosition = localPosition2;
@@ -316,7 +316,7 @@ public class CH15_data : MonoBehaviour
     int level = CH15_data.level;
     string str3 = ("Chapter " + chapter + ", Level " + level);
     uiLabel6.text = str3;
-    this.StartCoroutine_Auto(((TweenTxtAlpha) ((Component) this.chapLvl).GetComponent(typeof (TweenTxtAlpha))).FadeInOutIntro());
+    this.StartCoroutine_Auto(((TweenTxtAlpha) this.chapLvl.GetComponent(typeof (TweenTxtAlpha))).FadeInOutIntro());
     // The fill goes back to zero before the per-level resets run, so no component starts the new
     // level with the previous level's fill.
     FillCalculation.fillPercentage = 0;

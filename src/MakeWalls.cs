@@ -34,8 +34,8 @@ public class MakeWalls : MonoBehaviour {
 	void Start () {
 	
 	orthCamSize = camera.orthographicSize;
-	resHeight = (int) Screen.height;
-	resWidth = (int) Screen.width;
+	resHeight = Screen.height;
+	resWidth = Screen.width;
 	// Both values are floats here, so this is a real ratio, e.g. 960 / 640 = 1.5.
 	aspectRatio = resWidth /  resHeight;
 	

@@ -20,8 +20,8 @@ public class TextureFlags : UnityEngine.MonoBehaviour {
 			this.renderer.material.mainTexture = this.textures[0];
 			// Slice n starts at n/16 plus a small inset; for n = 3 the offset is 0.1875 + 0.02 =
 			// 0.2075.
-			this.renderer.material.mainTextureOffset = new UnityEngine.Vector2((0.0625f * this.textureNum) + 0.02f, (float)0);
-			this.renderer.material.mainTextureScale = new UnityEngine.Vector2(0.0225f, (float)1);
+			this.renderer.material.mainTextureOffset = new UnityEngine.Vector2((0.0625f * this.textureNum) + 0.02f, 0);
+			this.renderer.material.mainTextureScale = new UnityEngine.Vector2(0.0225f, 1);
 		} else {
 			if(this.textureNum == 16) {
 				// Index 16 would map back to textures[0], so it is moved to 17 and textures[1] is
@@ -29,8 +29,8 @@ public class TextureFlags : UnityEngine.MonoBehaviour {
 				this.textureNum++;
 			}
 			this.renderer.material.mainTexture = this.textures[this.textureNum - 16];
-			this.renderer.material.mainTextureOffset = new UnityEngine.Vector2((float)0, (float)0);
-			this.renderer.material.mainTextureScale = new UnityEngine.Vector2((float)1, (float)1);
+			this.renderer.material.mainTextureOffset = new UnityEngine.Vector2(0, 0);
+			this.renderer.material.mainTextureScale = new UnityEngine.Vector2(1, 1);
 		}
 	}
 	

@@ -34,14 +34,14 @@ public class Texture_AWalkInTheForest : UnityEngine.MonoBehaviour {
 		}
 		// Speed lies in 0.1 to 0.5 UV units per second.
 		this.scrollSpeed = 0.1f + (0.1f * (UnityEngine.Random.value * 4));
-		this.offsetY = (float)0;
+		this.offsetY = 0;
 		this.stripeThickness = 1 / this.stripeQuantity;
 		this.stripeLeadIn = this.stripeThickness * 0.25f;
 		this.stripeMidThick = this.stripeThickness * 0.5f;
 		// Stripe n starts a quarter stripe in; for n = 2, 2/12 + 1/48 ≈ 0.1875.
 		this.stripeModStart = (this.stripeThickness * this.textureNum) + this.stripeLeadIn;
 		// Showing half a stripe width keeps the quarter margins on both sides out of view.
-		this.renderer.material.mainTextureScale = new UnityEngine.Vector2(this.stripeMidThick, (float)1);
+		this.renderer.material.mainTextureScale = new UnityEngine.Vector2(this.stripeMidThick, 1);
 	}
 	
 	public virtual void Update() {

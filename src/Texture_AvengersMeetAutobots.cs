@@ -26,14 +26,14 @@ public class Texture_AvengersMeetAutobots : UnityEngine.MonoBehaviour {
 		textureNum = (int)UnityEngine.Random.Range(0, this.stripeQuantity);
 		// Speed lies in 0.1 to 0.6 UV units per second.
 		this.scrollSpeed = 0.1f + (0.1f * (UnityEngine.Random.value * 5));
-		this.offsetY = (float)0;
+		this.offsetY = 0;
 		this.stripeThickness = 1 / this.stripeQuantity;
 		this.stripeLeadIn = this.stripeThickness * 0.25f;
 		this.stripeMidThick = this.stripeThickness * 0.5f;
 		// Stripe 3 starts at 3/8 + 1/32 = 0.40625.
 		this.stripeModStart = (this.stripeThickness * this.textureNum) + this.stripeLeadIn;
 		// Half a stripe width is shown, leaving a quarter margin on each side.
-		this.renderer.material.mainTextureScale = new UnityEngine.Vector2(this.stripeMidThick, (float)1);
+		this.renderer.material.mainTextureScale = new UnityEngine.Vector2(this.stripeMidThick, 1);
 	}
 	
 	public virtual void Update() {

@@ -64,8 +64,8 @@ public class createcircle : MonoBehaviour
 		levelEnded = CHTargetsChecks.reachedTarget;
 		chapAt = PlayerPrefs.GetInt("ChapterAt");
 		ChooseSpherePrefab(chapAt);
-		placer = (GameObject.Find("PlacementSpot") as GameObject);
-		ballsWarning = (GameObject.Find("BallsWarning") as GameObject);
+		placer = GameObject.Find("PlacementSpot");
+		ballsWarning = GameObject.Find("BallsWarning");
 	}
 	
 	public virtual void Update()
@@ -184,7 +184,7 @@ public class createcircle : MonoBehaviour
 		((CollisionSphereIsHere)@object.GetComponent(typeof(CollisionSphereIsHere))).fragile = false;
 		ballLeft.ballQuantity -= 1;
 		((ballLeft)ScriptHolder.GetComponent(typeof(ballLeft))).BallsCountDisplay();
-		@object = ((Transform)null);
+		@object = null;
 	}
 	
 	/// <summary>

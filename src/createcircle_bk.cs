@@ -138,7 +138,7 @@ public class createcircle_bk : MonoBehaviour
 		((CollisionSphereIsHere)@object.GetComponent(typeof(CollisionSphereIsHere))).fragile = false;
 		ballLeft.ballQuantity -= 1;
 		((ballLeft)ScriptHolder.GetComponent(typeof(ballLeft))).BallsCountDisplay();
-		@object = ((Transform)null);
+		@object = null;
 	}
 	
 	/// <summary>
