@@ -366,16 +366,16 @@ public class CH01_data : MonoBehaviour
         GameObject.Find("IndicatorPower").transform.localPosition = powerPos;
         ((CHInstantiateBugs)GetComponent(typeof(CHInstantiateBugs))).InstantiateBugs();
         percentPowerLabel = (UILabel)GameObject.Find("Label (percentPower)").GetComponent(typeof(UILabel));
-        percentPowerLabel.text = RuntimeServices.op_Addition(levelPower.ToString(), "%");
+        percentPowerLabel.text = levelPower.ToString() + "%";
         percentTargetLabel = (UILabel)GameObject.Find("Label (percentTarget)").GetComponent(typeof(UILabel));
-        percentTargetLabel.text = RuntimeServices.op_Addition(levelTarget.ToString(), "%");
+        percentTargetLabel.text = levelTarget.ToString() + "%";
         // The checker reads these statics rather than the labels, so the labels and the checks
         // stay in step only while both come from levelPower and levelTarget.
         CHTargetsChecks.percentPower = levelPower;
         CHTargetsChecks.percentTarget = levelTarget;
         chapLvl = (UILabel)GameObject.Find("Label (Chapter Level)").GetComponent(typeof(UILabel));
         // Produces text such as "Chapter 1, Level 3".
-        chapLvl.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Chapter ", chapter), ", Level "), level);
+        chapLvl.text = "Chapter " + chapter + ", Level " + level;
         StartCoroutine(((TweenTxtAlpha)chapLvl.GetComponent(typeof(TweenTxtAlpha))).FadeInOutIntro());
         // Cleared before the helper resets that follow, so none of them sees the previous level's
         // fill.

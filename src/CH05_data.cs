@@ -385,14 +385,14 @@ public class CH05_data : UnityEngine.MonoBehaviour
         UnityEngine.GameObject.Find("IndicatorPower").transform.localPosition = powerPosition;
         ((CHInstantiateBugs)GetComponent(typeof(CHInstantiateBugs))).InstantiateBugs();
         percentPowerLabel = (UILabel)UnityEngine.GameObject.Find("Label (percentPower)").GetComponent(typeof(UILabel));
-        percentPowerLabel.text = RuntimeServices.op_Addition(levelPower.ToString(), "%");
+        percentPowerLabel.text = levelPower.ToString() + "%";
         percentTargetLabel = (UILabel)UnityEngine.GameObject.Find("Label (percentTarget)").GetComponent(typeof(UILabel));
-        percentTargetLabel.text = RuntimeServices.op_Addition(levelTarget.ToString(), "%");
+        percentTargetLabel.text = levelTarget.ToString() + "%";
         CHTargetsChecks.percentPower = levelPower;
         CHTargetsChecks.percentTarget = levelTarget;
         chapLvl = (UILabel)UnityEngine.GameObject.Find("Label (Chapter Level)").GetComponent(typeof(UILabel));
         // Produces "Chapter 5, Level 3" when level is 3.
-        chapLvl.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Chapter ", chapter), ", Level "), level);
+        chapLvl.text = "Chapter " + chapter + ", Level " + level;
         StartCoroutine_Auto(((TweenTxtAlpha)chapLvl.GetComponent(typeof(TweenTxtAlpha))).FadeInOutIntro());
         // The fill is zeroed before the ResetForNextLevel calls so that no component reads the
         // previous level's fill while resetting.

@@ -319,9 +319,9 @@ public class CH06_data : MonoBehaviour {
 		percentPowerLabel = (UILabel) GameObject.Find("Label (percentPower)").GetComponent(typeof(UILabel));
 		// Shows the percentage as a whole number followed by "%", as in "32%", because the float
 		// holds an integer value.
-		percentPowerLabel.text = RuntimeServices.op_Addition(levelPower.ToString(), "%");
+		percentPowerLabel.text = levelPower.ToString() + "%";
 		percentTargetLabel = (UILabel) GameObject.Find("Label (percentTarget)").GetComponent(typeof(UILabel));
-		percentTargetLabel.text = RuntimeServices.op_Addition(levelTarget.ToString(), "%");
+		percentTargetLabel.text = levelTarget.ToString() + "%";
 		
 		// CHTargetsChecks is given the same values that the gauges and labels show, so the
 		// on-screen goals match what gets checked.
@@ -330,7 +330,7 @@ public class CH06_data : MonoBehaviour {
 		
 		chapLvl = (UILabel) GameObject.Find("Label (Chapter Level)").GetComponent(typeof(UILabel));
 		// Builds the heading, for example "Chapter 6, Level 1".
-		chapLvl.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Chapter ", chapter), ", Level "), level);
+		chapLvl.text = "Chapter " + chapter + ", Level " + level;
 		StartCoroutine(((TweenTxtAlpha) chapLvl.GetComponent(typeof(TweenTxtAlpha))).FadeInOutIntro());
 		
 		// The fill is cleared before the helpers below are reset, so nothing reads the previous

@@ -182,9 +182,9 @@ public class CH10_data : MonoBehaviour
         // these lookups.
         this.percentPowerLabel = ((UILabel)GameObject.Find("Label (percentPower)").GetComponent(typeof(UILabel)));
         // Float ToString drops the decimals for whole values, so 30 shows as "30%".
-        this.percentPowerLabel.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(this.levelPower.ToString(), "%");
+        this.percentPowerLabel.text = this.levelPower.ToString() + "%";
         this.percentTargetLabel = ((UILabel)GameObject.Find("Label (percentTarget)").GetComponent(typeof(UILabel)));
-        this.percentTargetLabel.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(this.levelTarget.ToString(), "%");
+        this.percentTargetLabel.text = this.levelTarget.ToString() + "%";
         // The checker gets the same percentages the indicators and labels show, so the gauge and
         // the win rule agree.
         CHTargetsChecks.percentPower = this.levelPower;

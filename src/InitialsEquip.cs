@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Shop screen for the five power-ups. Awake reads balances and saved levels, fills the shared
@@ -331,7 +329,7 @@ public class InitialsEquip : MonoBehaviour
 	{
 		// A missing key gives level 0. A saved value outside 0..9 would index past the tables.
 		lvlAddBalls = PlayerPrefs.GetInt("PowerAddBallsLvl");
-		((UILabel)GameObject.Find("Label (Level AddBalls)").GetComponent(typeof(UILabel))).text = RuntimeServices.op_Addition("Level ", (lvlAddBalls + 1).ToString());
+		((UILabel)GameObject.Find("Label (Level AddBalls)").GetComponent(typeof(UILabel))).text = "Level " + (lvlAddBalls + 1);
 		// Fills the powerBulb field, which is read on the next line. The call must stay before
 		// that read.
 		PowerBulbDisplay(lvlAddBalls);
@@ -376,7 +374,7 @@ public class InitialsEquip : MonoBehaviour
 	{
 		// Same flow as the coroutine versions, but runs synchronously.
 		lvlSlowTime = PlayerPrefs.GetInt("PowerSlowTimeLvl");
-		((UILabel)GameObject.Find("Label (Level SlowTime)").GetComponent(typeof(UILabel))).text = RuntimeServices.op_Addition("Level ", (lvlSlowTime + 1).ToString());
+		((UILabel)GameObject.Find("Label (Level SlowTime)").GetComponent(typeof(UILabel))).text = "Level " + (lvlSlowTime + 1);
 		PowerBulbDisplay(lvlSlowTime);
 		((UILabel)GameObject.Find("Label (PowLvlBulb SlowTime)").GetComponent(typeof(UILabel))).text = powerBulb;
 		CurrencyIcon(curSlowTime[lvlSlowTime]);
@@ -402,7 +400,7 @@ public class InitialsEquip : MonoBehaviour
 	public virtual System.Collections.IEnumerator DisplayStickyTrap()
 	{
 		lvlStickyTrap = PlayerPrefs.GetInt("PowerStickyTrapLvl");
-		((UILabel)GameObject.Find("Label (Level StickyTrap)").GetComponent(typeof(UILabel))).text = RuntimeServices.op_Addition("Level ", (lvlStickyTrap + 1).ToString());
+		((UILabel)GameObject.Find("Label (Level StickyTrap)").GetComponent(typeof(UILabel))).text = "Level " + (lvlStickyTrap + 1);
 		PowerBulbDisplay(lvlStickyTrap);
 		((UILabel)GameObject.Find("Label (PowLvlBulb StickyTrap)").GetComponent(typeof(UILabel))).text = powerBulb;
 		CurrencyIcon(curStickyTrap[lvlStickyTrap]);
@@ -432,7 +430,7 @@ public class InitialsEquip : MonoBehaviour
 	public virtual System.Collections.IEnumerator DisplayTimeBomb()
 	{
 		lvlTimeBomb = PlayerPrefs.GetInt("PowerTimeBombLvl");
-		((UILabel)GameObject.Find("Label (Level TimeBomb)").GetComponent(typeof(UILabel))).text = RuntimeServices.op_Addition("Level ", (lvlTimeBomb + 1).ToString());
+		((UILabel)GameObject.Find("Label (Level TimeBomb)").GetComponent(typeof(UILabel))).text = "Level " + (lvlTimeBomb + 1);
 		PowerBulbDisplay(lvlTimeBomb);
 		((UILabel)GameObject.Find("Label (PowLvlBulb TimeBomb)").GetComponent(typeof(UILabel))).text = powerBulb;
 		CurrencyIcon(curTimeBomb[lvlTimeBomb]);
@@ -462,7 +460,7 @@ public class InitialsEquip : MonoBehaviour
 	public virtual System.Collections.IEnumerator DisplayRayTurret()
 	{
 		lvlRayTurret = PlayerPrefs.GetInt("PowerRayTurretLvl");
-		((UILabel)GameObject.Find("Label (Level RayTurret)").GetComponent(typeof(UILabel))).text = RuntimeServices.op_Addition("Level ", (lvlRayTurret + 1).ToString());
+		((UILabel)GameObject.Find("Label (Level RayTurret)").GetComponent(typeof(UILabel))).text = "Level " + (lvlRayTurret + 1);
 		PowerBulbDisplay(lvlRayTurret);
 		((UILabel)GameObject.Find("Label (PowLvlBulb RayTurret)").GetComponent(typeof(UILabel))).text = powerBulb;
 		CurrencyIcon(curRayTurret[lvlRayTurret]);
@@ -495,9 +493,7 @@ public class InitialsEquip : MonoBehaviour
 		if (lvlAddBalls < 9)
 		{
 			// Example: at level 0 the text reads "from 2 to 4".
-			int num = ballsToAdd[lvlAddBalls];
-			int num2 = ballsToAdd[lvlAddBalls + 1];
-			((UILabel)GameObject.Find("Label (Description AddBalls)").GetComponent(typeof(UILabel))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Increases the balls to be\n added from ", num.ToString()), " to "), num2.ToString()), ".");
+			((UILabel)GameObject.Find("Label (Description AddBalls)").GetComponent(typeof(UILabel))).text = "Increases the balls to be\n added from " + ballsToAdd[lvlAddBalls] + " to " + ballsToAdd[lvlAddBalls + 1] + ".";
 		}
 		else
 		{
@@ -512,9 +508,7 @@ public class InitialsEquip : MonoBehaviour
 	{
 		if (lvlSlowTime < 9)
 		{
-			int num = timeToSlow[lvlSlowTime];
-			int num2 = timeToSlow[lvlSlowTime + 1];
-			((UILabel)GameObject.Find("Label (Description SlowTime)").GetComponent(typeof(UILabel))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Increases slowed down\n time from ", num.ToString()), " to "), num2.ToString()), " secs.");
+			((UILabel)GameObject.Find("Label (Description SlowTime)").GetComponent(typeof(UILabel))).text = "Increases slowed down\n time from " + timeToSlow[lvlSlowTime] + " to " + timeToSlow[lvlSlowTime + 1] + " secs.";
 		}
 		else
 		{
@@ -527,9 +521,7 @@ public class InitialsEquip : MonoBehaviour
 	{
 		if (lvlStickyTrap < 9)
 		{
-			int num = timeToStick[lvlStickyTrap];
-			int num2 = timeToStick[lvlStickyTrap + 1];
-			((UILabel)GameObject.Find("Label (Description StickyTrap)").GetComponent(typeof(UILabel))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Will stick around longer,\n from ", num.ToString()), " to "), num2.ToString()), " secs.");
+			((UILabel)GameObject.Find("Label (Description StickyTrap)").GetComponent(typeof(UILabel))).text = "Will stick around longer,\n from " + timeToStick[lvlStickyTrap] + " to " + timeToStick[lvlStickyTrap + 1] + " secs.";
 		}
 		else
 		{
@@ -544,9 +536,7 @@ public class InitialsEquip : MonoBehaviour
 		{
 			// "F1" keeps one decimal. At level 0 this gives "3.8 to 4.2", and a whole value such
 			// as 6 prints as "6.0".
-			float num = blastRadius[lvlTimeBomb];
-			float num2 = blastRadius[lvlTimeBomb + 1];
-			((UILabel)GameObject.Find("Label (Description TimeBomb)").GetComponent(typeof(UILabel))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Blast radius to increase\n from ", num.ToString("F1")), " to "), num2.ToString("F1")), "m.");
+			((UILabel)GameObject.Find("Label (Description TimeBomb)").GetComponent(typeof(UILabel))).text = "Blast radius to increase\n from " + blastRadius[lvlTimeBomb].ToString("F1") + " to " + blastRadius[lvlTimeBomb + 1].ToString("F1") + "m.";
 		}
 		else
 		{
@@ -559,11 +549,7 @@ public class InitialsEquip : MonoBehaviour
 	{
 		if (lvlRayTurret < 9)
 		{
-			// Integer timings are widened to float here; ToString() without a format prints 6 as
-			// "6".
-			float num = timeToZap[lvlRayTurret];
-			float num2 = timeToZap[lvlRayTurret + 1];
-			((UILabel)GameObject.Find("Label (Description RayTurret)").GetComponent(typeof(UILabel))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Bugs zapping time\n up from ", num.ToString()), " to "), num2.ToString()), " secs.");
+			((UILabel)GameObject.Find("Label (Description RayTurret)").GetComponent(typeof(UILabel))).text = "Bugs zapping time\n up from " + timeToZap[lvlRayTurret] + " to " + timeToZap[lvlRayTurret + 1] + " secs.";
 		}
 		else
 		{
@@ -578,23 +564,22 @@ public class InitialsEquip : MonoBehaviour
 	/// </summary>
 	public virtual void CurrencyIcon(int currency)
 	{
-		int num = currency;
-		if (num == 0)
+		if (currency == 0)
 		{
 			showCoinCurrency = true;
 			showDiamondCurrency = false;
 		}
-		else if (num == 1)
+		else if (currency == 1)
 		{
 			showCoinCurrency = false;
 			showDiamondCurrency = true;
 		}
-		else if (num == 2)
+		else if (currency == 2)
 		{
 			showCoinCurrency = false;
 			showDiamondCurrency = false;
 		}
-		else if (num == 3)
+		else if (currency == 3)
 		{
 			showCoinCurrency = false;
 			showDiamondCurrency = false;
@@ -609,44 +594,43 @@ public class InitialsEquip : MonoBehaviour
 	{
 		// A level outside 0..9 changes nothing, so powerBulb keeps the gauge of the item displayed
 		// before.
-		int num = powerLvl;
-		if (num == 0)
+		if (powerLvl == 0)
 		{
 			powerBulb = "0\n0\n0\n0\n0\n0\n0\n0\n0\n1";
 		}
-		else if (num == 1)
+		else if (powerLvl == 1)
 		{
 			powerBulb = "0\n0\n0\n0\n0\n0\n0\n0\n1\n1";
 		}
-		else if (num == 2)
+		else if (powerLvl == 2)
 		{
 			powerBulb = "0\n0\n0\n0\n0\n0\n0\n1\n1\n1";
 		}
-		else if (num == 3)
+		else if (powerLvl == 3)
 		{
 			powerBulb = "0\n0\n0\n0\n0\n0\n1\n1\n1\n1";
 		}
-		else if (num == 4)
+		else if (powerLvl == 4)
 		{
 			powerBulb = "0\n0\n0\n0\n0\n1\n1\n1\n1\n1";
 		}
-		else if (num == 5)
+		else if (powerLvl == 5)
 		{
 			powerBulb = "0\n0\n0\n0\n1\n1\n1\n1\n1\n1";
 		}
-		else if (num == 6)
+		else if (powerLvl == 6)
 		{
 			powerBulb = "0\n0\n0\n1\n1\n1\n1\n1\n1\n1";
 		}
-		else if (num == 7)
+		else if (powerLvl == 7)
 		{
 			powerBulb = "0\n0\n1\n1\n1\n1\n1\n1\n1\n1";
 		}
-		else if (num == 8)
+		else if (powerLvl == 8)
 		{
 			powerBulb = "0\n1\n1\n1\n1\n1\n1\n1\n1\n1";
 		}
-		else if (num == 9)
+		else if (powerLvl == 9)
 		{
 			powerBulb = "1\n1\n1\n1\n1\n1\n1\n1\n1\n1";
 		}

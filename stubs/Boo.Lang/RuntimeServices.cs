@@ -1,5 +1,5 @@
-// Stand-in for the Boo runtime helpers that the scripts decompiled from UnityScript call (Boo.Lang.dll
-// is not here): truth, equality, string addition and unboxing as the scripts use them.
+// Stand-in for the Boo runtime helpers that the scripts compiled from UnityScript call (Boo.Lang.dll
+// is not here): truth, equality and unboxing as the scripts use them.
 using System;
 
 namespace Boo.Lang
@@ -26,10 +26,6 @@ namespace Boo.Lang.Runtime
                 return Convert.ToDouble(lhs) == Convert.ToDouble(rhs);
             return lhs.Equals(rhs);
         }
-
-        public static string op_Addition(string lhs, string rhs) { return lhs + rhs; }
-        public static string op_Addition(string lhs, object rhs) { return lhs + rhs; }
-        public static string op_Addition(object lhs, string rhs) { return lhs + rhs; }
 
         public static int UnboxInt32(object value) { return Convert.ToInt32(value); }
     }
