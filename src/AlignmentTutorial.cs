@@ -61,7 +61,6 @@ public class AlignmentTutorial : MonoBehaviour
 
     public void Update()
     {
-        bool boo = true;
         switch (tutorialStep)
         {
             case 0:
@@ -105,8 +104,7 @@ public class AlignmentTutorial : MonoBehaviour
                 }
                 break;
             case 2:
-                // boo is always true, so each == boo test below is a plain truth check.
-                if (CHTargetsChecks.reachedTarget == boo)
+                if (CHTargetsChecks.reachedTarget)
                 {
                     L1S2.SetActive(false);
                     tutorialStep = 3;
@@ -121,7 +119,7 @@ public class AlignmentTutorial : MonoBehaviour
                 }
                 break;
             case 4:
-                if ((checkboxAddBalls.GetComponent(typeof(UICheckbox)) as UICheckbox).isChecked == boo)
+                if ((checkboxAddBalls.GetComponent(typeof(UICheckbox)) as UICheckbox).isChecked)
                 {
                     L2S1.SetActive(false);
                     L2S2.SetActive(true);
@@ -129,7 +127,7 @@ public class AlignmentTutorial : MonoBehaviour
                 }
                 // Both checks run in the same frame. If both are true, step 6 wins over step 5,
                 // so L2S2 is hidden here as well.
-                if (CHTargetsChecks.reachedTarget == boo)
+                if (CHTargetsChecks.reachedTarget)
                 {
                     L2S1.SetActive(false);
                     L2S2.SetActive(false);
@@ -162,7 +160,7 @@ public class AlignmentTutorial : MonoBehaviour
                 // Waits here while WaitFewSecs runs. That coroutine moves the tutorial to step 9.
                 break;
             case 9:
-                if ((usedPowerIcon.transform.position.y > 0) || (CHTargetsChecks.reachedTarget == boo))
+                if ((usedPowerIcon.transform.position.y > 0) || (CHTargetsChecks.reachedTarget))
                 {
                     L3S2.SetActive(false);
                     tutorialStep = 10;
@@ -176,14 +174,14 @@ public class AlignmentTutorial : MonoBehaviour
                 }
                 break;
             case 11:
-                if ((checkboxAltMethod.GetComponent(typeof(UICheckbox)) as UICheckbox).isChecked == boo)
+                if ((checkboxAltMethod.GetComponent(typeof(UICheckbox)) as UICheckbox).isChecked)
                 {
                     L4S1.SetActive(false);
                     L4S2.SetActive(true);
                     fillPercent = FillCalculation.fillPercentage;
                     tutorialStep = 12;
                 }
-                if (CHTargetsChecks.reachedTarget == boo)
+                if (CHTargetsChecks.reachedTarget)
                     UnityEngine.Object.Destroy(gameObject);
                 break;
             case 12:
@@ -196,7 +194,7 @@ public class AlignmentTutorial : MonoBehaviour
                     StartCoroutine(WaitMoreSecs());
                 }
 
-                if (CHTargetsChecks.reachedTarget == boo)
+                if (CHTargetsChecks.reachedTarget)
                     UnityEngine.Object.Destroy(gameObject);
                 break;
         }

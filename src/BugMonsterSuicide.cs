@@ -9,9 +9,8 @@ public class BugMonsterSuicide : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		bool killMe = true;
 		// Every monster of this kind disappears once the target is reached.
-		if (CHTargetsChecks.reachedTarget == killMe) 
+		if (CHTargetsChecks.reachedTarget) 
 			Destroy (gameObject);
 	}
 }

@@ -23,7 +23,7 @@ public class BugsMovement: MonoBehaviour {
 
 	private Vector3 theNormal;
 	private int contactCount;
-	private int tutu = 0;
+	private int rigidStepsLeft = 0;
 	
 	private Transform currentSphere;
 	private Transform prev1Sphere;
@@ -101,7 +101,6 @@ public class BugsMovement: MonoBehaviour {
 
 	public virtual void OnTriggerEnter (Collider other) {
 		
-		bool hp = true;
 		// Radii are collider radius times x scale, so uniform scaling is assumed.
 		radiusA = ((SphereCollider)other.gameObject.GetComponent(typeof(SphereCollider))).radius*other.gameObject.transform.localScale.x;
 		radiusOwn = ((SphereCollider)transform.gameObject.GetComponent(typeof(SphereCollider))).radius*transform.localScale.x;
@@ -117,7 +116,7 @@ public class BugsMovement: MonoBehaviour {
 		
 		// On the first contact since the last physics step, the bug reflects off the other
 		// object's centre and switches to a rigid body.
-		if (tutu == 0 && contactCount == 1) {
+		if (rigidStepsLeft == 0 && contactCount == 1) {
 			if (other.gameObject.tag =="bugFly" || other.gameObject.tag =="bugFast" || other.gameObject.tag =="bugForceful"
 				|| other.gameObject.tag =="bugBreeder" 
 				|| other.gameObject.tag =="bugChild"|| other.gameObject.tag =="bugMonster" 
@@ -134,9 +133,9 @@ public class BugsMovement: MonoBehaviour {
 			   	rigidbody.useGravity = true;	
 			   	collider.isTrigger = false;	
 			}
-			tutu = 2;
+			rigidStepsLeft = 2;
 		}
-		else if (tutu > 0 && contactCount == 1){
+		else if (rigidStepsLeft > 0 && contactCount == 1){
 		if (other.gameObject.tag =="bugFly" || other.gameObject.tag =="bugFast" || other.gameObject.tag =="bugForceful"
 									|| other.gameObject.tag =="bugBreeder" 
 									|| other.gameObject.tag =="bugChild"|| other.gameObject.tag =="bugMonster" 
@@ -161,7 +160,7 @@ public class BugsMovement: MonoBehaviour {
 			   	rigidbody.useGravity = true;	
 			   	collider.isTrigger = false;	
 		}
-			tutu = 2;
+			rigidStepsLeft = 2;
 		}
 		
 		// A second contact in one step is treated as being wedged between two objects.
@@ -187,11 +186,11 @@ public class BugsMovement: MonoBehaviour {
 			   	rigidbody.useGravity = true;	
 			   	collider.isTrigger = false;					
 		}
-			tutu = 2;
+			rigidStepsLeft = 2;
 		}
 		
 		// A fragile sphere is burst, the ball count drops and the background flashes red.
-		if (other.gameObject.tag == "Sphere" && ((CollisionSphereIsHere)other.gameObject.GetComponent(typeof(CollisionSphereIsHere))).fragile == hp) //The bug hitting the fragile check
+		if (other.gameObject.tag == "Sphere" && ((CollisionSphereIsHere)other.gameObject.GetComponent(typeof(CollisionSphereIsHere))).fragile) //The bug hitting the fragile check
 		{
 			Destroy(other.gameObject);
 			ballLeft.ballQuantity -= 1;
@@ -218,12 +217,12 @@ public class BugsMovement: MonoBehaviour {
 		// neighbour.
 		if (whoTouchMe.Length>1 && !(whoTouchMe[1].gameObject.tag =="Wall")) {
 			if (whoTouchMe[1] == whoTouchedMe) 
-				 if (whoTouchMe[1].rigidbody.velocity.magnitude <=4 ) tutu = 2;
+				 if (whoTouchMe[1].rigidbody.velocity.magnitude <=4 ) rigidStepsLeft = 2;
 			whoTouchedMe = whoTouchMe[1];
 		}//If more than 1 in vicinity, which means the current bug touch another		
 		
-		// tutu counts down each step; at 1 the bug goes back to kinematic trigger mode.
-		if (tutu ==1) {
+		// rigidStepsLeft counts down each step; at 1 the bug goes back to kinematic trigger mode.
+		if (rigidStepsLeft ==1) {
 			//Rigid body to Kinematic upon the break of contacts
 			isRigidBody = false;
 		   	rigidbody.isKinematic = true;
@@ -231,7 +230,7 @@ public class BugsMovement: MonoBehaviour {
 		   	collider.isTrigger = true;	
 		   	whoTouchedMe = null;											
 		}
-		if (tutu >0) tutu --;
+		if (rigidStepsLeft >0) rigidStepsLeft --;
 
 		// Only kinematic bugs are moved by script; rigid bodies are moved by physics.
 		if (isRigidBody ==false) transform.position = transform.position + bugDirection*Time.deltaTime*speed;
@@ -272,8 +271,7 @@ public class BugsMovement: MonoBehaviour {
 		// z is forced to 0 to keep every bug on the play plane, including physics-driven ones.
 		transform.position = new Vector3(transform.position.x,transform.position.y,0);
 		
-		bool kv = true;
-		if (CHTargetsChecks.reachedTarget == kv)
+		if (CHTargetsChecks.reachedTarget)
 		{
 			deadBug = Instantiate(bugBurnt, transform.position, Quaternion.identity) as Transform;
 			Destroy(gameObject);

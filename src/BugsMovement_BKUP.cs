@@ -19,7 +19,7 @@ public class BugsMovement_BKUP : MonoBehaviour
   float bugRadius;
   Vector3 theNormal;
   int contactCount = 0;
-  int tutu = 0;
+  int rigidStepsLeft = 0;
   
   Transform currentSphere;
   Transform prev1Sphere;
@@ -138,7 +138,6 @@ public class BugsMovement_BKUP : MonoBehaviour
   /// <param name="other">Other.</param>
   public virtual void OnTriggerEnter (Collider other) 
   {
-    bool hq = true;
 
       radiusA = other.gameObject.transform.localScale.x * 0.5f;
       radiusOwn = transform.localScale.x * 0.5f;
@@ -156,7 +155,7 @@ public class BugsMovement_BKUP : MonoBehaviour
       // First contact when no bounce happened in the last two physics steps: mirror the direction
       // about the centre-to-centre normal. Time bombs and turret rays reflect here but not in the
       // branches below.
-      if (tutu == 0 && contactCount == 1)
+      if (rigidStepsLeft == 0 && contactCount == 1)
       {
         if (other.gameObject.tag == "bugFly" || other.gameObject.tag == "bugFast" || other.gameObject.tag == "bugForceful" || other.gameObject.tag == "bugBreeder" || other.gameObject.tag == "bugChild" || other.gameObject.tag == "bugMonster" || other.gameObject.tag == "powerTimeBomb" || other.gameObject.tag == "powerTurretRay"  || (other.gameObject.tag == "Sphere" && !other.gameObject.GetComponent<CollisionSphereIsHere> ().fragile))
           {
@@ -167,8 +166,8 @@ public class BugsMovement_BKUP : MonoBehaviour
           }
         // Blocks a second plain reflection for the next two FixedUpdate calls, so overlapping
         // contacts do not flip the direction back and forth.
-        tutu = 2;
-      } else if (tutu > 0 && contactCount == 1)
+        rigidStepsLeft = 2;
+      } else if (rigidStepsLeft > 0 && contactCount == 1)
       {
         // A new contact within two steps of the last bounce is treated as being wedged between two
         // bodies. prev1Sphere holds the previous contact, which may have been destroyed since.
@@ -187,7 +186,7 @@ public class BugsMovement_BKUP : MonoBehaviour
           bugStepX = bugDirection.x;
           bugStepY = bugDirection.y;    
           }
-        tutu = 2;
+        rigidStepsLeft = 2;
       }
       // A second contact in the same step uses the same escape-from-both rule.
       if (contactCount == 2)
@@ -203,7 +202,7 @@ public class BugsMovement_BKUP : MonoBehaviour
         bugStepY = bugDirection.y;    
           }
 
-    if (other.gameObject.tag == "Sphere" && (other.gameObject.GetComponent <CollisionSphereIsHere> ().fragile == hq)) // check if bugs touches fragile sphere
+    if (other.gameObject.tag == "Sphere" && (other.gameObject.GetComponent <CollisionSphereIsHere> ().fragile)) // check if bugs touches fragile sphere
     {
       Destroy (other.gameObject);
       // The shared ball counter and its display are updated here, so every fragile hit removes
@@ -220,9 +219,9 @@ public class BugsMovement_BKUP : MonoBehaviour
 	/// </summary>
 	public virtual void FixedUpdate () 
 	{
-		if (tutu > 0)
+		if (rigidStepsLeft > 0)
 		{
-		  tutu -= 1;
+		  rigidStepsLeft -= 1;
 		} 
 
     // default movement if nothing is going on in the immediate vicinity

@@ -19,7 +19,7 @@ public class BugsMovement_BKUP02 : MonoBehaviour
   float bugRadius;
   Vector3 theNormal;
   int contactCount = 0;
-  int tutu = 0;
+  int rigidStepsLeft = 0;
   
   Transform currentSphere;
   Transform prev1Sphere;
@@ -152,7 +152,6 @@ public class BugsMovement_BKUP02 : MonoBehaviour
   /// <param name="other">Other.</param>
   public virtual void OnTriggerEnter (Collider other) 
   {
-    bool hs = true;
     
     // The radius comes from the SphereCollider radius times the x scale, so both objects must have
     // a SphereCollider. The wedge branches below still use half the x scale.
@@ -169,7 +168,7 @@ public class BugsMovement_BKUP02 : MonoBehaviour
 
     timeStamp = Time.time * 1000; 
        
-    if (tutu == 0 && contactCount == 1)
+    if (rigidStepsLeft == 0 && contactCount == 1)
       {
         if (other.gameObject.tag == "bugFly" || other.gameObject.tag == "bugFast" || other.gameObject.tag == "bugForceful" || other.gameObject.tag == "bugBreeder" || other.gameObject.tag == "bugChild" || other.gameObject.tag == "bugMonster" || other.gameObject.tag == "powerTimeBomb" || other.gameObject.tag == "powerTurretRay"  || (other.gameObject.tag == "Sphere" && !other.gameObject.GetComponent<CollisionSphereIsHere> ().fragile))
           {
@@ -178,8 +177,8 @@ public class BugsMovement_BKUP02 : MonoBehaviour
             bugStepX = bugDirection.x;
             bugStepY = bugDirection.y;
           }
-        tutu = 2;
-      } else if (tutu > 0 && contactCount == 1)
+        rigidStepsLeft = 2;
+      } else if (rigidStepsLeft > 0 && contactCount == 1)
       {
         if (other.gameObject.tag == "bugFly" || other.gameObject.tag == "bugFast" || other.gameObject.tag == "bugForceful" || other.gameObject.tag == "bugBreeder" || other.gameObject.tag == "bugChild" || other.gameObject.tag == "bugMonster" || (other.gameObject.tag == "Sphere" && !other.gameObject.GetComponent<CollisionSphereIsHere> ().fragile))
           {
@@ -193,7 +192,7 @@ public class BugsMovement_BKUP02 : MonoBehaviour
           bugStepX = bugDirection.x;
           bugStepY = bugDirection.y;    
           }
-        tutu = 2;
+        rigidStepsLeft = 2;
       }
       if (contactCount == 2)
         if (other.gameObject.tag == "bugFly" || other.gameObject.tag == "bugFast" || other.gameObject.tag == "bugForceful" || other.gameObject.tag == "bugBreeder" || other.gameObject.tag == "bugChild" || other.gameObject.tag == "bugMonster" || (other.gameObject.tag == "Sphere" && !other.gameObject.GetComponent<CollisionSphereIsHere> ().fragile))
@@ -208,7 +207,7 @@ public class BugsMovement_BKUP02 : MonoBehaviour
         bugStepY = bugDirection.y;    
           }
 
-    if (other.gameObject.tag == "Sphere" && (other.gameObject.GetComponent <CollisionSphereIsHere> ().fragile == hs)) // check if bugs touches fragile sphere
+    if (other.gameObject.tag == "Sphere" && (other.gameObject.GetComponent <CollisionSphereIsHere> ().fragile)) // check if bugs touches fragile sphere
     {
       Destroy (other.gameObject); //destroy the ball
       ballLeft.ballQuantity -= 1;  // update the ball counter
@@ -233,11 +232,10 @@ public class BugsMovement_BKUP02 : MonoBehaviour
 	/// </summary>
 	public virtual void FixedUpdate () 
 	{
-		const bool iu = true;
 
-		if (tutu > 0)
+		if (rigidStepsLeft > 0)
 		{
-		  tutu -= 1;
+		  rigidStepsLeft -= 1;
 		} 
 
     // default movement if nothing is going on in the immediate vicinity
@@ -290,7 +288,7 @@ public class BugsMovement_BKUP02 : MonoBehaviour
 
 
 // once the target is reached
-		if (CHTargetsChecks.reachedTarget == iu)
+		if (CHTargetsChecks.reachedTarget)
 		{
 			// Every bug swaps itself for a bugBurnt instance in the same step once the shared flag
 			// is set. bugBurnt must be assigned in the inspector.

@@ -49,9 +49,8 @@ public class CHShowLevelOver : MonoBehaviour {
     //------------------------------------------------------------------------//
     public void Update ()
     {
-        bool targetReached = true;
         //
-        if (CHTargetsChecks.reachedTarget == targetReached && waitEnded == false)
+        if (CHTargetsChecks.reachedTarget && waitEnded == false)
         {
             
             // Accumulates only while reachedTarget is true and the panel has not yet been shown.

@@ -18,11 +18,10 @@ public class FillSmiley : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		const bool PASS_1ST_PART = true;
 		
 		// Once the target is reached, the bar fills at 2 per second of scaled time, so it is full
 		// in about 0.5 s.
-		if (CHTargetsChecks.reachedTarget == PASS_1ST_PART)
+		if (CHTargetsChecks.reachedTarget)
 			if (fill < 1) {
 			fill += Time.deltaTime * 2;
 			fillSmileySprite.fillAmount = fill;
