@@ -275,9 +275,9 @@ public class CH07_data : MonoBehaviour
 		GameObject.Find("IndicatorSmiley").transform.localPosition = smileyTemp1;
 		// Same mapping for power: a 40% power puts the power indicator at 0.40 * 123 = 49.2.
 		Ypos2 = ((levelPower * 0.01f) * tubeHeight);		
-		var smileyTemp2 = GameObject.Find("IndicatorPower").transform.localPosition;
-		smileyTemp2.y = Ypos2;
-		GameObject.Find("IndicatorPower").transform.localPosition = smileyTemp2;
+		var powerTemp = GameObject.Find("IndicatorPower").transform.localPosition;
+		powerTemp.y = Ypos2;
+		GameObject.Find("IndicatorPower").transform.localPosition = powerTemp;
 		
 		((CHInstantiateBugs)GetComponent(typeof(CHInstantiateBugs))).InstantiateBugs();
 		// The labels are looked up by their scene names on every level start; renaming one in the

@@ -412,15 +412,15 @@ public class CH09_data : MonoBehaviour
 		// The indicator height is the target percentage scaled onto a tube of tubeHeight units, so
 		// with tubeHeight 123 a 58% target sits at 0.58 × 123 = 71.34. Changing tubeHeight moves
 		// both indicators but leaves the labels unchanged.
-		float num = this.levelTarget * 0.01f * this.tubeHeight;
+		float targetY = this.levelTarget * 0.01f * this.tubeHeight;
 		Vector3 localPosition = GameObject.Find("IndicatorSmiley").transform.localPosition;
-		localPosition.y = num;
+		localPosition.y = targetY;
 		GameObject.Find("IndicatorSmiley").transform.localPosition = localPosition;
 		// The power indicator uses the same scale as the target, so 36% power sits at 0.36 × 123 =
 		// 44.28.
-		float num2 = this.levelPower * 0.01f * this.tubeHeight;
+		float powerY = this.levelPower * 0.01f * this.tubeHeight;
 		Vector3 localPosition2 = GameObject.Find("IndicatorPower").transform.localPosition;
-		localPosition2.y = num2;
+		localPosition2.y = powerY;
 		GameObject.Find("IndicatorPower").transform.localPosition = localPosition2;
 		((CHInstantiateBugs)base.GetComponent(typeof(CHInstantiateBugs))).InstantiateBugs();
 		this.percentPowerLabel = (UILabel)GameObject.Find("Label (percentPower)").GetComponent(typeof(UILabel));

@@ -227,8 +227,7 @@ public class CH11_data : MonoBehaviour
     /// </summary>
     public virtual void LevelInitials()
     {
-        var switchVariable1 = level;
-        if (switchVariable1 == 1)
+        if (level == 1)
         {
             CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L01Bugs[0]);
             CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L01Bugs[1]);
@@ -240,7 +239,7 @@ public class CH11_data : MonoBehaviour
             levelTarget = L01Target;
             levelPoints = L01Points;
         }
-        else if (switchVariable1 == 2)
+        else if (level == 2)
         {
             CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L02Bugs[0]);
             CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L02Bugs[1]);
@@ -252,7 +251,7 @@ public class CH11_data : MonoBehaviour
             levelTarget = L02Target;
             levelPoints = L02Points;
         }
-        else if (switchVariable1 == 3)
+        else if (level == 3)
         {
             CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L03Bugs[0]);
             CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L03Bugs[1]);
@@ -264,7 +263,7 @@ public class CH11_data : MonoBehaviour
             levelTarget = L03Target;
             levelPoints = L03Points;
         }
-        else if (switchVariable1 == 4)
+        else if (level == 4)
         {
             CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L04Bugs[0]);
             CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L04Bugs[1]);
@@ -276,7 +275,7 @@ public class CH11_data : MonoBehaviour
             levelTarget = L04Target;
             levelPoints = L04Points;
         }
-        else if (switchVariable1 == 5)
+        else if (level == 5)
         {
             CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L05Bugs[0]);
             CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L05Bugs[1]);
@@ -288,7 +287,7 @@ public class CH11_data : MonoBehaviour
             levelTarget = L05Target;
             levelPoints = L05Points;
         }
-        else if (switchVariable1 == 6)
+        else if (level == 6)
         {
             CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L06Bugs[0]);
             CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L06Bugs[1]);
@@ -300,7 +299,7 @@ public class CH11_data : MonoBehaviour
             levelTarget = L06Target;
             levelPoints = L06Points;
         }
-        else if (switchVariable1 == 7)
+        else if (level == 7)
         {
             CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L07Bugs[0]);
             CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L07Bugs[1]);
@@ -312,7 +311,7 @@ public class CH11_data : MonoBehaviour
             levelTarget = L07Target;
             levelPoints = L07Points;
         }
-        else if (switchVariable1 == 8)
+        else if (level == 8)
         {
             CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L08Bugs[0]);
             CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L08Bugs[1]);
@@ -324,7 +323,7 @@ public class CH11_data : MonoBehaviour
             levelTarget = L08Target;
             levelPoints = L08Points;
         }
-        else if (switchVariable1 == 9)
+        else if (level == 9)
         {
             CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L09Bugs[0]);
             CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L09Bugs[1]);
@@ -336,7 +335,7 @@ public class CH11_data : MonoBehaviour
             levelTarget = L09Target;
             levelPoints = L09Points;
         }
-        else if (switchVariable1 == 10)
+        else if (level == 10)
         {
             CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L10Bugs[0]);
             CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L10Bugs[1]);

@@ -296,25 +296,25 @@ public class CH12_data : MonoBehaviour
         ((ballLeft)GetComponent(typeof(ballLeft))).BallsCountDisplay();
         // Maps a percentage onto the tube height in local units. For example, L01Target 66 gives
         // 66 * 0.01 * 123 = 81.18, and L01Power 50 gives 61.5.
-        float num = levelTarget * 0.01f * tubeHeight;
+        float targetY = levelTarget * 0.01f * tubeHeight;
         Vector3 position = GameObject.Find("IndicatorSmiley").transform.localPosition;
-        position.y = num;
+        position.y = targetY;
         GameObject.Find("IndicatorSmiley").transform.localPosition = position;
-        float num2 = levelPower * 0.01f * tubeHeight;
+        float powerY = levelPower * 0.01f * tubeHeight;
         Vector3 position2 = GameObject.Find("IndicatorPower").transform.localPosition;
-        position2.y = num2;
+        position2.y = powerY;
         GameObject.Find("IndicatorPower").transform.localPosition = position2;
         ((CHInstantiateBugs)GetComponent(typeof(CHInstantiateBugs))).InstantiateBugs();
         percentPowerLabel = ((UILabel)GameObject.Find("Label (percentPower)").GetComponent(typeof(UILabel)));
-        percentPowerLabel.text = RuntimeServices.op_Addition(levelPower.ToString(), "%");
+        percentPowerLabel.text = levelPower.ToString() + "%";
         percentTargetLabel = ((UILabel)GameObject.Find("Label (percentTarget)").GetComponent(typeof(UILabel)));
-        percentTargetLabel.text = RuntimeServices.op_Addition(levelTarget.ToString(), "%");
+        percentTargetLabel.text = levelTarget.ToString() + "%";
         // The check thresholds use the same percentages that the gauges and labels show.
         CHTargetsChecks.percentPower = levelPower;
         CHTargetsChecks.percentTarget = levelTarget;
         chapLvl = ((UILabel)GameObject.Find("Label (Chapter Level)").GetComponent(typeof(UILabel)));
         // Builds text such as "Chapter 12, Level 3".
-        chapLvl.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Chapter ", chapter), ", Level "), level);
+        chapLvl.text = "Chapter " + chapter + ", Level " + level;
         StartCoroutine(((TweenTxtAlpha)chapLvl.GetComponent(typeof(TweenTxtAlpha))).FadeInOutIntro());
         // The fill is cleared before the component resets run, so none of them see the previous
         // level's percentage.

@@ -284,38 +284,27 @@ public class CH15_data : MonoBehaviour
     ((ballLeft) this.GetComponent(typeof (ballLeft))).BallsCountDisplay();
     // Target is a percentage of the tube height of 123 units, so a target of 70 puts the smiley
     // marker at y = 0.7 * 123 = 86.1 in local space.
-    float num1 = this.levelTarget * 0.01f * this.tubeHeight;
+    float targetY = this.levelTarget * 0.01f * this.tubeHeight;
     Vector3 localPosition1 = GameObject.Find("IndicatorSmiley").transform.localPosition;
-    localPosition1.y = num1;
+    localPosition1.y = targetY;
     GameObject.Find("IndicatorSmiley").transform.localPosition = localPosition1;
     // Power uses the same scale as the target marker, so level 10's power of 60 gives y = 0.6 *
     // 123 = 73.8, and a value of 100 reaches the top of the tube.
-    float num3 = this.levelPower * 0.01f * this.tubeHeight;
+    float powerY = this.levelPower * 0.01f * this.tubeHeight;
     Vector3 localPosition2 = GameObject.Find("IndicatorPower").transform.localPosition;
-    localPosition2.y = num3;
+    localPosition2.y = powerY;
     GameObject.Find("IndicatorPower").transform.localPosition = localPosition2;
     ((CHInstantiateBugs) this.GetComponent(typeof (CHInstantiateBugs))).InstantiateBugs();
-    UILabel uiLabel1 = (UILabel) GameObject.Find("Label (percentPower)").GetComponent(typeof (UILabel));
-    this.percentPowerLabel = uiLabel1;
-    UILabel uiLabel2 = uiLabel1;
+    this.percentPowerLabel = (UILabel) GameObject.Find("Label (percentPower)").GetComponent(typeof (UILabel));
     // A float whole number prints without decimals, so 42 shows as "42%".
-    string str1 = (this.levelPower.ToString() + "%");
-    uiLabel2.text = str1;
-    UILabel uiLabel3 = (UILabel) GameObject.Find("Label (percentTarget)").GetComponent(typeof (UILabel));
-    this.percentTargetLabel = uiLabel3;
-    UILabel uiLabel4 = uiLabel3;
-    string str2 = (this.levelTarget.ToString() + "%");
-    uiLabel4.text = str2;
+    this.percentPowerLabel.text = this.levelPower.ToString() + "%";
+    this.percentTargetLabel = (UILabel) GameObject.Find("Label (percentTarget)").GetComponent(typeof (UILabel));
+    this.percentTargetLabel.text = this.levelTarget.ToString() + "%";
     // The target checks read these values, so they must match what the labels show.
     CHTargetsChecks.percentPower = this.levelPower;
     CHTargetsChecks.percentTarget = this.levelTarget;
-    UILabel uiLabel5 = (UILabel) GameObject.Find("Label (Chapter Level)").GetComponent(typeof (UILabel));
-    this.chapLvl = uiLabel5;
-    UILabel uiLabel6 = uiLabel5;
-    int chapter = CH15_data.chapter;
-    int level = CH15_data.level;
-    string str3 = ("Chapter " + chapter + ", Level " + level);
-    uiLabel6.text = str3;
+    this.chapLvl = (UILabel) GameObject.Find("Label (Chapter Level)").GetComponent(typeof (UILabel));
+    this.chapLvl.text = "Chapter " + CH15_data.chapter + ", Level " + CH15_data.level;
     this.StartCoroutine_Auto(((TweenTxtAlpha) this.chapLvl.GetComponent(typeof (TweenTxtAlpha))).FadeInOutIntro());
     // The fill goes back to zero before the per-level resets run, so no component starts the new
     // level with the previous level's fill.

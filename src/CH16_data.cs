@@ -149,8 +149,7 @@ public class CH16_data : MonoBehaviour {
 	/// </summary>
 	public void LevelInitials()
 	{
-		int Num = level;
-		switch(Num)
+		switch(level)
 		{
 			case 01:
 			CHInstantiateBugs.numBugFly 			=	(int) L01Bugs[0] ;	

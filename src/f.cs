@@ -5,9 +5,9 @@ using UnityEngine;
 public class f : MonoBehaviour
 {
 	public virtual void  Awake (){
-		int fristTime = PlayerPrefs.GetInt ("RunFirstTime");
+		int firstTime = PlayerPrefs.GetInt ("RunFirstTime");
 		// An unset key reads as 0, so this runs only until RunFirstTime is saved as 1.
-		if (fristTime == 0) {
+		if (firstTime == 0) {
 			PlayerPrefs.SetInt("ChapterAt", 1);
 			PlayerPrefs.SetInt ("coins", 10000);
 			PlayerPrefs.SetInt ("diamonds", 20);
