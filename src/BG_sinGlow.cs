@@ -6,7 +6,7 @@ using UnityEngine;
 public class BG_sinGlow : MonoBehaviour 
 {
     private float twoPi = Mathf.PI * 2;
-    private float hi;
+    private float phase;
     private UISprite backgroundStarburst;
     // Use this for initialization
 	public void Start () 
@@ -17,13 +17,13 @@ public class BG_sinGlow : MonoBehaviour
 	public void Update () 
     {
         // At 2.6 radians per second, one cycle lasts about 2.4 seconds.
-        hi += Time.deltaTime * 2.6f;
-        if (hi > twoPi)
+        phase += Time.deltaTime * 2.6f;
+        if (phase > twoPi)
         {
-            hi = 0;
+            phase = 0;
         }
         // Alpha moves between 0.28 and 0.48 around a middle value of 0.38.
-        backgroundStarburst.color = new Color( 1, 1, 1,( 0.38f + ( ( Mathf.Sin( hi )*0.1f ) ) ));
+        backgroundStarburst.color = new Color( 1, 1, 1,( 0.38f + ( ( Mathf.Sin( phase )*0.1f ) ) ));
         
 	}
 }

@@ -5,7 +5,7 @@ using UnityEngine;
 public class CHBlinkPlacementSpot : MonoBehaviour
 {
 	float twoPi = 2 * Mathf.PI;
-	float hi;
+	float phase;
 	public Camera daCamera;
 	float orthCamSize;
 	float resHeight;
@@ -69,12 +69,12 @@ public class CHBlinkPlacementSpot : MonoBehaviour
 
 	public virtual void Update () 
 	{
-		hi += Time.deltaTime * 20;
+		phase += Time.deltaTime * 20;
 		// Wrapping the phase keeps it small; the sine moves alpha between 0 and 1 at about three
 		// blinks per second.
-		if(hi > twoPi)
-			hi = 0;
-		renderer.material.color = new Color(1,1,1,(Mathf.Sin(hi)+1)/2);
+		if(phase > twoPi)
+			phase = 0;
+		renderer.material.color = new Color(1,1,1,(Mathf.Sin(phase)+1)/2);
 
 		RaycastHit hit = new RaycastHit();
 		Ray ray = daCamera.ScreenPointToRay(Input.mousePosition);

@@ -1,4 +1,3 @@
-using UnityScript.Lang;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -76,10 +75,7 @@ public class CHRandomPower : UnityEngine.MonoBehaviour
 
     public virtual void  Update()
     {
-        bool t;
-
-        t = true;
-        if (go == t)
+        if (go)
         {
             buildupTime += UnityEngine.Time.deltaTime;
             // Worked gaps: 0.05, 0.055, 0.0605 seconds and so on, totalling about 0.05 × (1.1^23 −
@@ -121,12 +117,12 @@ public class CHRandomPower : UnityEngine.MonoBehaviour
 
         // The shrink phase lasts glowShrinkTime, 1 second, and the ray is then hidden. glowTimer2
         // is cleared only by ResetForNextLevel.
-        if (countdownToKillGlow == t && !(glowShrinkTime <= glowTimer2))
+        if (countdownToKillGlow && !(glowShrinkTime <= glowTimer2))
         {
             glowTimer2 += UnityEngine.Time.deltaTime;
             SpriteGlowRay.gameObject.transform.localScale = UnityEngine.Vector3.SmoothDamp(SpriteGlowRay.gameObject.transform.localScale, new UnityEngine.Vector3(70f, 70f, 70f), ref  expandVelocity, 0.1f);
         }
-        else if (countdownToKillGlow == t)
+        else if (countdownToKillGlow)
             SpriteGlowRay.gameObject.SetActive(false);
     }
 

@@ -1,4 +1,3 @@
-using UnityScript.Lang;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -69,10 +68,7 @@ public class CHRandomPower_bk : UnityEngine.MonoBehaviour
 
     public virtual void  Update()
     {
-        bool t;
-
-        t = true;
-        if (go == t)
+        if (go)
         {
             buildupTime += UnityEngine.Time.deltaTime;
             // A tick fires once the accumulated time exceeds the current gap. Only one tick fires
@@ -117,14 +113,14 @@ public class CHRandomPower_bk : UnityEngine.MonoBehaviour
 
         // The shrink runs at 360 units per second for 1 second, removing about 360, which roughly
         // cancels the growth when the expand phase completed.
-        if (countdownToKillGlow == t && !(glowShrinkTime <= glowTimer2))
+        if (countdownToKillGlow && !(glowShrinkTime <= glowTimer2))
         {
             glowShrinkSpd = 360 * UnityEngine.Time.deltaTime;
             SpriteGlowRay.gameObject.transform.localScale -= UnityEngine.Time.timeScale * new UnityEngine.Vector3(glowShrinkSpd, glowShrinkSpd, glowShrinkSpd);
             glowTimer2 += UnityEngine.Time.deltaTime;
             SpriteGlowRay.gameObject.transform.Rotate(UnityEngine.Vector3.back * 50 * UnityEngine.Time.deltaTime);
         }
-        else if (countdownToKillGlow == t)
+        else if (countdownToKillGlow)
             SpriteGlowRay.gameObject.SetActive(false);
     }
 

@@ -193,83 +193,82 @@ public class createcircle : MonoBehaviour
 	/// </summary>
 	public virtual void ChooseSpherePrefab(object chapterAt)
 	{
-		object obj = chapterAt;
-		if (RuntimeServices.EqualityOperator(obj, 1))
+		if (RuntimeServices.EqualityOperator(chapterAt, 1))
 		{
 			circle = sphere01;
 			return;
 		}
-		if (RuntimeServices.EqualityOperator(obj, 2))
+		if (RuntimeServices.EqualityOperator(chapterAt, 2))
 		{
 			circle = sphere02;
 			return;
 		}
-		if (RuntimeServices.EqualityOperator(obj, 3))
+		if (RuntimeServices.EqualityOperator(chapterAt, 3))
 		{
 			circle = sphere03;
 			return;
 		}
-		if (RuntimeServices.EqualityOperator(obj, 4))
+		if (RuntimeServices.EqualityOperator(chapterAt, 4))
 		{
 			circle = sphere04;
 			return;
 		}
-		if (RuntimeServices.EqualityOperator(obj, 5))
+		if (RuntimeServices.EqualityOperator(chapterAt, 5))
 		{
 			circle = sphere05;
 			return;
 		}
-		if (RuntimeServices.EqualityOperator(obj, 6))
+		if (RuntimeServices.EqualityOperator(chapterAt, 6))
 		{
 			circle = sphere06;
 			return;
 		}
-		if (RuntimeServices.EqualityOperator(obj, 7))
+		if (RuntimeServices.EqualityOperator(chapterAt, 7))
 		{
 			circle = sphere07;
 			return;
 		}
-		if (RuntimeServices.EqualityOperator(obj, 8))
+		if (RuntimeServices.EqualityOperator(chapterAt, 8))
 		{
 			circle = sphere08;
 			return;
 		}
-		if (RuntimeServices.EqualityOperator(obj, 9))
+		if (RuntimeServices.EqualityOperator(chapterAt, 9))
 		{
 			circle = sphere09;
 			return;
 		}
-		if (RuntimeServices.EqualityOperator(obj, 10))
+		if (RuntimeServices.EqualityOperator(chapterAt, 10))
 		{
 			circle = sphere10;
 			return;
 		}
-		if (RuntimeServices.EqualityOperator(obj, 11))
+		if (RuntimeServices.EqualityOperator(chapterAt, 11))
 		{
 			circle = sphere11;
 			return;
 		}
-		if (RuntimeServices.EqualityOperator(obj, 12))
+		if (RuntimeServices.EqualityOperator(chapterAt, 12))
 		{
 			circle = sphere12;
 			return;
 		}
-		if (RuntimeServices.EqualityOperator(obj, 13))
+		if (RuntimeServices.EqualityOperator(chapterAt, 13))
 		{
 			circle = sphere13;
 			return;
 		}
-		if (RuntimeServices.EqualityOperator(obj, 14))
+		if (RuntimeServices.EqualityOperator(chapterAt, 14))
 		{
 			circle = sphere14;
 			return;
 		}
-		if (RuntimeServices.EqualityOperator(obj, 15))
+		if (RuntimeServices.EqualityOperator(chapterAt, 15))
 		{
 			circle = sphere15;
 			return;
 		}
-		if (RuntimeServices.EqualityOperator(obj, 16))
+		if (RuntimeServices.EqualityOperator(chapterAt, 16))
 		{
 			circle = sphere16;
 			return;

@@ -2,10 +2,6 @@
 // is not here): truth, equality and unboxing as the scripts use them.
 using System;
 
-namespace Boo.Lang
-{
-}
-
 namespace Boo.Lang.Runtime
 {
     public static class RuntimeServices
