@@ -22,7 +22,6 @@ public class BackgroundFrameAutoSize : MonoBehaviour
 		renderer.material.color = new Color(0, 0, 0, 1);
 		
 		int chapNum = PlayerPrefs.GetInt("ChapterAt");
-		float alpha = 0;
 		
 		switch(chapNum)
 		{

@@ -26,67 +26,67 @@ public class CH02_data : MonoBehaviour {
 	private UILabel chapLvl;
 
 //Levels of Chapter two:
-	new static public int L01Balls = 15;
-	new static public int L02Balls = 18;
-	new static public int L03Balls = 20;
-	new static public int L04Balls = 24;
-	new static public int L05Balls = 26;
-	new static public int L06Balls = 28;
-	new static public int L07Balls = 30;
-	new static public int L08Balls = 35;
-	new static public int L09Balls = 40;
-	new static public int L10Balls = 46;
+	static public int L01Balls = 15;
+	static public int L02Balls = 18;
+	static public int L03Balls = 20;
+	static public int L04Balls = 24;
+	static public int L05Balls = 26;
+	static public int L06Balls = 28;
+	static public int L07Balls = 30;
+	static public int L08Balls = 35;
+	static public int L09Balls = 40;
+	static public int L10Balls = 46;
 
-	new static public int L01Power = 36;
-	new static public int L02Power = 38;
-	new static public int L03Power = 40;
-	new static public int L04Power = 40;
-	new static public int L05Power = 42;
-	new static public int L06Power = 45;
-	new static public int L07Power = 46;
-	new static public int L08Power = 48;
-	new static public int L09Power = 50;
-	new static public int L10Power = 52;
+	static public int L01Power = 36;
+	static public int L02Power = 38;
+	static public int L03Power = 40;
+	static public int L04Power = 40;
+	static public int L05Power = 42;
+	static public int L06Power = 45;
+	static public int L07Power = 46;
+	static public int L08Power = 48;
+	static public int L09Power = 50;
+	static public int L10Power = 52;
 
-	new static public int L01Target = 52;
-	new static public int L02Target = 52;
-	new static public int L03Target = 55;
-	new static public int L04Target = 55;
-	new static public int L05Target = 58;
-	new static public int L06Target = 58;
-	new static public int L07Target = 60;
-	new static public int L08Target = 60;
-	new static public int L09Target = 64;
-	new static public int L10Target = 65;
+	static public int L01Target = 52;
+	static public int L02Target = 52;
+	static public int L03Target = 55;
+	static public int L04Target = 55;
+	static public int L05Target = 58;
+	static public int L06Target = 58;
+	static public int L07Target = 60;
+	static public int L08Target = 60;
+	static public int L09Target = 64;
+	static public int L10Target = 65;
 
-	new static public int L01Points = 130;
-	new static public int L02Points = 141;
-	new static public int L03Points = 154;
-	new static public int L04Points = 167;
-	new static public int L05Points = 182;
-	new static public int L06Points = 198;
-	new static public int L07Points = 216;
-	new static public int L08Points = 235;
-	new static public int L09Points = 255;
-	new static public int L10Points = 278;
+	static public int L01Points = 130;
+	static public int L02Points = 141;
+	static public int L03Points = 154;
+	static public int L04Points = 167;
+	static public int L05Points = 182;
+	static public int L06Points = 198;
+	static public int L07Points = 216;
+	static public int L08Points = 235;
+	static public int L09Points = 255;
+	static public int L10Points = 278;
 
-	new static public int ballBonus = 3;
+	static public int ballBonus = 3;
 
 
 
-	new static public UnityScript.Lang.Array L01Bugs  = new UnityScript.Lang.Array ();
-	new static public UnityScript.Lang.Array L02Bugs  = new UnityScript.Lang.Array ();
-	new static public UnityScript.Lang.Array L03Bugs  = new UnityScript.Lang.Array ();
-	new static public UnityScript.Lang.Array L04Bugs  = new UnityScript.Lang.Array ();
-	new static public UnityScript.Lang.Array L05Bugs  = new UnityScript.Lang.Array ();
-	new static public UnityScript.Lang.Array L06Bugs  = new UnityScript.Lang.Array ();
-	new static public UnityScript.Lang.Array L07Bugs  = new UnityScript.Lang.Array ();
-	new static public UnityScript.Lang.Array L08Bugs  = new UnityScript.Lang.Array ();
-	new static public UnityScript.Lang.Array L09Bugs  = new UnityScript.Lang.Array ();
-	new static public UnityScript.Lang.Array L10Bugs  = new UnityScript.Lang.Array ();
+	static public UnityScript.Lang.Array L01Bugs  = new UnityScript.Lang.Array ();
+	static public UnityScript.Lang.Array L02Bugs  = new UnityScript.Lang.Array ();
+	static public UnityScript.Lang.Array L03Bugs  = new UnityScript.Lang.Array ();
+	static public UnityScript.Lang.Array L04Bugs  = new UnityScript.Lang.Array ();
+	static public UnityScript.Lang.Array L05Bugs  = new UnityScript.Lang.Array ();
+	static public UnityScript.Lang.Array L06Bugs  = new UnityScript.Lang.Array ();
+	static public UnityScript.Lang.Array L07Bugs  = new UnityScript.Lang.Array ();
+	static public UnityScript.Lang.Array L08Bugs  = new UnityScript.Lang.Array ();
+	static public UnityScript.Lang.Array L09Bugs  = new UnityScript.Lang.Array ();
+	static public UnityScript.Lang.Array L10Bugs  = new UnityScript.Lang.Array ();
 	
-	new static public int level = 1;
-	new static public int chapter = 2;
+	static public int level = 1;
+	static public int chapter = 2;
 	
 	
 
