@@ -80,7 +80,7 @@ public class CHRandomPower : UnityEngine.MonoBehaviour
             buildupTime += UnityEngine.Time.deltaTime;
             // Worked gaps: 0.05, 0.055, 0.0605 seconds and so on, totalling about 0.05 × (1.1^23 −
             // 1) / 0.1, or roughly 4.3 seconds.
-            if (!(buildupTime <= timeGap))
+            if (buildupTime > timeGap)
             {
                 RandomPow();
                 // The wait grows after each tick, so the spin slows like a slot machine.
@@ -117,7 +117,7 @@ public class CHRandomPower : UnityEngine.MonoBehaviour
 
         // The shrink phase lasts glowShrinkTime, 1 second, and the ray is then hidden. glowTimer2
         // is cleared only by ResetForNextLevel.
-        if (countdownToKillGlow && !(glowShrinkTime <= glowTimer2))
+        if (countdownToKillGlow && glowShrinkTime > glowTimer2)
         {
             glowTimer2 += UnityEngine.Time.deltaTime;
             SpriteGlowRay.gameObject.transform.localScale = UnityEngine.Vector3.SmoothDamp(SpriteGlowRay.gameObject.transform.localScale, new UnityEngine.Vector3(70f, 70f, 70f), ref  expandVelocity, 0.1f);

@@ -73,7 +73,7 @@ public class CHRandomPower_bk : UnityEngine.MonoBehaviour
             buildupTime += UnityEngine.Time.deltaTime;
             // A tick fires once the accumulated time exceeds the current gap. Only one tick fires
             // per frame, so a long frame does not fire several.
-            if (!(buildupTime <= timeGap))
+            if (buildupTime > timeGap)
             {
                 RandomPow();
                 timeGap *= 1.1f;
@@ -99,7 +99,7 @@ public class CHRandomPower_bk : UnityEngine.MonoBehaviour
 
             // Growth stops after glowExpandTime, 3 seconds. At 120 units per second with a time
             // scale of 1, that adds about 360 to each axis, z included.
-            if (!(glowExpandTime <= glowTimer))
+            if (glowExpandTime > glowTimer)
             {
                 glowGrowthSpd = 120 * UnityEngine.Time.deltaTime;
                 // Multiplying by timeScale scales growth twice while time is slowed; at a time
@@ -113,7 +113,7 @@ public class CHRandomPower_bk : UnityEngine.MonoBehaviour
 
         // The shrink runs at 360 units per second for 1 second, removing about 360, which roughly
         // cancels the growth when the expand phase completed.
-        if (countdownToKillGlow && !(glowShrinkTime <= glowTimer2))
+        if (countdownToKillGlow && glowShrinkTime > glowTimer2)
         {
             glowShrinkSpd = 360 * UnityEngine.Time.deltaTime;
             SpriteGlowRay.gameObject.transform.localScale -= UnityEngine.Time.timeScale * new UnityEngine.Vector3(glowShrinkSpd, glowShrinkSpd, glowShrinkSpd);

@@ -72,7 +72,7 @@ public class createcircle : MonoBehaviour
 	{
 		// Placement runs only with choice 0, at least one ball left, the target not yet reached
 		// and the game not paused.
-		if (0 == ((ChoiceofPowerTestLevel)ScriptHolder.GetComponent(typeof(ChoiceofPowerTestLevel))).choice && !(ballLeft.ballQuantity <= 0) && !CHTargetsChecks.reachedTarget && !CHPause.pause)
+		if (((ChoiceofPowerTestLevel)ScriptHolder.GetComponent(typeof(ChoiceofPowerTestLevel))).choice == 0 && ballLeft.ballQuantity > 0 && !CHTargetsChecks.reachedTarget && !CHPause.pause)
 		{
 			Ray ray = camera.ScreenPointToRay(Input.mousePosition);
 			RaycastHit raycastHit = default(RaycastHit);
@@ -139,25 +139,25 @@ public class createcircle : MonoBehaviour
 				if (placementMethod == 1)
 				{
 					@object.position = new Vector3(ray.origin.x, ray.origin.y, 0);
-					if (!(ray.origin.y <= hitTop))
+					if (ray.origin.y > hitTop)
 					{
 						Vector3 objectPosition = @object.position;
 						objectPosition.y = hitTop;
 						@object.position = objectPosition;
 					}
-					if (!(ray.origin.y >= hitBottom))
+					if (ray.origin.y < hitBottom)
 					{
 						Vector3 objectPosition = @object.position;
 						objectPosition.y = hitBottom;
 						@object.position = objectPosition;
 					}
-					if (!(ray.origin.x >= hitLeft))
+					if (ray.origin.x < hitLeft)
 					{
 						Vector3 objectPosition = @object.position;
 						objectPosition.x = hitLeft;
 						@object.position = objectPosition;
 					}
-					if (!(ray.origin.x <= hitRight))
+					if (ray.origin.x > hitRight)
 					{
 						Vector3 objectPosition = @object.position;
 						objectPosition.x = hitRight;

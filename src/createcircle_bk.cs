@@ -64,7 +64,7 @@ public class createcircle_bk : MonoBehaviour
 	public virtual void Update()
 	{
 		// Input counts only with choice 0, balls left, target not reached and no pause.
-		if (0 == ((ChoiceofPowerTestLevel)ScriptHolder.GetComponent(typeof(ChoiceofPowerTestLevel))).choice && !(ballLeft.ballQuantity <= 0) && !CHTargetsChecks.reachedTarget && !CHPause.pause)
+		if (((ChoiceofPowerTestLevel)ScriptHolder.GetComponent(typeof(ChoiceofPowerTestLevel))).choice == 0 && ballLeft.ballQuantity > 0 && !CHTargetsChecks.reachedTarget && !CHPause.pause)
 		{
 			Ray ray = camera.ScreenPointToRay(Input.mousePosition);
 			RaycastHit raycastHit = default(RaycastHit);
@@ -96,25 +96,25 @@ public class createcircle_bk : MonoBehaviour
 				// The sphere tracks the cursor each frame and is then clamped to stay fully on
 				// screen.
 				@object.position = new Vector3(ray.origin.x, ray.origin.y, 0);
-				if (!(ray.origin.y <= hitTop))
+				if (ray.origin.y > hitTop)
 				{
 					Vector3 objectPosition = @object.position;
 					objectPosition.y = hitTop;
 					@object.position = objectPosition;
 				}
-				if (!(ray.origin.y >= hitBottom))
+				if (ray.origin.y < hitBottom)
 				{
 					Vector3 objectPosition = @object.position;
 					objectPosition.y = hitBottom;
 					@object.position = objectPosition;
 				}
-				if (!(ray.origin.x >= hitLeft))
+				if (ray.origin.x < hitLeft)
 				{
 					Vector3 objectPosition = @object.position;
 					objectPosition.x = hitLeft;
 					@object.position = objectPosition;
 				}
-				if (!(ray.origin.x <= hitRight))
+				if (ray.origin.x > hitRight)
 				{
 					Vector3 objectPosition = @object.position;
 					objectPosition.x = hitRight;
