@@ -143,70 +143,70 @@ public class CH05_data : UnityEngine.MonoBehaviour
     {
         // The bug arrays are rebuilt on every Awake because the statics outlive the scene; every
         // array keeps the fly, fast, forceful, breeder, monster order that LevelInitials reads.
-        L01Bugs = (UnityScript.Lang.Array)new int[] {
+        L01Bugs = new int[] {
             3,
             0,
             0,
             0,
             0
         };
-        L02Bugs = (UnityScript.Lang.Array)new int[] {
+        L02Bugs = new int[] {
             1,
             0,
             2,
             0,
             0
         };
-        L03Bugs = (UnityScript.Lang.Array)new int[] {
+        L03Bugs = new int[] {
             15,
             0,
             0,
             0,
             0
         };
-        L04Bugs = (UnityScript.Lang.Array)new int[] {
+        L04Bugs = new int[] {
             8,
             2,
             2,
             0,
             0
         };
-        L05Bugs = (UnityScript.Lang.Array)new int[] {
+        L05Bugs = new int[] {
             10,
             1,
             4,
             0,
             0
         };
-        L06Bugs = (UnityScript.Lang.Array)new int[] {
+        L06Bugs = new int[] {
             13,
             2,
             0,
             0,
             0
         };
-        L07Bugs = (UnityScript.Lang.Array)new int[] {
+        L07Bugs = new int[] {
             0,
             8,
             2,
             0,
             0
         };
-        L08Bugs = (UnityScript.Lang.Array)new int[] {
+        L08Bugs = new int[] {
             0,
             0,
             3,
             0,
             0
         };
-        L09Bugs = (UnityScript.Lang.Array)new int[] {
+        L09Bugs = new int[] {
             18,
             0,
             4,
             0,
             0
         };
-        L10Bugs = (UnityScript.Lang.Array)new int[] {
+        L10Bugs = new int[] {
             12,
             2,
             6,

@@ -193,16 +193,16 @@ public class CH11_data : MonoBehaviour
         // Each array holds five counts in a fixed order: fly, fast, forceful, breeder, monster.
         // LevelInitials reads indexes 0 to 4, so every array needs at least five entries. Level 9,
         // for example, gets 6 fly, 2 fast, 2 forceful, 5 breeder and 1 monster.
-        L01Bugs = (UnityScript.Lang.Array)(new int[] { 2, 1, 2, 0, 0 });
-        L02Bugs = (UnityScript.Lang.Array)(new int[] { 4, 4, 0, 0, 0 });
-        L03Bugs = (UnityScript.Lang.Array)(new int[] { 5, 0, 5, 0, 0 });
-        L04Bugs = (UnityScript.Lang.Array)(new int[] { 0, 6, 0, 3, 0 });
-        L05Bugs = (UnityScript.Lang.Array)(new int[] { 2, 2, 5, 2, 0 });
-        L06Bugs = (UnityScript.Lang.Array)(new int[] { 4, 0, 0, 0, 4 });
-        L07Bugs = (UnityScript.Lang.Array)(new int[] { 7, 0, 0, 0, 4 });
-        L08Bugs = (UnityScript.Lang.Array)(new int[] { 7, 0, 0, 0, 5 });
-        L09Bugs = (UnityScript.Lang.Array)(new int[] { 6, 2, 2, 5, 1 });
-        L10Bugs = (UnityScript.Lang.Array)(new int[] { 0, 0, 3, 0, 3 });
+        L01Bugs = new int[] { 2, 1, 2, 0, 0 };
+        L02Bugs = new int[] { 4, 4, 0, 0, 0 };
+        L03Bugs = new int[] { 5, 0, 5, 0, 0 };
+        L04Bugs = new int[] { 0, 6, 0, 3, 0 };
+        L05Bugs = new int[] { 2, 2, 5, 2, 0 };
+        L06Bugs = new int[] { 4, 0, 0, 0, 4 };
+        L07Bugs = new int[] { 7, 0, 0, 0, 4 };
+        L08Bugs = new int[] { 7, 0, 0, 0, 5 };
+        L09Bugs = new int[] { 6, 2, 2, 5, 1 };
+        L10Bugs = new int[] { 0, 0, 3, 0, 3 };
         // The static level survives a scene reload, so it is reset here. Without this, re-entering
         // the chapter would resume at the last level reached.
         level = 1;

@@ -140,16 +140,16 @@ public class CH12_data : MonoBehaviour
         // Each bug array holds exactly five counts in a fixed order: fly, fast, forceful, breeder,
         // monster. LevelInitials reads indexes 0 to 4, so a shorter array would fail at that
         // lookup.
-        L01Bugs = ((UnityScript.Lang.Array)(new int[] { 8, 0, 0, 0, 0 }));
-        L02Bugs = ((UnityScript.Lang.Array)(new int[] { 0, 0, 0, 0, 10 }));
-        L03Bugs = ((UnityScript.Lang.Array)(new int[] { 0, 0, 0, 10, 0 }));
-        L04Bugs = ((UnityScript.Lang.Array)(new int[] { 0, 0, 0, 4, 4 }));
-        L05Bugs = ((UnityScript.Lang.Array)(new int[] { 0, 0, 0, 5, 5 }));
-        L06Bugs = ((UnityScript.Lang.Array)(new int[] { 0, 0, 0, 6, 6 }));
-        L07Bugs = ((UnityScript.Lang.Array)(new int[] { 2, 0, 0, 0, 0 }));
-        L08Bugs = ((UnityScript.Lang.Array)(new int[] { 0, 0, 7, 7, 0 }));
-        L09Bugs = ((UnityScript.Lang.Array)(new int[] { 0, 8, 0, 0, 3 }));
-        L10Bugs = ((UnityScript.Lang.Array)(new int[] { 4, 0, 8, 0, 2 }));
+        L01Bugs = new int[] { 8, 0, 0, 0, 0 };
+        L02Bugs = new int[] { 0, 0, 0, 0, 10 };
+        L03Bugs = new int[] { 0, 0, 0, 10, 0 };
+        L04Bugs = new int[] { 0, 0, 0, 4, 4 };
+        L05Bugs = new int[] { 0, 0, 0, 5, 5 };
+        L06Bugs = new int[] { 0, 0, 0, 6, 6 };
+        L07Bugs = new int[] { 2, 0, 0, 0, 0 };
+        L08Bugs = new int[] { 0, 0, 7, 7, 0 };
+        L09Bugs = new int[] { 0, 8, 0, 0, 3 };
+        L10Bugs = new int[] { 4, 0, 8, 0, 2 };
         // Static fields outlive the scene, so level is forced back to 1 here. This happens in
         // Awake, before Start calls LevelInitials.
         level = 1;
