@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public class CH05_data : UnityEngine.MonoBehaviour
@@ -246,11 +245,11 @@ public class CH05_data : UnityEngine.MonoBehaviour
             // Each bug array is read by position: 0 fly, 1 fast, 2 forceful, 3 breeder, 4 monster.
             // Every array built in Awake must have at least five entries, and every entry must be
             // a boxed int, or the unboxing fails.
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L01Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L01Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(L01Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(L01Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(L01Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)L01Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)L01Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)L01Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)L01Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)L01Bugs[4];
             ballLeft.ballQuantity = L01Balls;
             levelPower = L01Power;
             levelTarget = L01Target;
@@ -258,11 +257,11 @@ public class CH05_data : UnityEngine.MonoBehaviour
         }
         else if (currentLevel == 2)
         {
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L02Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L02Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(L02Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(L02Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(L02Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)L02Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)L02Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)L02Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)L02Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)L02Bugs[4];
             ballLeft.ballQuantity = L02Balls;
             levelPower = L02Power;
             levelTarget = L02Target;
@@ -270,11 +269,11 @@ public class CH05_data : UnityEngine.MonoBehaviour
         }
         else if (currentLevel == 3)
         {
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L03Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L03Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(L03Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(L03Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(L03Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)L03Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)L03Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)L03Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)L03Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)L03Bugs[4];
             ballLeft.ballQuantity = L03Balls;
             levelPower = L03Power;
             levelTarget = L03Target;
@@ -282,11 +281,11 @@ public class CH05_data : UnityEngine.MonoBehaviour
         }
         else if (currentLevel == 4)
         {
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L04Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L04Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(L04Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(L04Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(L04Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)L04Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)L04Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)L04Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)L04Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)L04Bugs[4];
             ballLeft.ballQuantity = L04Balls;
             levelPower = L04Power;
             levelTarget = L04Target;
@@ -294,11 +293,11 @@ public class CH05_data : UnityEngine.MonoBehaviour
         }
         else if (currentLevel == 5)
         {
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L05Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L05Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(L05Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(L05Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(L05Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)L05Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)L05Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)L05Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)L05Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)L05Bugs[4];
             ballLeft.ballQuantity = L05Balls;
             levelPower = L05Power;
             levelTarget = L05Target;
@@ -306,11 +305,11 @@ public class CH05_data : UnityEngine.MonoBehaviour
         }
         else if (currentLevel == 6)
         {
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L06Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L06Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(L06Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(L06Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(L06Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)L06Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)L06Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)L06Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)L06Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)L06Bugs[4];
             ballLeft.ballQuantity = L06Balls;
             levelPower = L06Power;
             levelTarget = L06Target;
@@ -318,11 +317,11 @@ public class CH05_data : UnityEngine.MonoBehaviour
         }
         else if (currentLevel == 7)
         {
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L07Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L07Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(L07Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(L07Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(L07Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)L07Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)L07Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)L07Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)L07Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)L07Bugs[4];
             ballLeft.ballQuantity = L07Balls;
             levelPower = L07Power;
             levelTarget = L07Target;
@@ -330,11 +329,11 @@ public class CH05_data : UnityEngine.MonoBehaviour
         }
         else if (currentLevel == 8)
         {
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L08Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L08Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(L08Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(L08Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(L08Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)L08Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)L08Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)L08Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)L08Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)L08Bugs[4];
             ballLeft.ballQuantity = L08Balls;
             levelPower = L08Power;
             levelTarget = L08Target;
@@ -342,11 +341,11 @@ public class CH05_data : UnityEngine.MonoBehaviour
         }
         else if (currentLevel == 9)
         {
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L09Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L09Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(L09Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(L09Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(L09Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)L09Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)L09Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)L09Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)L09Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)L09Bugs[4];
             ballLeft.ballQuantity = L09Balls;
             levelPower = L09Power;
             levelTarget = L09Target;
@@ -354,11 +353,11 @@ public class CH05_data : UnityEngine.MonoBehaviour
         }
         else if (currentLevel == 10)
         {
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(L10Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(L10Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(L10Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(L10Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(L10Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)L10Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)L10Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)L10Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)L10Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)L10Bugs[4];
             ballLeft.ballQuantity = L10Balls;
             levelPower = L10Power;
             levelTarget = L10Target;

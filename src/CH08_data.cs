@@ -136,11 +136,11 @@ public virtual void  LevelInitials (){
 // whatever was set before.
 switch(level){
 case 1:
-	CHInstantiateBugs.numBugFly = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L01Bugs[0]);
-	CHInstantiateBugs.numBugFast = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L01Bugs[1]);
-	CHInstantiateBugs.numBugForceful = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L01Bugs[2]);
-	CHInstantiateBugs.numBugBreeder = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L01Bugs[3]);
-	CHInstantiateBugs.numBugMonster = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L01Bugs[4]);
+	CHInstantiateBugs.numBugFly = (int)L01Bugs[0];
+	CHInstantiateBugs.numBugFast = (int)L01Bugs[1];
+	CHInstantiateBugs.numBugForceful = (int)L01Bugs[2];
+	CHInstantiateBugs.numBugBreeder = (int)L01Bugs[3];
+	CHInstantiateBugs.numBugMonster = (int)L01Bugs[4];
 	ballLeft.ballQuantity = L01Balls;
 	levelPower = L01Power;
 	levelTarget = L01Target;
@@ -148,11 +148,11 @@ case 1:
 	break;
 
 case 2:
-	CHInstantiateBugs.numBugFly = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L02Bugs[0]);
-	CHInstantiateBugs.numBugFast = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L02Bugs[1]);
-	CHInstantiateBugs.numBugForceful = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L02Bugs[2]);
-	CHInstantiateBugs.numBugBreeder = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L02Bugs[3]);
-	CHInstantiateBugs.numBugMonster = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L02Bugs[4]);
+	CHInstantiateBugs.numBugFly = (int)L02Bugs[0];
+	CHInstantiateBugs.numBugFast = (int)L02Bugs[1];
+	CHInstantiateBugs.numBugForceful = (int)L02Bugs[2];
+	CHInstantiateBugs.numBugBreeder = (int)L02Bugs[3];
+	CHInstantiateBugs.numBugMonster = (int)L02Bugs[4];
 	ballLeft.ballQuantity = L02Balls;
 	levelPower = L02Power;
 	levelTarget = L02Target;
@@ -160,11 +160,11 @@ case 2:
 	break;
 
 case 3:
-	CHInstantiateBugs.numBugFly = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L03Bugs[0]);
-	CHInstantiateBugs.numBugFast = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L03Bugs[1]);
-	CHInstantiateBugs.numBugForceful = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L03Bugs[2]);
-	CHInstantiateBugs.numBugBreeder = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L03Bugs[3]);
-	CHInstantiateBugs.numBugMonster = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L03Bugs[4]);
+	CHInstantiateBugs.numBugFly = (int)L03Bugs[0];
+	CHInstantiateBugs.numBugFast = (int)L03Bugs[1];
+	CHInstantiateBugs.numBugForceful = (int)L03Bugs[2];
+	CHInstantiateBugs.numBugBreeder = (int)L03Bugs[3];
+	CHInstantiateBugs.numBugMonster = (int)L03Bugs[4];
 	ballLeft.ballQuantity = L03Balls;
 	levelPower = L03Power;
 	levelTarget = L03Target;
@@ -172,11 +172,11 @@ case 3:
 	break;
 
 case 4:
-	CHInstantiateBugs.numBugFly = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L04Bugs[0]);
-	CHInstantiateBugs.numBugFast = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L04Bugs[1]);
-	CHInstantiateBugs.numBugForceful = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L04Bugs[2]);
-	CHInstantiateBugs.numBugBreeder = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L04Bugs[3]);
-	CHInstantiateBugs.numBugMonster = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L04Bugs[4]);
+	CHInstantiateBugs.numBugFly = (int)L04Bugs[0];
+	CHInstantiateBugs.numBugFast = (int)L04Bugs[1];
+	CHInstantiateBugs.numBugForceful = (int)L04Bugs[2];
+	CHInstantiateBugs.numBugBreeder = (int)L04Bugs[3];
+	CHInstantiateBugs.numBugMonster = (int)L04Bugs[4];
 	ballLeft.ballQuantity = L04Balls;
 	levelPower = L04Power;
 	levelTarget = L04Target;
@@ -184,11 +184,11 @@ case 4:
 	break;
 
 case 5:
-	CHInstantiateBugs.numBugFly = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L05Bugs[0]);
-	CHInstantiateBugs.numBugFast = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L05Bugs[1]);
-	CHInstantiateBugs.numBugForceful = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L05Bugs[2]);
-	CHInstantiateBugs.numBugBreeder = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L05Bugs[3]);
-	CHInstantiateBugs.numBugMonster = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L05Bugs[4]);
+	CHInstantiateBugs.numBugFly = (int)L05Bugs[0];
+	CHInstantiateBugs.numBugFast = (int)L05Bugs[1];
+	CHInstantiateBugs.numBugForceful = (int)L05Bugs[2];
+	CHInstantiateBugs.numBugBreeder = (int)L05Bugs[3];
+	CHInstantiateBugs.numBugMonster = (int)L05Bugs[4];
 	ballLeft.ballQuantity = L05Balls;
 	levelPower = L05Power;
 	levelTarget = L05Target;
@@ -196,11 +196,11 @@ case 5:
 	break;
 
 case 6:
-	CHInstantiateBugs.numBugFly = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L06Bugs[0]);
-	CHInstantiateBugs.numBugFast = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L06Bugs[1]);
-	CHInstantiateBugs.numBugForceful = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L06Bugs[2]);
-	CHInstantiateBugs.numBugBreeder = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L06Bugs[3]);
-	CHInstantiateBugs.numBugMonster = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L06Bugs[4]);
+	CHInstantiateBugs.numBugFly = (int)L06Bugs[0];
+	CHInstantiateBugs.numBugFast = (int)L06Bugs[1];
+	CHInstantiateBugs.numBugForceful = (int)L06Bugs[2];
+	CHInstantiateBugs.numBugBreeder = (int)L06Bugs[3];
+	CHInstantiateBugs.numBugMonster = (int)L06Bugs[4];
 	ballLeft.ballQuantity = L06Balls;
 	levelPower = L06Power;
 	levelTarget = L06Target;
@@ -208,11 +208,11 @@ case 6:
 	break;
 
 case 7:
-	CHInstantiateBugs.numBugFly = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L07Bugs[0]);
-	CHInstantiateBugs.numBugFast = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L07Bugs[1]);
-	CHInstantiateBugs.numBugForceful = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L07Bugs[2]);
-	CHInstantiateBugs.numBugBreeder = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L07Bugs[3]);
-	CHInstantiateBugs.numBugMonster = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L07Bugs[4]);
+	CHInstantiateBugs.numBugFly = (int)L07Bugs[0];
+	CHInstantiateBugs.numBugFast = (int)L07Bugs[1];
+	CHInstantiateBugs.numBugForceful = (int)L07Bugs[2];
+	CHInstantiateBugs.numBugBreeder = (int)L07Bugs[3];
+	CHInstantiateBugs.numBugMonster = (int)L07Bugs[4];
 	ballLeft.ballQuantity = L07Balls;
 	levelPower = L07Power;
 	levelTarget = L07Target;
@@ -220,11 +220,11 @@ case 7:
 	break;
 
 case 8:
-	CHInstantiateBugs.numBugFly = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L08Bugs[0]);
-	CHInstantiateBugs.numBugFast = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L08Bugs[1]);
-	CHInstantiateBugs.numBugForceful = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L08Bugs[2]);
-	CHInstantiateBugs.numBugBreeder = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L08Bugs[3]);
-	CHInstantiateBugs.numBugMonster = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L08Bugs[4]);
+	CHInstantiateBugs.numBugFly = (int)L08Bugs[0];
+	CHInstantiateBugs.numBugFast = (int)L08Bugs[1];
+	CHInstantiateBugs.numBugForceful = (int)L08Bugs[2];
+	CHInstantiateBugs.numBugBreeder = (int)L08Bugs[3];
+	CHInstantiateBugs.numBugMonster = (int)L08Bugs[4];
 	ballLeft.ballQuantity = L08Balls;
 	levelPower = L08Power;
 	levelTarget = L08Target;
@@ -232,11 +232,11 @@ case 8:
 	break;
 
 case 9:
-	CHInstantiateBugs.numBugFly = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L09Bugs[0]);
-	CHInstantiateBugs.numBugFast = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L09Bugs[1]);
-	CHInstantiateBugs.numBugForceful = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L09Bugs[2]);
-	CHInstantiateBugs.numBugBreeder = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L09Bugs[3]);
-	CHInstantiateBugs.numBugMonster = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L09Bugs[4]);
+	CHInstantiateBugs.numBugFly = (int)L09Bugs[0];
+	CHInstantiateBugs.numBugFast = (int)L09Bugs[1];
+	CHInstantiateBugs.numBugForceful = (int)L09Bugs[2];
+	CHInstantiateBugs.numBugBreeder = (int)L09Bugs[3];
+	CHInstantiateBugs.numBugMonster = (int)L09Bugs[4];
 	ballLeft.ballQuantity = L09Balls;
 	levelPower = L09Power;
 	levelTarget = L09Target;
@@ -244,11 +244,11 @@ case 9:
 	break;
 
 case 10:
-	CHInstantiateBugs.numBugFly = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L10Bugs[0]);
-	CHInstantiateBugs.numBugFast = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L10Bugs[1]);
-	CHInstantiateBugs.numBugForceful = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L10Bugs[2]);
-	CHInstantiateBugs.numBugBreeder = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L10Bugs[3]);
-	CHInstantiateBugs.numBugMonster = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(L10Bugs[4]);
+	CHInstantiateBugs.numBugFly = (int)L10Bugs[0];
+	CHInstantiateBugs.numBugFast = (int)L10Bugs[1];
+	CHInstantiateBugs.numBugForceful = (int)L10Bugs[2];
+	CHInstantiateBugs.numBugBreeder = (int)L10Bugs[3];
+	CHInstantiateBugs.numBugMonster = (int)L10Bugs[4];
 	ballLeft.ballQuantity = L10Balls;
 	levelPower = L10Power;
 	levelTarget = L10Target;

@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 
@@ -49,11 +48,11 @@ public class CH10_data : MonoBehaviour
         if (currentLevel == 1) {
             // Array elements come back as objects and must be unboxed; a non-integer element would
             // throw here.
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L01Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L01Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L01Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L01Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L01Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)CH10_data.L01Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)CH10_data.L01Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)CH10_data.L01Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)CH10_data.L01Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)CH10_data.L01Bugs[4];
             // Ball supply is stored before BallsCountDisplay is called, so the display shows the
             // new level's count.
             ballLeft.ballQuantity = CH10_data.L01Balls;
@@ -64,99 +63,99 @@ public class CH10_data : MonoBehaviour
             this.levelPoints = CH10_data.L01Points;
         }
         else if (currentLevel == 2) {
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L02Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L02Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L02Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L02Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L02Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)CH10_data.L02Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)CH10_data.L02Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)CH10_data.L02Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)CH10_data.L02Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)CH10_data.L02Bugs[4];
             ballLeft.ballQuantity = CH10_data.L02Balls;
             this.levelPower = CH10_data.L02Power;
             this.levelTarget = CH10_data.L02Target;
             this.levelPoints = CH10_data.L02Points;
         }
         else if (currentLevel == 3) {
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L03Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L03Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L03Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L03Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L03Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)CH10_data.L03Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)CH10_data.L03Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)CH10_data.L03Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)CH10_data.L03Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)CH10_data.L03Bugs[4];
             ballLeft.ballQuantity = CH10_data.L03Balls;
             this.levelPower = CH10_data.L03Power;
             this.levelTarget = CH10_data.L03Target;
             this.levelPoints = CH10_data.L03Points;
         }
         else if (currentLevel == 4) {
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L04Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L04Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L04Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L04Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L04Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)CH10_data.L04Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)CH10_data.L04Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)CH10_data.L04Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)CH10_data.L04Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)CH10_data.L04Bugs[4];
             ballLeft.ballQuantity = CH10_data.L04Balls;
             this.levelPower = CH10_data.L04Power;
             this.levelTarget = CH10_data.L04Target;
             this.levelPoints = CH10_data.L04Points;
         }
         else if (currentLevel == 5) {
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L05Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L05Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L05Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L05Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L05Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)CH10_data.L05Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)CH10_data.L05Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)CH10_data.L05Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)CH10_data.L05Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)CH10_data.L05Bugs[4];
             ballLeft.ballQuantity = CH10_data.L05Balls;
             this.levelPower = CH10_data.L05Power;
             this.levelTarget = CH10_data.L05Target;
             this.levelPoints = CH10_data.L05Points;
         }
         else if (currentLevel == 6) {
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L06Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L06Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L06Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L06Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L06Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)CH10_data.L06Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)CH10_data.L06Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)CH10_data.L06Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)CH10_data.L06Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)CH10_data.L06Bugs[4];
             ballLeft.ballQuantity = CH10_data.L06Balls;
             this.levelPower = CH10_data.L06Power;
             this.levelTarget = CH10_data.L06Target;
             this.levelPoints = CH10_data.L06Points;
         }
         else if (currentLevel == 7) {
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L07Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L07Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L07Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L07Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L07Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)CH10_data.L07Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)CH10_data.L07Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)CH10_data.L07Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)CH10_data.L07Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)CH10_data.L07Bugs[4];
             ballLeft.ballQuantity = CH10_data.L07Balls;
             this.levelPower = CH10_data.L07Power;
             this.levelTarget = CH10_data.L07Target;
             this.levelPoints = CH10_data.L07Points;
         }
         else if (currentLevel == 8) {
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L08Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L08Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L08Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L08Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L08Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)CH10_data.L08Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)CH10_data.L08Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)CH10_data.L08Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)CH10_data.L08Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)CH10_data.L08Bugs[4];
             ballLeft.ballQuantity = CH10_data.L08Balls;
             this.levelPower = CH10_data.L08Power;
             this.levelTarget = CH10_data.L08Target;
             this.levelPoints = CH10_data.L08Points;
         }
         else if (currentLevel == 9) {
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L09Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L09Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L09Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L09Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L09Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)CH10_data.L09Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)CH10_data.L09Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)CH10_data.L09Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)CH10_data.L09Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)CH10_data.L09Bugs[4];
             ballLeft.ballQuantity = CH10_data.L09Balls;
             this.levelPower = CH10_data.L09Power;
             this.levelTarget = CH10_data.L09Target;
             this.levelPoints = CH10_data.L09Points;
         }
         else if (currentLevel == 10) {
-            CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32(CH10_data.L10Bugs[0]);
-            CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32(CH10_data.L10Bugs[1]);
-            CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32(CH10_data.L10Bugs[2]);
-            CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32(CH10_data.L10Bugs[3]);
-            CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32(CH10_data.L10Bugs[4]);
+            CHInstantiateBugs.numBugFly = (int)CH10_data.L10Bugs[0];
+            CHInstantiateBugs.numBugFast = (int)CH10_data.L10Bugs[1];
+            CHInstantiateBugs.numBugForceful = (int)CH10_data.L10Bugs[2];
+            CHInstantiateBugs.numBugBreeder = (int)CH10_data.L10Bugs[3];
+            CHInstantiateBugs.numBugMonster = (int)CH10_data.L10Bugs[4];
             ballLeft.ballQuantity = CH10_data.L10Balls;
             this.levelPower = CH10_data.L10Power;
             this.levelTarget = CH10_data.L10Target;

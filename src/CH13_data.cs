@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 [Serializable]
 public class CH13_data : MonoBehaviour {
 	int chapterDiamonds = 38;
@@ -174,107 +173,107 @@ public class CH13_data : MonoBehaviour {
 	public virtual void LevelInitials (){
 		if (CH13_data.level == 1) {
 			// The Array holds boxed objects, so each count must be unboxed to int.
-			CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32 (CH13_data.L01Bugs [0]);
-			CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32 (CH13_data.L01Bugs [1]);
-			CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32 (CH13_data.L01Bugs [2]);
-			CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32 (CH13_data.L01Bugs [3]);
-			CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32 (CH13_data.L01Bugs [4]);
+			CHInstantiateBugs.numBugFly = (int)CH13_data.L01Bugs [0];
+			CHInstantiateBugs.numBugFast = (int)CH13_data.L01Bugs [1];
+			CHInstantiateBugs.numBugForceful = (int)CH13_data.L01Bugs [2];
+			CHInstantiateBugs.numBugBreeder = (int)CH13_data.L01Bugs [3];
+			CHInstantiateBugs.numBugMonster = (int)CH13_data.L01Bugs [4];
 			ballLeft.ballQuantity = CH13_data.L01Balls;
 			levelPower = CH13_data.L01Power;
 			levelTarget = CH13_data.L01Target;
 			levelPoints = CH13_data.L01Points;
 		} else if (CH13_data.level == 2) {
-			CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32 (CH13_data.L02Bugs [0]);
-			CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32 (CH13_data.L02Bugs [1]);
-			CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32 (CH13_data.L02Bugs [2]);
-			CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32 (CH13_data.L02Bugs [3]);
-			CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32 (CH13_data.L02Bugs [4]);
+			CHInstantiateBugs.numBugFly = (int)CH13_data.L02Bugs [0];
+			CHInstantiateBugs.numBugFast = (int)CH13_data.L02Bugs [1];
+			CHInstantiateBugs.numBugForceful = (int)CH13_data.L02Bugs [2];
+			CHInstantiateBugs.numBugBreeder = (int)CH13_data.L02Bugs [3];
+			CHInstantiateBugs.numBugMonster = (int)CH13_data.L02Bugs [4];
 			ballLeft.ballQuantity = CH13_data.L02Balls;
 			levelPower = CH13_data.L02Power;
 			levelTarget = CH13_data.L02Target;
 			levelPoints = CH13_data.L02Points;
 		} else if (CH13_data.level == 3) {
-			CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32 (CH13_data.L03Bugs [0]);
-			CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32 (CH13_data.L03Bugs [1]);
-			CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32 (CH13_data.L03Bugs [2]);
-			CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32 (CH13_data.L03Bugs [3]);
-			CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32 (CH13_data.L03Bugs [4]);
+			CHInstantiateBugs.numBugFly = (int)CH13_data.L03Bugs [0];
+			CHInstantiateBugs.numBugFast = (int)CH13_data.L03Bugs [1];
+			CHInstantiateBugs.numBugForceful = (int)CH13_data.L03Bugs [2];
+			CHInstantiateBugs.numBugBreeder = (int)CH13_data.L03Bugs [3];
+			CHInstantiateBugs.numBugMonster = (int)CH13_data.L03Bugs [4];
 			ballLeft.ballQuantity = CH13_data.L03Balls;
 			levelPower = CH13_data.L03Power;
 			levelTarget = CH13_data.L03Target;
 			levelPoints = CH13_data.L03Points;
 		} else if (CH13_data.level == 4) {
-			CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32 (CH13_data.L04Bugs [0]);
-			CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32 (CH13_data.L04Bugs [1]);
-			CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32 (CH13_data.L04Bugs [2]);
-			CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32 (CH13_data.L04Bugs [3]);
-			CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32 (CH13_data.L04Bugs [4]);
+			CHInstantiateBugs.numBugFly = (int)CH13_data.L04Bugs [0];
+			CHInstantiateBugs.numBugFast = (int)CH13_data.L04Bugs [1];
+			CHInstantiateBugs.numBugForceful = (int)CH13_data.L04Bugs [2];
+			CHInstantiateBugs.numBugBreeder = (int)CH13_data.L04Bugs [3];
+			CHInstantiateBugs.numBugMonster = (int)CH13_data.L04Bugs [4];
 			ballLeft.ballQuantity = CH13_data.L04Balls;
 			levelPower = CH13_data.L04Power;
 			levelTarget = CH13_data.L04Target;
 			levelPoints = CH13_data.L04Points;
 
 		} else if (CH13_data.level == 5) {
-			CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32 (CH13_data.L05Bugs [0]);
-			CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32 (CH13_data.L05Bugs [1]);
-			CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32 (CH13_data.L05Bugs [2]);
-			CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32 (CH13_data.L05Bugs [3]);
-			CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32 (CH13_data.L05Bugs [4]);
+			CHInstantiateBugs.numBugFly = (int)CH13_data.L05Bugs [0];
+			CHInstantiateBugs.numBugFast = (int)CH13_data.L05Bugs [1];
+			CHInstantiateBugs.numBugForceful = (int)CH13_data.L05Bugs [2];
+			CHInstantiateBugs.numBugBreeder = (int)CH13_data.L05Bugs [3];
+			CHInstantiateBugs.numBugMonster = (int)CH13_data.L05Bugs [4];
 			ballLeft.ballQuantity = CH13_data.L05Balls;
 			levelPower = CH13_data.L05Power;
 			levelTarget = CH13_data.L05Target;
 			levelPoints = CH13_data.L05Points;
 
 		} else if (CH13_data.level == 6) {
-			CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32 (CH13_data.L06Bugs [0]);
-			CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32 (CH13_data.L06Bugs [1]);
-			CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32 (CH13_data.L06Bugs [2]);
-			CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32 (CH13_data.L06Bugs [3]);
-			CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32 (CH13_data.L06Bugs [4]);
+			CHInstantiateBugs.numBugFly = (int)CH13_data.L06Bugs [0];
+			CHInstantiateBugs.numBugFast = (int)CH13_data.L06Bugs [1];
+			CHInstantiateBugs.numBugForceful = (int)CH13_data.L06Bugs [2];
+			CHInstantiateBugs.numBugBreeder = (int)CH13_data.L06Bugs [3];
+			CHInstantiateBugs.numBugMonster = (int)CH13_data.L06Bugs [4];
 			ballLeft.ballQuantity = CH13_data.L06Balls;
 			levelPower = CH13_data.L06Power;
 			levelTarget = CH13_data.L06Target;
 			levelPoints = CH13_data.L06Points;
 
 		} else if (CH13_data.level == 7) {
-			CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32 (CH13_data.L07Bugs [0]);
-			CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32 (CH13_data.L07Bugs [1]);
-			CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32 (CH13_data.L07Bugs [2]);
-			CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32 (CH13_data.L07Bugs [3]);
-			CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32 (CH13_data.L07Bugs [4]);
+			CHInstantiateBugs.numBugFly = (int)CH13_data.L07Bugs [0];
+			CHInstantiateBugs.numBugFast = (int)CH13_data.L07Bugs [1];
+			CHInstantiateBugs.numBugForceful = (int)CH13_data.L07Bugs [2];
+			CHInstantiateBugs.numBugBreeder = (int)CH13_data.L07Bugs [3];
+			CHInstantiateBugs.numBugMonster = (int)CH13_data.L07Bugs [4];
 			ballLeft.ballQuantity = CH13_data.L07Balls;
 			levelPower = CH13_data.L07Power;
 			levelTarget = CH13_data.L07Target;
 			levelPoints = CH13_data.L07Points;
 
 		} else if (CH13_data.level == 8) {
-			CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32 (CH13_data.L08Bugs [0]);
-			CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32 (CH13_data.L08Bugs [1]);
-			CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32 (CH13_data.L08Bugs [2]);
-			CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32 (CH13_data.L08Bugs [3]);
-			CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32 (CH13_data.L08Bugs [4]);
+			CHInstantiateBugs.numBugFly = (int)CH13_data.L08Bugs [0];
+			CHInstantiateBugs.numBugFast = (int)CH13_data.L08Bugs [1];
+			CHInstantiateBugs.numBugForceful = (int)CH13_data.L08Bugs [2];
+			CHInstantiateBugs.numBugBreeder = (int)CH13_data.L08Bugs [3];
+			CHInstantiateBugs.numBugMonster = (int)CH13_data.L08Bugs [4];
 			ballLeft.ballQuantity = CH13_data.L08Balls;
 			levelPower = CH13_data.L08Power;
 			levelTarget = CH13_data.L08Target;
 			levelPoints = CH13_data.L08Points;
 
 		} else if (CH13_data.level == 9) {
-			CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32 (CH13_data.L09Bugs [0]);
-			CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32 (CH13_data.L09Bugs [1]);
-			CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32 (CH13_data.L09Bugs [2]);
-			CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32 (CH13_data.L09Bugs [3]);
-			CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32 (CH13_data.L09Bugs [4]);
+			CHInstantiateBugs.numBugFly = (int)CH13_data.L09Bugs [0];
+			CHInstantiateBugs.numBugFast = (int)CH13_data.L09Bugs [1];
+			CHInstantiateBugs.numBugForceful = (int)CH13_data.L09Bugs [2];
+			CHInstantiateBugs.numBugBreeder = (int)CH13_data.L09Bugs [3];
+			CHInstantiateBugs.numBugMonster = (int)CH13_data.L09Bugs [4];
 			ballLeft.ballQuantity = CH13_data.L09Balls;
 			levelPower = CH13_data.L09Power;
 			levelTarget = CH13_data.L09Target;
 			levelPoints = CH13_data.L09Points;
 
 		} else if (CH13_data.level == 10) {
-			CHInstantiateBugs.numBugFly = RuntimeServices.UnboxInt32 (CH13_data.L10Bugs [0]);
-			CHInstantiateBugs.numBugFast = RuntimeServices.UnboxInt32 (CH13_data.L10Bugs [1]);
-			CHInstantiateBugs.numBugForceful = RuntimeServices.UnboxInt32 (CH13_data.L10Bugs [2]);
-			CHInstantiateBugs.numBugBreeder = RuntimeServices.UnboxInt32 (CH13_data.L10Bugs [3]);
-			CHInstantiateBugs.numBugMonster = RuntimeServices.UnboxInt32 (CH13_data.L10Bugs [4]);
+			CHInstantiateBugs.numBugFly = (int)CH13_data.L10Bugs [0];
+			CHInstantiateBugs.numBugFast = (int)CH13_data.L10Bugs [1];
+			CHInstantiateBugs.numBugForceful = (int)CH13_data.L10Bugs [2];
+			CHInstantiateBugs.numBugBreeder = (int)CH13_data.L10Bugs [3];
+			CHInstantiateBugs.numBugMonster = (int)CH13_data.L10Bugs [4];
 			ballLeft.ballQuantity = CH13_data.L10Balls;
 			levelPower = CH13_data.L10Power;
 			levelTarget = CH13_data.L10Target;

@@ -1,5 +1,5 @@
 // Stand-in for the Boo runtime helpers that the scripts compiled from UnityScript call (Boo.Lang.dll
-// is not here): truth, equality and unboxing as the scripts use them.
+// is not here): truth and equality as the scripts use them.
 using System;
 
 namespace Boo.Lang.Runtime
@@ -22,7 +22,5 @@ namespace Boo.Lang.Runtime
                 return Convert.ToDouble(lhs) == Convert.ToDouble(rhs);
             return lhs.Equals(rhs);
         }
-
-        public static int UnboxInt32(object value) { return Convert.ToInt32(value); }
     }
 }
