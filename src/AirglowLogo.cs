@@ -10,13 +10,13 @@ public class AirglowLogo : MonoBehaviour
 	private UITexture starfield;
 	private float u ;
 	private float v ;
-	private float a ;
+	private float timeLeft ;
 
 	public virtual void  Start (){
 		starfield = (UITexture) GameObject.Find("Airglow Logo BG").GetComponent (typeof(UITexture));		//Find the Logo
-		// a starts at the display time and falls by one per second, so the scroll slows to a stop
-		// near the scene change.
-		a = displayDuration;
+		// timeLeft starts at the display time and falls by one per second, so the scroll slows to
+		// a stop near the scene change.
+		timeLeft = displayDuration;
 	}
 	
 	// Update is called once per frame
@@ -26,10 +26,10 @@ public class AirglowLogo : MonoBehaviour
 			Application.LoadLevel("SN_FrontPage");
 		}
 		
-		u += 0.009f * Time.deltaTime * a;
-		v += 0.03f * Time.deltaTime * a;
+		u += 0.009f * Time.deltaTime * timeLeft;
+		v += 0.03f * Time.deltaTime * timeLeft;
 		// A 10 by 5 UV rect tiles the texture; it needs repeat wrap mode.
 		starfield.uvRect = new Rect (u, v, 10, 5);
-		a -= Time.deltaTime;
+		timeLeft -= Time.deltaTime;
 	}
 }
