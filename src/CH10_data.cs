@@ -44,8 +44,7 @@ public class CH10_data : MonoBehaviour
     /// </summary>
     public virtual void LevelInitials()
     {
-        int currentLevel = CH10_data.level;
-        if (currentLevel == 1) {
+        if (CH10_data.level == 1) {
             // Array elements come back as objects and must be unboxed; a non-integer element would
             // throw here.
             CHInstantiateBugs.numBugFly = (int)CH10_data.L01Bugs[0];
@@ -62,7 +61,7 @@ public class CH10_data : MonoBehaviour
             this.levelTarget = CH10_data.L01Target;
             this.levelPoints = CH10_data.L01Points;
         }
-        else if (currentLevel == 2) {
+        else if (CH10_data.level == 2) {
             CHInstantiateBugs.numBugFly = (int)CH10_data.L02Bugs[0];
             CHInstantiateBugs.numBugFast = (int)CH10_data.L02Bugs[1];
             CHInstantiateBugs.numBugForceful = (int)CH10_data.L02Bugs[2];
@@ -73,7 +72,7 @@ public class CH10_data : MonoBehaviour
             this.levelTarget = CH10_data.L02Target;
             this.levelPoints = CH10_data.L02Points;
         }
-        else if (currentLevel == 3) {
+        else if (CH10_data.level == 3) {
             CHInstantiateBugs.numBugFly = (int)CH10_data.L03Bugs[0];
             CHInstantiateBugs.numBugFast = (int)CH10_data.L03Bugs[1];
             CHInstantiateBugs.numBugForceful = (int)CH10_data.L03Bugs[2];
@@ -84,7 +83,7 @@ public class CH10_data : MonoBehaviour
             this.levelTarget = CH10_data.L03Target;
             this.levelPoints = CH10_data.L03Points;
         }
-        else if (currentLevel == 4) {
+        else if (CH10_data.level == 4) {
             CHInstantiateBugs.numBugFly = (int)CH10_data.L04Bugs[0];
             CHInstantiateBugs.numBugFast = (int)CH10_data.L04Bugs[1];
             CHInstantiateBugs.numBugForceful = (int)CH10_data.L04Bugs[2];
@@ -95,7 +94,7 @@ public class CH10_data : MonoBehaviour
             this.levelTarget = CH10_data.L04Target;
             this.levelPoints = CH10_data.L04Points;
         }
-        else if (currentLevel == 5) {
+        else if (CH10_data.level == 5) {
             CHInstantiateBugs.numBugFly = (int)CH10_data.L05Bugs[0];
             CHInstantiateBugs.numBugFast = (int)CH10_data.L05Bugs[1];
             CHInstantiateBugs.numBugForceful = (int)CH10_data.L05Bugs[2];
@@ -106,7 +105,7 @@ public class CH10_data : MonoBehaviour
             this.levelTarget = CH10_data.L05Target;
             this.levelPoints = CH10_data.L05Points;
         }
-        else if (currentLevel == 6) {
+        else if (CH10_data.level == 6) {
             CHInstantiateBugs.numBugFly = (int)CH10_data.L06Bugs[0];
             CHInstantiateBugs.numBugFast = (int)CH10_data.L06Bugs[1];
             CHInstantiateBugs.numBugForceful = (int)CH10_data.L06Bugs[2];
@@ -117,7 +116,7 @@ public class CH10_data : MonoBehaviour
             this.levelTarget = CH10_data.L06Target;
             this.levelPoints = CH10_data.L06Points;
         }
-        else if (currentLevel == 7) {
+        else if (CH10_data.level == 7) {
             CHInstantiateBugs.numBugFly = (int)CH10_data.L07Bugs[0];
             CHInstantiateBugs.numBugFast = (int)CH10_data.L07Bugs[1];
             CHInstantiateBugs.numBugForceful = (int)CH10_data.L07Bugs[2];
@@ -128,7 +127,7 @@ public class CH10_data : MonoBehaviour
             this.levelTarget = CH10_data.L07Target;
             this.levelPoints = CH10_data.L07Points;
         }
-        else if (currentLevel == 8) {
+        else if (CH10_data.level == 8) {
             CHInstantiateBugs.numBugFly = (int)CH10_data.L08Bugs[0];
             CHInstantiateBugs.numBugFast = (int)CH10_data.L08Bugs[1];
             CHInstantiateBugs.numBugForceful = (int)CH10_data.L08Bugs[2];
@@ -139,7 +138,7 @@ public class CH10_data : MonoBehaviour
             this.levelTarget = CH10_data.L08Target;
             this.levelPoints = CH10_data.L08Points;
         }
-        else if (currentLevel == 9) {
+        else if (CH10_data.level == 9) {
             CHInstantiateBugs.numBugFly = (int)CH10_data.L09Bugs[0];
             CHInstantiateBugs.numBugFast = (int)CH10_data.L09Bugs[1];
             CHInstantiateBugs.numBugForceful = (int)CH10_data.L09Bugs[2];
@@ -150,7 +149,7 @@ public class CH10_data : MonoBehaviour
             this.levelTarget = CH10_data.L09Target;
             this.levelPoints = CH10_data.L09Points;
         }
-        else if (currentLevel == 10) {
+        else if (CH10_data.level == 10) {
             CHInstantiateBugs.numBugFly = (int)CH10_data.L10Bugs[0];
             CHInstantiateBugs.numBugFast = (int)CH10_data.L10Bugs[1];
             CHInstantiateBugs.numBugForceful = (int)CH10_data.L10Bugs[2];
